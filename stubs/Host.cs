@@ -178,6 +178,15 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Makes a root object a prefab asset: outside the scene, it gets no messages and Find
+        /// does not see it; Instantiate puts live copies of it into the scene.</summary>
+        public static GameObject Prefab(GameObject root)
+        {
+            root.asset = true;
+            roots.Remove(root);
+            return root;
+        }
+
         /// <summary>Carries out the destroys pending now, as the end of a frame does, without running one.</summary>
         public static void FlushDestroyed() { EndOfFrame(); }
 

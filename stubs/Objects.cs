@@ -76,7 +76,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool keepOnLoad;
+        internal bool keepOnLoad, asset;
         bool active = true;
         public string tag = "Untagged";
         public int layer;
@@ -98,7 +98,7 @@ namespace UnityEngine
         public bool activeSelf { get { return active; } }
         public bool activeInHierarchy
         {
-            get { return !destroyed && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+            get { return !destroyed && active && !asset && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
 
         public void SetActive(bool value)
