@@ -57,6 +57,7 @@ namespace UnityEngine
             pendingDestroy.Clear();
             Errors.Clear();
             KeysDown.Clear();
+            PlayerPrefs.Flush();
             Time.Reset();
             SceneManagement.SceneManager.Reset();
         }
@@ -171,6 +172,7 @@ namespace UnityEngine
 
         static void EndOfFrame()
         {
+            PlayerPrefs.Flush();
             foreach (var p in pendingDestroy.Where(p => p.at <= Time.time + FrameTime / 2).ToList())
             {
                 pendingDestroy.Remove(p);

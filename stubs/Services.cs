@@ -18,20 +18,38 @@ namespace UnityEngine
 
         static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.json"); } }
 
+        static bool dirty;
+
         static Dictionary<string, JsonNode> Values()
         {
             if (values == null || loadedFrom != FilePath)
             {
+                Flush();
                 loadedFrom = FilePath;
                 values = new Dictionary<string, JsonNode>();
                 if (File.Exists(loadedFrom))
                     foreach (var kv in JsonNode.Parse(File.ReadAllText(loadedFrom)).AsObject())
                         values[kv.Key] = kv.Value.DeepClone();
+                AppDomain.CurrentDomain.ProcessExit -= OnExit;
+                AppDomain.CurrentDomain.ProcessExit += OnExit;
             }
             return values;
         }
 
-        static void Set(string key, JsonNode value) { Values()[key] = value; Save(); }
+        static void OnExit(object sender, EventArgs e) { Flush(); }
+
+        /// <summary>Writes pending changes to the file: at the end of each frame, on Save and at exit.</summary>
+        internal static void Flush()
+        {
+            if (!dirty || values == null) return;
+            JsonObject all = new JsonObject();
+            foreach (var kv in values) all[kv.Key] = kv.Value.DeepClone();
+            Directory.CreateDirectory(Path.GetDirectoryName(loadedFrom));
+            File.WriteAllText(loadedFrom, all.ToJsonString());
+            dirty = false;
+        }
+
+        static void Set(string key, JsonNode value) { Values()[key] = value; dirty = true; }
         static bool TryGet<T>(string key, string kind, out T value)
         {
             value = default;
@@ -50,14 +68,9 @@ namespace UnityEngine
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return TryGet(key, "s", out string v) ? v : defaultValue; }
         public static bool HasKey(string key) { return Values().ContainsKey(key); }
-        public static void DeleteKey(string key) { if (Values().Remove(key)) Save(); }
-        public static void DeleteAll() { Values().Clear(); Save(); }
-        public static void Save()
-        {
-            JsonObject all = new JsonObject();
-            foreach (var kv in Values()) all[kv.Key] = kv.Value.DeepClone();
-            File.WriteAllText(FilePath, all.ToJsonString());
-        }
+        public static void DeleteKey(string key) { if (Values().Remove(key)) dirty = true; }
+        public static void DeleteAll() { Values().Clear(); dirty = true; }
+        public static void Save() { Values(); dirty = true; Flush(); }
     }
 
     public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor }
