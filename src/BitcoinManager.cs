@@ -311,7 +311,7 @@ public class BitcoinManager : MonoBehaviour {
 				}
 			} else {
 				if (DateScript.month - DidBenchmarkMonth < 2) {
-					if (DateScript.day + ( DateScript.monthExample[DidBenchmarkMonth] - DidBenchmarkDay) + DateScript.day <= 3) {
+					if (DateScript.day + ( DateScript.monthExample[DidBenchmarkMonth] - DidBenchmarkDay) <= 3) {
 						ExtraBonus += 50;
 					}
 				}
