@@ -48,8 +48,10 @@ public class BitcoinManager : MonoBehaviour {
 	public void RecheckPC(int PCID){
 		// A build that stops passing the checks loses its mining progress.
 		if (BitcoinMine [PCID] != 0) {
-			if (CheckIfPCWorks (PCID) != 1)
+			if (CheckIfPCWorks (PCID) != 1) {
 				BitcoinMine [PCID] = 0;
+				PlayerPrefs.SetFloat (AllItems.instance.currentSaveName + "BitcoinMine" + PCID, BitcoinMine [PCID]);
+			}
 		}
 		RefreshBitcoinStatus ();
 	}

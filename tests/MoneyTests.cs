@@ -151,6 +151,10 @@ public class MoneyTests : GameTest
         btc.RecheckBitcoinMiningButton();
         Assert.False(btc.BitcoinIndicators[0].gameObject.activeSelf);
         Assert.False(btc.MineBitcoinsButton.activeSelf);
+        // The drive back and the next scene: mining stays stopped until the player starts it.
+        BuildPC(game, 0);
+        btc = MakeMiner(game).btc;
+        Assert.False(btc.BitcoinIndicators[0].gameObject.activeSelf);
 
         // Too little money for the day's cost: mining is cancelled and nothing is charged.
         BuildPC(game, 0);

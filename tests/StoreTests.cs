@@ -69,12 +69,18 @@ public class StoreTests : GameTest
             t.txt_Text = Label("TutorialText");
         });
 
-        // One sliding list panel per category; each holds its BUY header (child 0) and its content.
+        // The sliding list panels as Store numbers them (1 GPU .. 6 CPU, 7 case, 8 bridge .. 12 thermal;
+        // 0 is none); each holds a header (child 0) and the content its part type's buttons go in.
         MoveTowards[] lists = Enumerable.Range(0, 13).Select(j => Anim<MoveTowards>("List" + j)).ToArray();
         s.shelves = Make<ShopScrollList>("ShopScrollList", l =>
         {
             l.buttonPrefab = prefab;
-            l.StorePlace = lists.Select(p => { Obj("Header", p.transform); return Obj("Content", p.transform); }).ToArray();
+            l.StorePlace = Enumerable.Range(0, 13).Select(t =>
+            {
+                Transform panel = t == 7 ? Obj("Skins").transform : lists[t < 7 ? t + 1 : t].transform;
+                Obj("Header", panel);
+                return Obj("Content", panel);
+            }).ToArray();
             l.RestockTxt = Enumerable.Range(0, 13).Select(j => { Text t = Label("Restock" + j, null, "Restock in: "); t.gameObject.SetActive(false); return t; }).ToArray();
         });
 
