@@ -48,8 +48,10 @@ public class BitcoinManager : MonoBehaviour {
 	public void RecheckPC(int PCID){
 		// A build that stops passing the checks loses its mining progress.
 		if (BitcoinMine [PCID] != 0) {
-			if (CheckIfPCWorks (PCID) != 1)
+			if (CheckIfPCWorks (PCID) != 1) {
 				BitcoinMine [PCID] = 0;
+				PlayerPrefs.SetFloat (AllItems.instance.currentSaveName + "BitcoinMine" + PCID, BitcoinMine [PCID]);
+			}
 		}
 		RefreshBitcoinStatus ();
 	}
@@ -311,7 +313,7 @@ public class BitcoinManager : MonoBehaviour {
 				}
 			} else {
 				if (DateScript.month - DidBenchmarkMonth < 2) {
-					if (DateScript.day + ( DateScript.monthExample[DidBenchmarkMonth] - DidBenchmarkDay) + DateScript.day <= 3) {
+					if (DateScript.day + ( DateScript.monthExample[DidBenchmarkMonth] - DidBenchmarkDay) <= 3) {
 						ExtraBonus += 50;
 					}
 				}
