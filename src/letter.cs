@@ -82,7 +82,7 @@ public class letter : MonoBehaviour, IPointerDownHandler
             }
             else
             {
-                SpawnLettersScript.MoreRequests3txt.text = "Minimum DATA storage: " + moreRequests3/1000 + " TB";
+                SpawnLettersScript.MoreRequests3txt.text = "Minimum DATA storage: " + moreRequests3/1000.0 + " TB";
             }
         }
 
