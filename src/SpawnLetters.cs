@@ -1004,6 +1004,7 @@ public class SpawnLetters : MonoBehaviour {
     public void GenerateMinBench()
     {
         int tempBench = 0;
+        GmoreRequests1 = GmoreRequests2 = GmoreRequests3 = 0;
 
         int limiterGPU = 0;
         int limiterCPU = 0;

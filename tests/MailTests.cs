@@ -294,4 +294,29 @@ public class MailTests : GameTest
         Assert.Equal(0f, mail.LetterContent.transform.localScale.y);
         NoErrors();
     }
+
+    [Fact]
+    public void EachNewLetterRollsItsOwnExtraRequests()
+    {
+        StartGame();
+        int[] Requests() => new[] { "moreRequests1", "moreRequests2", "moreRequests3" }.SelectMany(k => Ints(k).Take(2)).ToArray();
+        void Pending(int n)
+        {
+            PlayerPrefs.SetInt(save + "ungeneratedLetters", n);
+            PlayerPrefsX.SetIntArray(save + "ungeneratedIDs", Enumerable.Repeat(10, n).ToArray());
+            MailScene();
+            SceneManager.LoadScene(5);
+        }
+        Random.InitState(3);
+        Pending(2);
+        int[] together = Requests();
+        SaveInbox();
+        Random.InitState(3);
+        Pending(1);
+        Pending(1);
+        // The same rolls, one letter per visit: two letters in one visit must not differ.
+        Assert.Equal(Requests(), together);
+        Assert.Contains(0, together.Where((r, i) => i % 2 == 0));
+        NoErrors();
+    }
 }
