@@ -1271,20 +1271,20 @@ public class SpawnLetters : MonoBehaviour {
         int currMonth = AllItems.instance.otherData.month;
         int currYear = AllItems.instance.otherData.year;
 
-        // Adds 7 to 31 days and rolls over at most one month. monthExample is indexed by month
-        // number 1..12, so index 0 is unused. Example: day 28 of a 30-day month + 10 gives day 8
-        // of the next month.
+        // Adds 7 to 31 days and rolls over as many months as needed. monthExample is indexed by
+        // month number 1..12, so index 0 is unused. Example: day 28 of a 30-day month + 10 gives
+        // day 8 of the next month.
         currDay += Random.Range(7, 32);
-        if (currDay > monthExample[currMonth])
+        while (currDay > monthExample[currMonth])
         {
             currDay -= monthExample[currMonth];
             currMonth++;
-        }
-        // Only December can roll over, turning month 13 into January of the next year.
-        if (currMonth > 12)
-        {
-            currYear++;
-            currMonth = 1;
+            // Only December can roll over, turning month 13 into January of the next year.
+            if (currMonth > 12)
+            {
+                currYear++;
+                currMonth = 1;
+            }
         }
 
         GuntilDay = currDay;

@@ -319,4 +319,25 @@ public class MailTests : GameTest
         Assert.Contains(0, together.Where((r, i) => i % 2 == 0));
         NoErrors();
     }
+
+    [Fact]
+    public void DeadlinesAreRealDatesSevenToThirtyOneDaysAhead()
+    {
+        StartGame();
+        foreach (var today in new[] { new System.DateTime(2009, 1, 31), new System.DateTime(2009, 12, 25) })
+        {
+            (game.otherData.year, game.otherData.month, game.otherData.day) = (today.Year, today.Month, today.Day);
+            Random.InitState(2);
+            PlayerPrefs.SetInt(save + "ungeneratedLetters", 10);
+            PlayerPrefsX.SetIntArray(save + "ungeneratedIDs", Enumerable.Repeat(10, 10).ToArray());
+            SpawnLetters mail = MailScene();
+            for (int i = 0; i < 10; i++)
+            {
+                Assert.True(System.DateTime.TryParseExact(Letter(mail, i).until, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out System.DateTime until), Letter(mail, i).until);
+                Assert.InRange((until - today).Days, 7, 31);
+            }
+            SceneManager.LoadScene(5);
+        }
+        NoErrors();
+    }
 }
