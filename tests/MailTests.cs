@@ -90,9 +90,8 @@ public class MailTests : GameTest
     /// <summary>A PC of catalogue parts: GPU, RAM, board, 80 GB drive, PSU, 3.3 GHz CPU, case (slots 0..6).</summary>
     void BuildPC(int pc, bool ram = true)
     {
-        int[] slots = { 0, 1, 2, 3, 4, 5, 6 }, types = { 0, 1, 2, 3, 4, 5, 6 }, picks = { 0, 0, 1, 0, 0, 0, 0 };
-        for (int i = 0; i < slots.Length; i++)
-            if (ram || slots[i] != 1) game.ItemsInSlots[pc][slots[i]] = game.allItems[types[i]][picks[i]];
+        for (int slot = 0; slot < 7; slot++)
+            if (ram || slot != 1) game.ItemsInSlots[pc][slot] = game.allItems[slot][slot == 2 ? 1 : 0];
     }
 
     [Fact]
@@ -123,6 +122,7 @@ public class MailTests : GameTest
             Assert.True(l.reward > 35 && l.reward == Ints("Rewards")[i]);
             Assert.True(l.minBench > 0 && l.minBench == Ints("MinBench")[i]);
             Assert.Matches(@"^2009-0[12]-\d\d$", l.until);
+            Assert.Equal(new[] { l.moreRequests1, l.moreRequests2, l.moreRequests3 }, new[] { Ints("moreRequests1")[i], Ints("moreRequests2")[i], Ints("moreRequests3")[i] });
         }
         Assert.Equal(0f, mail.LetterContent.transform.localScale.y);
         Assert.Equal(new[] { "PC NR.1", "PC NR.2", "PC NR.3" }, mail.PCSelection.options.Select(o => o.text));
