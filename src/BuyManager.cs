@@ -212,6 +212,7 @@ public class BuyManager : MonoBehaviour
                 AllItems.instance.ItemsInShippment.Add(it);
                 
             }
+            AllItems.instance.SaveShippment();
             
             AllItems.instance.money -= (float)price;
 

@@ -449,12 +449,12 @@ public class PartSorting : MonoBehaviour {
                 Item item = SortedItems[i];
                 GPU gpu = item as GPU;
                 if (gpu_lessThanVRAM) {
-                    if (gpu.ClockSpeed > sortNumber) {
+                    if (gpu.VRAM > sortNumber) {
                         SortedItems.RemoveAt(i);
                         i--;
                     }
                 } else {
-                    if (gpu.ClockSpeed < sortNumber) {
+                    if (gpu.VRAM < sortNumber) {
                         SortedItems.RemoveAt(i);
                         i--;
                     }

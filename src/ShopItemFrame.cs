@@ -20,8 +20,7 @@ public class ShopItemFrame : MonoBehaviour
     public GameObject LockedBackground;
 
     /// <summary>
-    /// Static, so every listing shares the game date read by the first one to start; -1 marks it as
-    /// not read yet, and later changes to the save date are not picked up.
+    /// Static, shared by every listing; each listing reads the current game date when it starts.
     /// </summary>
     static int year = -1;
     static int month = -1;
@@ -29,10 +28,8 @@ public class ShopItemFrame : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        if (year == -1 || month == -1) {
-            year = AllItems.instance.otherData.year;
-            month = AllItems.instance.otherData.month;
-        }
+        year = AllItems.instance.otherData.year;
+        month = AllItems.instance.otherData.month;
 
         if (item != null)
         {
