@@ -1,0 +1,304 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>Scene 2, the benchmark event: Benchmark, its mini-games, MovingBench, AdManager and the PC view.</summary>
+public class BenchmarkTests : GameTest
+{
+    // Catalogue indices (released by the start date 2009-01-01).
+    const int GTX1680 = 33, HD880X2 = 35, I7_965 = 43, X58 = 17, DDR3_1600 = 10, RAPTOR = 11, PSU1000 = 9, CASE1 = 1;
+    const int LGA775_CPU = 1, LGA775_BOARD = 2, DDR2_800 = 1, PSU250 = 1;
+
+    AllItems game;
+    Benchmark bench;
+    RepresentPC view;
+    GameObject miniGame, miniGame2, pcCheck;
+    readonly Sprite[] logos = Enumerable.Range(0, 15).Select(i => new Sprite { name = "logo" + i }).ToArray();
+
+    static T Ui<T>(string name, Transform parent = null) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null) go.transform.SetParent(parent, false);
+        return go.GetComponent<T>() ?? go.AddComponent<T>();
+    }
+    static Text[] Texts(string name, int n, Transform parent = null) { return Enumerable.Range(0, n).Select(i => Ui<Text>(name + i, parent)).ToArray(); }
+    static InfoTextAnim Anim(string name) { InfoTextAnim a = Ui<InfoTextAnim>(name); a.container = (RectTransform)a.transform; return a; }
+    static GameObject[] Objects(string name, int n, Transform parent = null) { return Enumerable.Range(0, n).Select(i => Ui<Image>(name + i, parent).gameObject).ToArray(); }
+
+    /// <summary>A copy of a catalogue part, as the store hands it over, put into a PC slot.</summary>
+    Item Put(int pc, int slot, int type, int index)
+    {
+        Item part = Object.Instantiate(game.allItems[type][index - 1]);
+        part.boughtPrice = part.releasePrice;
+        game.ItemsInSlots[pc][slot] = part;
+        return part;
+    }
+
+    /// <summary>The build room's totals (Inventory.SyncPC): the parts' price and the draw of all but the PSU.</summary>
+    void Sync(int pc)
+    {
+        var parts = game.ItemsInSlots[pc].Select((p, slot) => (p, slot)).Where(x => x.p != null && x.p.type != -1).ToList();
+        game.otherData.buildBudget[pc] = (int)parts.Sum(x => x.p.boughtPrice);
+        game.otherData.buildPower[pc] = parts.Where(x => x.slot != 4).Sum(x => x.p.power);
+    }
+
+    void TopPC(int pc, bool secondGpu = false)
+    {
+        Put(pc, 0, 0, GTX1680); Put(pc, 1, 1, DDR3_1600); Put(pc, 2, 2, X58); Put(pc, 3, 3, RAPTOR);
+        Put(pc, 4, 4, PSU1000); Put(pc, 5, 5, I7_965); Put(pc, 6, 6, CASE1);
+        if (secondGpu) Put(pc, 25, 0, HD880X2);
+        Sync(pc);
+    }
+
+    void CheapPC(int pc)
+    {
+        Put(pc, 0, 0, 3); Put(pc, 1, 1, DDR2_800); Put(pc, 2, 2, LGA775_BOARD); Put(pc, 3, 3, 1);
+        Put(pc, 4, 4, PSU250); Put(pc, 5, 5, LGA775_CPU); Put(pc, 6, 6, CASE1);
+        Sync(pc);
+    }
+
+    /// <summary>The benchmark PC view (RepresentPC), laid out as AddedPartToPC/RemovedPartFromPC read it (view 0).</summary>
+    RepresentPC MakeView()
+    {
+        Transform root = new GameObject("PCView").transform;
+        GameObject[] parts = Objects("Part", 28, root);
+        AsignGameObjects front = parts[6].AddComponent<AsignGameObjects>();
+        front.Obj_1 = Ui<Image>("Front", root).gameObject; front.Obj_1.AddComponent<DeactivateSelf>();
+        front.Obj_2 = Ui<Image>("Panel", root).gameObject; front.Obj_2.AddComponent<DeactivateSelf>();
+        foreach (int slot in new[] { 19 }) Objects("Cooler", 2, parts[slot].transform);
+        GameObject Group(string name, int children) { GameObject g = new GameObject(name); g.transform.SetParent(root, false); Objects(name, children, g.transform); return g; }
+        RepresentPC r = null;
+        GameObject holder = new GameObject("RepresentPC");
+        holder.SetActive(false);
+        r = holder.AddComponent<RepresentPC>();
+        r.PCOneParts = parts;
+        r.InsertedCPUs1 = Objects("InsertedCPU", 2, root);
+        r.InsertedSocket = new[] { Ui<Image>("Socket", root).gameObject };
+        r.CaseDataSlots1 = Enumerable.Range(0, game.allItems[6].Length).Select(i => Group("CaseDrives" + i, 6)).ToArray();
+        r.DIMMSlotGroup = new[] { Group("DIMMs", 2) };
+        r.PCIESlotGroup = new[] { Group("PCIe", 3) };
+        r.CPUSlotGroup = new[] { Group("CPUSlots", 2) };
+        r.EmptyCase = new Sprite { name = "emptyCase" };
+        holder.SetActive(true);
+        return r;
+    }
+
+    /// <summary>Scene 2 as Benchmark's own code reads it; the event comes from {save}dayEvent.</summary>
+    Benchmark Open(int eventId, int dropdownValue = 0)
+    {
+        PlayerPrefs.SetInt(game.currentSaveName + "dayEvent", eventId);
+        ItemPrefabs prefabs = Scene.PartPrefabs();
+        void Tag(GameObject[] list, string tag) { foreach (GameObject p in list) p.tag = tag; }
+        Tag(prefabs.GPUPrefabs, "GPU"); Tag(prefabs.RAMPrefabs, "RAM"); Tag(prefabs.CPUPrefabs, "CPU");
+        Tag(prefabs.DATAPrefabs, "DATA"); Tag(prefabs.MOBOPrefabs, "Mobo"); Tag(prefabs.PSUPrefabs, "PSU");
+        view = MakeView();
+
+        Transform backgrounds = new GameObject("Backgrounds").transform;
+        Objects("Filler", 3, backgrounds);
+        Dropdown dropdown = Ui<Dropdown>("PCChooseDropdown");
+        dropdown.captionText = Ui<Text>("Caption", dropdown.transform);
+        dropdown.value = dropdownValue;
+        MovingBench[] Movers(string name) => Enumerable.Range(0, 2).Select(i =>
+        {
+            MovingBench m = Ui<MovingBench>(name + i);
+            m.gameObject.AddComponent<Image>();
+            m.rb = m.gameObject.AddComponent<Rigidbody2D>();
+            m.rb.isKinematic = true;
+            return m;
+        }).ToArray();
+        Slider[] sliders = Enumerable.Range(0, 6).Select(i => { Slider s = Ui<Slider>("Slider" + i); Ui<Text>("Label", s.transform); return s; }).ToArray();
+        GameObject[] bars = Enumerable.Range(0, 6).Select(i => { GameObject b = Ui<Image>("Bar" + i).gameObject; Texts("Cell", 4, b.transform); return b; }).ToArray();
+
+        pcCheck = new GameObject("PCCheckWindow");
+        Ui<Text>("Title", pcCheck.transform);
+        Texts("Stat", 2, Ui<Image>("Stats", pcCheck.transform).transform);
+        Transform list = Ui<Image>("Content", Ui<Image>("Viewport", Ui<Image>("Scroll", pcCheck.transform).transform).transform).transform;
+        for (int row = 0; row < 11; row++)
+        {
+            Transform r = Ui<Image>("Row" + row, list).transform;
+            Objects("Cell", 3, r);
+            Texts("Value", 2, Ui<Image>("Values", r).transform);
+            Ui<Image>("Cell4", r);
+            Transform icon = Ui<Image>("Icon", r).transform;
+            Ui<Image>("Sprite", icon); Ui<Text>("Name", icon);
+        }
+
+        Benchmark b = null;
+        b = Make<Benchmark>("Benchmark", x =>
+        {
+            x.ItemPrefs = prefabs.gameObject;
+            x.BenchLogotemp = logos;
+            x.PCChooseDropdown = dropdown;
+            x.LogoPlace = Ui<Image>("Logo"); x.LogoPlace2 = Ui<Image>("Logo2");
+            x.WelcomeWindowAnim = Anim("Welcome"); x.BoostWindowAnim = Anim("Boost"); x.PartInfoAnim = Anim("PartInfo");
+            x.RewardWindowAnim = Anim("Reward"); x.PCCheckWindowAnim = Anim("PCCheck");
+            x.WelcomeTitle = Ui<Text>("Title"); x.InfoText = Ui<Text>("Info"); x.BudgetLimit = Ui<Text>("BudgetLimit");
+            x.HighscoreTxt = Ui<Text>("Highscore"); x.BenchTypetxt = Ui<Text>("BenchType");
+            x.PrizeBoardText = Texts("Prize", 5); x.PrizeBoardBitcoinText = Texts("PrizeB", 5);
+            x.Backgrounds = Objects("Background", 3, backgrounds);
+            foreach (GameObject g in x.Backgrounds) g.SetActive(false);
+            x.CONTINUE = Ui<Button>("CONTINUE"); x.YouQualify = Ui<Text>("YouQualify"); x.YourBudget = Ui<Text>("YourBudget");
+            x.Red = Color.red; x.Green = Color.green;
+            x.PCrepr = x.PCrepr2 = x.PCrepr3 = view;
+            x.PlaceToSpawnParts = new GameObject("PlaceToSpawnParts");
+            x.BoostImg = Objects("BoostImg", 3);
+            x.PartInfoNametxt = Texts("Name", 5); x.PartInfoValuetxt = Texts("Value", 5); x.BoostText = Texts("Boost", 5);
+            x.PartInfoPartFrame = Ui<Image>("Frame").gameObject; x.PartInfoTitle = Ui<Text>("PartTitle");
+            x.BACKButton = Ui<Button>("BACK").gameObject; x.PartInfCONTINUE = Ui<Button>("PartContinue").gameObject;
+            x.MovingObj = Movers("Mover"); x.MovingObj11 = Movers("Mover11");
+            x.MovingObj21 = Movers("Mover21"); x.MovingObj22 = Movers("Mover22"); x.MovingObj23 = Movers("Mover23");
+            x.Sliders = sliders;
+            x.stopNumber = new[] { 0, 3000, 2000, 9000, 7000, 20000, 16000, 45000, 40000, 100000, 90000, 1000000, 1000000 };
+            x.stopNumber2 = new[] { 0f, 1, 0.5f, 5, 4, 20, 15, 100, 90, 1000, 900, 100000, 100000 };
+            x.placesInScoreboard = Enumerable.Range(0, 7).Select(i => new Vector2(0, -40 * i)).ToArray();
+            x.LeaderboardBar = bars;
+            x.RewardWindow = new GameObject("RewardWindow"); x.RewardWindow.SetActive(false);
+            x.RewardText = Ui<Text>("RewardText"); x.RewardText2 = Ui<Text>("RewardText2"); x.RewardBitcoinText = Ui<Text>("RewardB");
+            x.RewardHighscoreTxt = Ui<Text>("RewardHighscore"); x.NewHighscore = Ui<Text>("NewHighscore");
+            x.NewHighscore.gameObject.SetActive(false);
+            x.scoreboardtxt = Ui<Text>("Scoreboard");
+            x.CheckPCButtons = Objects("CheckPC", 6);
+            x.PCCheckWindow = pcCheck;
+        });
+
+        miniGame = new GameObject("MiniGame");
+        miniGame.SetActive(false);
+        MiniGameHandler h1 = miniGame.AddComponent<MiniGameHandler>();
+        h1.BenchScript = b;
+        h1.bonusScoretxt = Ui<Text>("BonusScore", miniGame.transform);
+        h1.GreenColor = Color.green; h1.OrangeColor = new Color(1, 0.5f, 0, 1); h1.RedColor = Color.red;
+        h1.Paddle = Enumerable.Range(0, 3).Select(i =>
+        {
+            GameObject p = Ui<Image>("Paddle" + i, miniGame.transform).gameObject;
+            p.AddComponent<Rigidbody2D>();
+            PaddleScript s = p.AddComponent<PaddleScript>();
+            s.speed = 1;
+            return p;
+        }).ToArray();
+
+        miniGame2 = new GameObject("MiniGame2");
+        miniGame2.SetActive(false);
+        MiniGameHandler2 h2 = miniGame2.AddComponent<MiniGameHandler2>();
+        h2.BenchScript = b;
+        h2.Objects = Objects("Cell", 9, miniGame2.transform);
+        h2.maxPresses = 3;
+        h2.RedColor = Color.red; h2.NormalColor = Color.white; h2.GreenColor = Color.green;
+        h2.OrangeColor = new Color(1, 0.5f, 0, 1); h2.BlackColor = new Color(0.3f, 0.3f, 0.3f, 1); h2.VeryBlackColor = Color.black;
+        xyScaleAnim countdown = Ui<xyScaleAnim>("Countdown", miniGame2.transform);
+        countdown.container = (RectTransform)countdown.transform;
+        h2.CountDowntxt = Ui<Text>("CountdownText", countdown.transform);
+        h2.ScoreTxt = Ui<Text>("Score", miniGame2.transform);
+        b.MiniGame = miniGame;
+        b.MiniGame2 = miniGame2;
+
+        Host.RunFrame();
+        return b;
+    }
+
+    T Field<T>(string name) { return (T)typeof(Benchmark).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bench); }
+    static void Collide(Component who, GameObject with)
+    {
+        who.GetType().GetMethod("OnCollisionEnter2D", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(who, new object[] { new Collision2D { gameObject = with } });
+    }
+    static bool Released(Component part)
+    {
+        ReleaseDate d = part.GetComponent<ReleaseDate>();
+        return d.year * 10000 + d.month * 100 + d.day <= 20090101;
+    }
+    AllItems Restart()
+    {
+        Host.Reset();
+        AllItems.instance = null;
+        return Scene.StartGame();
+    }
+
+    public BenchmarkTests()
+    {
+        game = Scene.StartGame();
+        UnityEngine.Random.InitState(7);
+    }
+
+    [Fact]
+    public void H1_OpenTheEventOfTheDay()
+    {
+        TopPC(0);
+        PlayerPrefs.SetFloat(game.currentSaveName + "BenchHighscore1", 12345f);
+        bench = Open(1);
+
+        Assert.Equal("Beginner Benchmark", bench.WelcomeTitle.text);
+        Assert.StartsWith("This is your weekly local town benchmark.", bench.InfoText.text);
+        Assert.Equal("Budget Limit: 300 $", bench.BudgetLimit.text);
+        Assert.Equal("12345", bench.HighscoreTxt.text);
+        Assert.Equal(new[] { "8 $", "3 $", "1 $", "-" }, bench.PrizeBoardText.Take(4).Select(t => t.text));
+        Assert.Same(logos[1], bench.LogoPlace.sprite);
+        Assert.True(bench.Backgrounds[0].activeSelf);
+        Assert.Contains(bench.BenchTypetxt.text, new[] { "Gaming", "Balanced benchmark" });
+        Assert.Equal(new[] { "PC NR.1", "PC NR.2", "PC NR.3" }, bench.PCChooseDropdown.options.Select(o => o.text));
+
+        Benchmark.Opponent[] rivals = bench.Opponents.Take(5).ToArray();
+        Assert.Equal(new[] { "LinusTechTips", "RandomBenchGuy", "UltraGamerHD4886", "MarkBench", "Senchro" }, rivals.Select(r => r.name));
+        Assert.Null(bench.Opponents[5]);
+        foreach (Benchmark.Opponent r in rivals)
+        {
+            Assert.InRange(r.Budget, 1, 300);
+            Assert.All(new Component[] { r.GPU, r.CPU, r.Motherboard, r.RAM, r.DATA, r.PSU }, p => Assert.True(Released(p)));
+            Assert.Equal(r.CPU.Socket, r.Motherboard.CPUSocket);
+            Assert.Equal(r.Motherboard.DIMMType, r.RAM.Type);
+            double sum = r.GPUPrice + r.CPUPrice + r.MOBOPrice + r.RAMPrice + r.DATAPrice + r.PSUPrice
+                + Enumerable.Range(1, r.InsertedRAMCount - 1).Sum(s => r.AdditionalRAMPrice[s]);
+            Assert.Equal(sum, r.Budget, 6);
+        }
+        NoErrors();
+    }
+
+    [Fact]
+    public void H2_ChooseThePCThatEnters()
+    {
+        CheapPC(0);
+        CheapPC(1);
+        CheapPC(2);
+        bench = Open(3);
+        Assert.Equal("You qualify", bench.YouQualify.text);
+        Assert.True(bench.CONTINUE.interactable);
+        Assert.Equal("Your Budget: " + game.otherData.buildBudget[0] + " $", bench.YourBudget.text);
+        Assert.True(view.PCOneParts[4].activeSelf);
+        Assert.Same(((GPU)game.ItemsInSlots[0][0]).OtherViewSprite, view.PCOneParts[0].GetComponent<Image>().sprite);
+
+        game.ItemsInSlots[1][4] = null;
+        bench.PCChooseDropdown.value = 1;
+        bench.PCChanged();
+        Assert.Equal("Your PC doesn't have all necessary parts", bench.YouQualify.text);
+        Assert.False(bench.CONTINUE.interactable);
+        Assert.Equal(Color.red, bench.YouQualify.color);
+        Assert.False(view.PCOneParts[4].activeSelf);
+
+        game.otherData.buildPower[2] = 251;
+        bench.PCChooseDropdown.value = 2;
+        bench.PCChanged();
+        Assert.Equal("Your PSU doesn't supply enough power for your PC", bench.YouQualify.text);
+        Assert.False(bench.CONTINUE.interactable);
+        Assert.True(view.PCOneParts[4].activeSelf);
+        Assert.Same(game.ItemsInSlots[2][4].sprite, view.PCOneParts[4].GetComponent<Image>().sprite);
+
+        Sync(2);
+        game.ItemsInSlots[2][5].temp = 90;
+        bench.PCChanged();
+        Assert.Equal("Your parts are overheating: CPU; ", bench.YouQualify.text);
+        Assert.False(bench.CONTINUE.interactable);
+
+        game.ItemsInSlots[2][5].temp = 50;
+        game.otherData.buildBudget[2] = 451;
+        bench.PCChanged();
+        Assert.Equal("Your budget is too high", bench.YouQualify.text);
+        Assert.False(bench.CONTINUE.interactable);
+
+        game.otherData.buildBudget[2] = 450;
+        bench.PCChanged();
+        Assert.Equal("You qualify", bench.YouQualify.text);
+        Assert.True(bench.CONTINUE.interactable);
+        NoErrors();
+    }
+}
