@@ -301,4 +301,215 @@ public class BenchmarkTests : GameTest
         Assert.True(bench.CONTINUE.interactable);
         NoErrors();
     }
+
+    static void PickMiniGame(int which)
+    {
+        int seed = Enumerable.Range(0, 100).First(x => { UnityEngine.Random.InitState(x); return UnityEngine.Random.Range(1, 3) == which; });
+        UnityEngine.Random.InitState(seed);
+    }
+
+    [Fact]
+    public void H3_BoostTheGPUByMiniGame1()
+    {
+        TopPC(0);
+        bench = Open(5);
+        bench.ContinueFromWelcomeWindow();
+        Assert.Same(game.ItemsInSlots[0][0].sprite, bench.BoostImg[0].GetComponent<Image>().sprite);
+        Assert.Same(game.ItemsInSlots[0][5].sprite, bench.BoostImg[2].GetComponent<Image>().sprite);
+        bench.BoostFinished(1);
+        Assert.Equal("RVIDIA LeForce GTX 1680", bench.PartInfoTitle.text);
+        Assert.Equal("865 MHz ", bench.PartInfoValuetxt[1].text);
+        Assert.True(bench.BACKButton.GetComponent<Button>().interactable);
+
+        PickMiniGame(1);
+        bench.ContinueFromPartInfo();
+        Assert.True(miniGame.activeSelf);
+        Assert.False(miniGame2.activeSelf);
+        MiniGameHandler handler = miniGame.GetComponent<MiniGameHandler>();
+        PaddleScript[] paddles = handler.Paddle.Select(p => p.GetComponent<PaddleScript>()).ToArray();
+        paddles[1].transform.localPosition = new Vector3(0, 30);
+        paddles[2].transform.localPosition = new Vector3(0, 60);
+        paddles[2].MoveUp = true;
+        GameObject border = new GameObject("Border") { tag = "Border" };
+        Host.RunFrames(5);
+        Collide(paddles[2], border);
+        Collide(paddles[0], new GameObject("Paddle"));
+        Assert.False(paddles[2].MoveUp);
+        Assert.False(paddles[0].MoveUp);
+        Host.RunFrames(3);
+        Assert.Equal(new[] { -8f, 22f, 62f }, paddles.Select(p => p.transform.localPosition.y));
+
+        handler.PressedScreen();
+        handler.PressedScreen();
+        Host.RunFrames(2);
+        Assert.Equal(new[] { -8f, 22f, 60f }, paddles.Select(p => p.transform.localPosition.y));
+        Assert.Equal("Score: 30", handler.bonusScoretxt.text);
+        handler.PressedScreen();
+        Assert.Equal(new[] { Color.green, new Color(1, 0.5f, 0, 1), Color.red }, paddles.Select(p => p.GetComponent<Image>().color));
+        Assert.False(miniGame.activeSelf);
+
+        GraphicsCardInfo copy = bench.PlaceToSpawnParts.GetComponentInChildren<GraphicsCardInfo>();
+        Assert.Equal(885, copy.ClockSpeed);
+        Assert.Equal("+ 20", bench.BoostText[1].text);
+        Assert.False(bench.BACKButton.GetComponent<Button>().interactable);
+        Assert.Equal(865, ((GPU)game.ItemsInSlots[0][0]).ClockSpeed);
+        Assert.Equal(865, game.ItemPrefs.GPUPrefabs[GTX1680].GetComponent<GraphicsCardInfo>().ClockSpeed);
+
+        bench.ContinueFromPartInfo();
+        Assert.Equal(4600 + 4285 + 12119 + 142, bench.Score);
+        Assert.True(bench.RewardWindow.activeSelf);
+        Assert.False(bench.PartInfCONTINUE.GetComponent<Button>().interactable);
+        NoErrors();
+    }
+
+    [Fact]
+    public void H3_MiniGame2BoostsTheCPUAndBackReturnsToTheBoostWindow()
+    {
+        TopPC(0);
+        bench = Open(5);
+        bench.ContinueFromWelcomeWindow();
+        bench.BoostFinished(6);
+        Assert.Equal("Kintel Lore i7-965", bench.PartInfoTitle.text);
+        Assert.Equal("3.2 GHz", bench.PartInfoValuetxt[3].text);
+        bench.BackToBoost();
+        bench.BoostFinished(0);
+        Assert.Equal("Kintel Lore i7-965", bench.PartInfoTitle.text);
+
+        PickMiniGame(2);
+        bench.ContinueFromPartInfo();
+        Assert.True(miniGame2.activeSelf);
+        Assert.False(miniGame.activeSelf);
+        MiniGameHandler2 game2 = miniGame2.GetComponent<MiniGameHandler2>();
+        Image[] cells = game2.Objects.Select(o => o.GetComponent<Image>()).ToArray();
+        Assert.DoesNotContain(cells, c => c.color == Color.red);
+        Host.RunSeconds(2.1f);
+        Assert.Equal("GO", game2.CountDowntxt.text);
+        int red = System.Array.FindIndex(cells, c => c.color == Color.red);
+        Assert.True(red >= 0);
+        game2.Pressed(red);
+        Assert.Equal("Score: 20", game2.ScoreTxt.text);
+        int wrong = System.Array.FindIndex(cells, c => c.color != Color.red);
+        game2.Pressed(wrong);
+        Assert.Equal("Score: 10", game2.ScoreTxt.text);
+        Assert.Single(cells, c => c.color == Color.red);
+        game2.Pressed(0);
+        Assert.False(miniGame2.activeSelf);
+
+        ProcessorInfo copy = bench.PlaceToSpawnParts.GetComponentInChildren<ProcessorInfo>();
+        Assert.Equal(3.2 + (100f * 1000 / 220 / 100) / 1000f, copy.ClockSpeed, 6);
+        Assert.Equal("+ 0.005", bench.BoostText[3].text);
+        Assert.Equal(3.2, ((CPU)game.ItemsInSlots[0][5]).ClockSpeed);
+        NoErrors();
+    }
+
+    [Fact]
+    public void H4_RunTheBenchmarkAndTakeThePrize()
+    {
+        TopPC(0, secondGpu: true);
+        bench = Open(104);
+        Assert.Equal("Budget Limit:  No limit", bench.BudgetLimit.text);
+        Assert.Equal(new[] { "1 B", "", "", "" }, bench.PrizeBoardBitcoinText.Take(4).Select(t => t.text));
+        bench.ContinueFromWelcomeWindow();
+        bench.SkipBoost();
+
+        Assert.Equal(4600 + 4239 + 3352 + 12119 + 142, bench.Score);
+        Assert.All(bench.MovingObj21.Concat(bench.MovingObj22).Concat(bench.MovingObj23), m => Assert.False(m.rb.isKinematic));
+        Assert.True(bench.RewardWindow.activeSelf);
+        Assert.Equal("Congratulations you won!!!", bench.RewardText.text);
+        Assert.Equal("Reward: 100 $", bench.RewardText2.text);
+        Assert.Equal("1 B", bench.RewardBitcoinText.text);
+        Text Cell(int row, int c) => bench.LeaderboardBar[row].transform.GetChild(c).GetComponent<Text>();
+        Assert.Equal(("You", "24452", "100 $ 1 B"), (Cell(0, 2).text, Cell(0, 3).text, Cell(0, 1).text));
+        Assert.Equal(Color.green, bench.LeaderboardBar[0].GetComponent<Image>().color);
+        Benchmark.Opponent[] rivals = bench.Opponents.Skip(1).ToArray();
+        Assert.Equal(5, rivals.Length);
+        Assert.Equal(rivals.OrderByDescending(r => r.Score).Select(r => r.Score), rivals.Select(r => r.Score));
+        Assert.Equal(rivals.Select(r => r.name + "|" + r.Score), Enumerable.Range(1, 5).Select(i => Cell(i, 2).text + "|" + Cell(i, 3).text));
+        Assert.Equal(new[] { "50 $", "30 $", "10 $", "-", "-" }, Enumerable.Range(1, 5).Select(i => Cell(i, 1).text));
+        Assert.False(bench.CheckPCButtons[0].activeSelf);
+        Assert.True(bench.NewHighscore.gameObject.activeSelf);
+        Assert.Equal("24452", bench.RewardHighscoreTxt.text);
+
+        bench.SkipVisualiseBench();
+        Assert.Equal("Your score: 24452", bench.Sliders[0].GetComponentInChildren<Text>().text);
+        Host.RunSeconds(1.1f);
+        Assert.Equal("Your Score:              24452\n", bench.scoreboardtxt.text);
+        NoErrors();
+
+        AllItems again = Restart();
+        Assert.Equal((500f, 1), (again.money, again.Bitcoins));
+        Assert.Equal(24452f, PlayerPrefs.GetFloat(again.currentSaveName + "BenchHighscore104"));
+        Assert.Equal(1, PlayerPrefs.GetInt(again.currentSaveName + "NextDay"));
+        Assert.Equal(24452f, again.otherData.build_stat_highscore[0]);
+    }
+
+    [Fact]
+    public void H5_InspectARivalsPC()
+    {
+        TopPC(0, secondGpu: true);
+        bench = Open(104);
+        bench.ContinueFromWelcomeWindow();
+        bench.SkipBoost();
+        Benchmark.Opponent rival = bench.Opponents[1];
+
+        bench.CheckPC(1);
+        Text At(params int[] path) { Transform t = pcCheck.transform; foreach (int i in path) t = t.GetChild(i); return t.GetComponent<Text>(); }
+        Assert.Equal(rival.name + " PC", At(0).text);
+        Assert.Equal("Budget: " + rival.Budget, At(1, 0).text);
+        Assert.Equal("Score: " + rival.Score, At(1, 1).text);
+        Transform rows = pcCheck.transform.GetChild(2).GetChild(0).GetChild(0);
+        Assert.Equal(rival.GPU.GetComponentInChildren<Text>().text, rows.GetChild(0).GetChild(5).GetComponentInChildren<Text>().text);
+        Assert.Equal(rival.GPU.ClockSpeed + " MHz", rows.GetChild(0).GetChild(3).GetChild(0).GetComponent<Text>().text);
+        Assert.Equal(rival.CPU.Cores + "", rows.GetChild(1).GetChild(3).GetChild(0).GetComponent<Text>().text);
+        Assert.Equal(rival.PSU.MaximumPower + " W", rows.GetChild(5).GetChild(3).GetChild(0).GetComponent<Text>().text);
+        Assert.Same(rival.Motherboard.GetComponent<Image>().sprite, rows.GetChild(4).GetChild(5).GetChild(0).GetComponent<Image>().sprite);
+        Assert.All(Enumerable.Range(6, 5), i => Assert.False(rows.GetChild(i).gameObject.activeSelf));
+
+        int clock = rival.GPU.ClockSpeed;
+        bench.CheckOpponentPart(1);
+        Assert.Equal(rival.GPU.GetComponentInChildren<Text>().text, bench.PartInfoTitle.text);
+        Assert.Equal(clock + " MHz ", bench.PartInfoValuetxt[1].text);
+        Assert.Equal(clock, rival.GPU.ClockSpeed);
+        bench.CheckOpponentPart(3);
+        Assert.Equal("CPU Socket: ", bench.PartInfoNametxt[2].text);
+        Assert.Equal(rival.Motherboard.CPUSocket, bench.PartInfoValuetxt[2].text);
+        bench.BackToBoost();
+        bench.GoBackFromPCCheck();
+        NoErrors();
+    }
+
+    [Fact]
+    public void H6_DoubleThePrizeByAnAd()
+    {
+        TopPC(0, secondGpu: true);
+        bench = Open(104);
+        bench.ContinueFromWelcomeWindow();
+        bench.SkipBoost();
+        Assert.Equal(500f, game.money);
+        AdManager ads = Make<AdManager>("AdManager", a =>
+        {
+            a.AdButton = new GameObject("AdButton");
+            a.AdWarningTxt = Ui<Text>("AdWarning");
+            a.AdWarningTxt.gameObject.SetActive(false);
+            a.BenchmarkScript = bench;
+        });
+        Assert.Equal(game.Lock, ads.AdButton.activeSelf);
+
+        ads.ShowRewardedVideo();
+        Assert.Equal(500f, game.money);
+        Assert.True(ads.AdWarningTxt.gameObject.activeSelf);
+        Assert.Equal("Video failed to show", ads.AdWarningTxt.text);
+        Advertisement.NextShowResult = ShowResult.Skipped;
+        ads.ShowRewardedVideo();
+        Assert.Equal("Video was skipped", ads.AdWarningTxt.text);
+        Assert.Equal(500f, game.money);
+
+        Advertisement.NextShowResult = ShowResult.Finished;
+        ads.ShowRewardedVideo();
+        Assert.Equal(600f, game.money);
+        Assert.Equal("Reward: 200 $", bench.RewardText2.text);
+        Assert.False(ads.AdWarningTxt.gameObject.activeSelf);
+        NoErrors();
+        Assert.Equal(600f, Restart().money);
+    }
 }
