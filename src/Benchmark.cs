@@ -1255,7 +1255,8 @@ public class Benchmark : MonoBehaviour
                 Score = Score + ScoreRAM + (ScoreGPU + ScoreGPU2 + ScoreGPU3 + ScoreGPU4) + ScoreCPU * 3 + (int)((ScoreDATA + ScoreDATA2 + ScoreDATA3 + ScoreDATA4 + ScoreDATA5 + ScoreDATA6) * (1.1f - (dataCount / 10.0f))) + ScoreRAM2 + ScoreRAM3 + ScoreRAM4 + ScoreRAM5 + ScoreRAM6;
                 break;
             case 2:
-                Score = Score + ScoreRAM + (ScoreGPU + ScoreGPU2 + ScoreGPU3 + ScoreGPU4) + ScoreCPU + (int)((ScoreDATA + ScoreDATA2 + ScoreDATA3 + ScoreDATA4 + ScoreDATA5 + ScoreDATA6) * (1.1f - (dataCount / 10.0f))) + ScoreRAM2 + ScoreRAM3 + ScoreRAM4 + ScoreRAM5 + ScoreRAM6;
+                // In GPU-heavy test types the GPU counts three times, as in the rivals' score.
+                Score = Score + ScoreRAM + (ScoreGPU + ScoreGPU2 + ScoreGPU3 + ScoreGPU4) * 3 + ScoreCPU + (int)((ScoreDATA + ScoreDATA2 + ScoreDATA3 + ScoreDATA4 + ScoreDATA5 + ScoreDATA6) * (1.1f - (dataCount / 10.0f))) + ScoreRAM2 + ScoreRAM3 + ScoreRAM4 + ScoreRAM5 + ScoreRAM6;
                 break;
             case 3:
                 Score = Score + ScoreRAM + (ScoreGPU + ScoreGPU2 + ScoreGPU3 + ScoreGPU4) + ScoreCPU * 3 + (int)((ScoreDATA + ScoreDATA2 + ScoreDATA3 + ScoreDATA4 + ScoreDATA5 + ScoreDATA6) * (1.1f - (dataCount / 10.0f))) + ScoreRAM2 + ScoreRAM3 + ScoreRAM4 + ScoreRAM5 + ScoreRAM6;

@@ -198,7 +198,7 @@ public class RepresentPC : MonoBehaviour
                     break;
             }
 
-            int index = AllItems.instance.ItemsInSlots[PCID][6].index;
+            int index = AllItems.instance.ItemsInSlots.Find(pc => pc.Contains(Part))[6].index;
 
             // All prebuilt case sets are hidden first so that only the one matching the current
             // case stays visible.
@@ -211,7 +211,7 @@ public class RepresentPC : MonoBehaviour
 
             // The case item's index is 1-based, so case index 1 uses the first prebuilt slot set.
             // An index of 0 or beyond the array length throws here. A case must already sit in
-            // slot 6, since its index is read from ItemsInSlots.
+            // slot 6 of the drive's PC, since its index is read from ItemsInSlots.
             casePrebuildSlot[index - 1].SetActive(true);
 
             // The drive visual becomes child i of the active prebuilt case, with slot 3 mapping to

@@ -512,4 +512,83 @@ public class BenchmarkTests : GameTest
         NoErrors();
         Assert.Equal(600f, Restart().money);
     }
+
+    [Fact]
+    public void EachTestFamilyScoresThePlayerAndARivalWithTheSamePartsAlike()
+    {
+        foreach (int eventId in new[] { 5, 8, 11 })
+        {
+            game = Restart();
+            TopPC(0);
+            bench = Open(eventId);
+            Benchmark.Opponent twin = bench.Opponents[0];
+            ItemPrefabs p = game.ItemPrefs;
+            twin.GPU = p.GPUPrefabs[GTX1680].GetComponent<GraphicsCardInfo>();
+            twin.CPU = p.CPUPrefabs[I7_965].GetComponent<ProcessorInfo>();
+            twin.RAM = p.RAMPrefabs[DDR3_1600].GetComponent<RAMInfo>();
+            twin.DATA = p.DATAPrefabs[RAPTOR].GetComponent<DATAInfo>();
+            twin.InsertedRAMCount = 1;
+            bench.ContinueFromWelcomeWindow();
+            bench.SkipBoost();
+            string family = bench.BenchTypetxt.text;
+            int cpu = family == "Benchmark without multi-threading support" ? 800 * 3 : eventId == 8 ? 12119 * 3 : 12119;
+            int gpu = eventId == 11 ? 4239 * 3 : 4239;
+            Assert.Equal((family, 4600f + gpu + cpu + 142), (family, bench.Score));
+            Assert.Equal((family, bench.Score), (family, twin.Score));
+            Assert.Empty(Host.Errors);
+        }
+    }
+
+    [Fact]
+    public void PerformancePerDollarDividesByTheBudget()
+    {
+        TopPC(0);
+        bench = Open(4);
+        bench.ContinueFromWelcomeWindow();
+        bench.SkipBoost();
+        Assert.Equal(21100f / game.otherData.buildBudget[0], bench.Score);
+        Assert.All(bench.Opponents.Skip(1), r => Assert.Equal((float)((r.ScoreCPU + r.ScoreGPU + r.ScoreRAM + r.ScoreDATA) / r.Budget), r.Score));
+        NoErrors();
+    }
+
+    [Fact]
+    public void ALowerPlacePaysItsPrizeAndKeepsTheHighScore()
+    {
+        CheapPC(0);
+        PlayerPrefs.SetFloat(game.currentSaveName + "BenchHighscore1", 99999f);
+        UnityEngine.Random.InitState(3);
+        bench = Open(1);
+        bench.ContinueFromWelcomeWindow();
+        bench.SkipBoost();
+        int place = 1 + bench.Opponents.Where(r => r != null).Distinct().Count(r => r.Score > bench.Score);
+        float[] prize = { 0, 8, 3, 1, 0, 0, 0 };
+        string[] says = { "", "Congratulations you won!!!", "You are 2nd", "You are 3rd", "You are 4th", "You are 5th", "You are 6th" };
+        Assert.True(place > 1);
+        Assert.Equal(says[place], bench.RewardText.text);
+        Assert.Equal("You", bench.LeaderboardBar[place - 1].transform.GetChild(2).GetComponent<Text>().text);
+        Assert.False(bench.CheckPCButtons[place - 1].activeSelf);
+        Assert.Equal(400 + prize[place], game.money);
+        Assert.Equal("Reward: " + prize[place] + " $", bench.RewardText2.text);
+        Assert.False(bench.NewHighscore.gameObject.activeSelf);
+        Assert.Equal("99999", bench.RewardHighscoreTxt.text);
+        NoErrors();
+        Assert.Equal(99999f, PlayerPrefs.GetFloat(game.currentSaveName + "BenchHighscore1"));
+    }
+
+    [Fact]
+    public void TheViewShowsTheChosenPCWhenTheFirstIsEmpty()
+    {
+        CheapPC(2);
+        Put(2, 6, 6, 4);
+        bench = Open(3);
+        Assert.Equal("Your PC doesn't have all necessary parts", bench.YouQualify.text);
+        bench.PCChooseDropdown.value = 2;
+        bench.PCChanged();
+        Assert.Equal("You qualify", bench.YouQualify.text);
+        GameObject drive = view.CaseDataSlots1[3].transform.GetChild(0).gameObject;
+        Assert.True(view.CaseDataSlots1[3].activeSelf);
+        Assert.True(drive.activeSelf);
+        Assert.Same(((DATA)game.ItemsInSlots[2][3]).OtherViewSprite, drive.GetComponent<Image>().sprite);
+        NoErrors();
+    }
 }
