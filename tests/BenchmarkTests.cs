@@ -68,12 +68,10 @@ public class BenchmarkTests : GameTest
         AsignGameObjects front = parts[6].AddComponent<AsignGameObjects>();
         front.Obj_1 = Ui<Image>("Front", root).gameObject; front.Obj_1.AddComponent<DeactivateSelf>();
         front.Obj_2 = Ui<Image>("Panel", root).gameObject; front.Obj_2.AddComponent<DeactivateSelf>();
-        foreach (int slot in new[] { 19 }) Objects("Cooler", 2, parts[slot].transform);
         GameObject Group(string name, int children) { GameObject g = new GameObject(name); g.transform.SetParent(root, false); Objects(name, children, g.transform); return g; }
-        RepresentPC r = null;
         GameObject holder = new GameObject("RepresentPC");
         holder.SetActive(false);
-        r = holder.AddComponent<RepresentPC>();
+        RepresentPC r = holder.AddComponent<RepresentPC>();
         r.PCOneParts = parts;
         r.InsertedCPUs1 = Objects("InsertedCPU", 2, root);
         r.InsertedSocket = new[] { Ui<Image>("Socket", root).gameObject };
@@ -107,6 +105,7 @@ public class BenchmarkTests : GameTest
             m.gameObject.AddComponent<Image>();
             m.rb = m.gameObject.AddComponent<Rigidbody2D>();
             m.rb.isKinematic = true;
+            m.Blue = new Color(0, 0, 1, 1); m.Red = Color.red;
             return m;
         }).ToArray();
         Slider[] sliders = Enumerable.Range(0, 6).Select(i => { Slider s = Ui<Slider>("Slider" + i); Ui<Text>("Label", s.transform); return s; }).ToArray();
@@ -126,8 +125,7 @@ public class BenchmarkTests : GameTest
             Ui<Image>("Sprite", icon); Ui<Text>("Name", icon);
         }
 
-        Benchmark b = null;
-        b = Make<Benchmark>("Benchmark", x =>
+        Benchmark b = Make<Benchmark>("Benchmark", x =>
         {
             x.ItemPrefs = prefabs.gameObject;
             x.BenchLogotemp = logos;
@@ -198,7 +196,6 @@ public class BenchmarkTests : GameTest
         return b;
     }
 
-    T Field<T>(string name) { return (T)typeof(Benchmark).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bench); }
     static void Collide(Component who, GameObject with)
     {
         who.GetType().GetMethod("OnCollisionEnter2D", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(who, new object[] { new Collision2D { gameObject = with } });
@@ -414,6 +411,15 @@ public class BenchmarkTests : GameTest
 
         Assert.Equal(4600 + 4239 + 3352 + 12119 + 142, bench.Score);
         Assert.All(bench.MovingObj21.Concat(bench.MovingObj22).Concat(bench.MovingObj23), m => Assert.False(m.rb.isKinematic));
+        MovingBench ball = bench.MovingObj21[0];
+        Vector2 pushed = ball.rb.velocity;
+        Assert.NotEqual(Vector2.zero, pushed);
+        Collide(ball, new GameObject("Wall"));
+        Collide(ball, new GameObject("Ball") { tag = "MovingBenchObject" });
+        Assert.Equal((Color.red, false, pushed), (ball.GetComponent<Image>().color, ball.isBlue, ball.rb.velocity));
+        Collide(ball, new GameObject("Ball") { tag = "MovingBenchObject" });
+        Assert.Equal((new Color(0, 0, 1, 1), true), (ball.GetComponent<Image>().color, ball.isBlue));
+        Assert.NotEqual(pushed, ball.rb.velocity);
         Assert.True(bench.RewardWindow.activeSelf);
         Assert.Equal("Congratulations you won!!!", bench.RewardText.text);
         Assert.Equal("Reward: 100 $", bench.RewardText2.text);
