@@ -333,11 +333,6 @@ public class Inventory : MonoBehaviour
         BuildBudgetTxt.text = (int)price + " $";
         BuildPowerTxt.text = power + " W";
 
-        // These repeat the totals under selectedPC. When pcID differs, selectedPC's entry is
-        // overwritten with pcID's totals.
-        AllItems.instance.otherData.buildPower[selectedPC] = power;
-        AllItems.instance.otherData.buildBudget[selectedPC] = (int)price;
-
         AllItems.instance.SaveOtherData();
 
         RefreshTemperatureOfPC(pcID);

@@ -25,7 +25,7 @@ public class OverclockManager : MonoBehaviour
     public GameObject[] Integrity;
     public Color GreenColor, RedColor, BarGoodColor, BarBadColor;
     int SelectedSlot;
-    int OC, chance, Power, temp;
+    int OC, chance, Power, power, temp;
     public Text OCTDPtxt;
     public GameObject WonOverclock;
     public GameObject LostOverclock;
@@ -259,7 +259,7 @@ public class OverclockManager : MonoBehaviour
     public void CountOverclockChance()
     {
         OCFinished = false;
-        int power = Power; 
+        power = Power;
         switch (part.type)
         {
             case 0:
@@ -431,9 +431,9 @@ public class OverclockManager : MonoBehaviour
                 int maxPartTDPLimit = AllItems.instance.ItemsInSlots[InventoryScript.selectedPC][4].power - (AllItems.instance.otherData.buildPower[InventoryScript.selectedPC] - Power);
                 if (AllItems.instance.debug)
                 {
-                    Debug.Log("maxPartTDPLimit" + (maxPartTDPLimit - (Power * 0.3f)));
+                    Debug.Log("maxPartTDPLimit" + (maxPartTDPLimit - (power * 0.3f)));
                 }
-                if (Power < (maxPartTDPLimit - (Power * 0.3f)))
+                if (power < (maxPartTDPLimit - (power * 0.3f)))
                 {
                     if (AllItems.instance.debug)
                     {
@@ -453,7 +453,7 @@ public class OverclockManager : MonoBehaviour
                 }
                 else
                 {
-                    OverclockVisualisation((int)(((maxPartTDPLimit - (Power * 0.3f)) * 100) / Power));
+                    OverclockVisualisation((int)(((maxPartTDPLimit - (power * 0.3f)) * 100) / power));
                     OverclockUnsuccssesful();
                 }
             }
@@ -585,13 +585,13 @@ public class OverclockManager : MonoBehaviour
             case 0:
                 GPU GPUReference = (GPU)part;
                 GPUReference.ClockSpeed = afterOC;
-                GPUReference.power = Power;
+                GPUReference.power = power;
                 GPUReference.temp = temp;
                 break;
             case 1:
                 RAM RAMReference = (RAM)part;
                 RAMReference.Frequency = afterOC;
-                RAMReference.power = Power;
+                RAMReference.power = power;
                 RAMReference.temp = temp;
                 break;
             case 5:
@@ -603,7 +603,7 @@ public class OverclockManager : MonoBehaviour
                 {
                     InventoryScript.RefreshTemperatureOfPart(InventoryScript.selectedPC, 5);
                 }
-                CPUReference.power = Power;
+                CPUReference.power = power;
                 CPUReference.temp = temp;
                 break;
         }
