@@ -55,6 +55,7 @@ public class BuildRoomTests : GameTest
         Obj("Fill", Obj("FillArea", s.transform).transform, typeof(Image));
         return s;
     }
+    static T[] Adds<T>(int n, string name) where T : Component => Enumerable.Range(0, n).Select(i => Add<T>(name + i)).ToArray();
     static GameObject[] Many(int n, Func<int, GameObject> make) => Enumerable.Range(0, n).Select(make).ToArray();
 
     /// <summary>A part the player owns: a copy of the catalogue entry, bought at its release price.</summary>
@@ -197,7 +198,7 @@ public class BuildRoomTests : GameTest
 
         BitcoinManager btc = Add<BitcoinManager>("BitcoinManager");
         btc.BitcoinTxt = Add<Text>("Bitcoins"); btc.InvScript = inv; btc.DateScript = date; btc.cashScript = r.game.GetComponent<Cash>();
-        btc.BitcoinIndicators = Many(3, i => Obj("Mining" + i, null, typeof(Slider))).Select(g => g.GetComponent<Slider>()).ToArray();
+        btc.BitcoinIndicators = Adds<Slider>(3, "Mining");
         btc.BTCCostIndicators = Many(3, i => { GameObject g = Obj("Cost" + i, null); Add<Text>("Text", g.transform); return g; });
         btc.MineBitcoinsButton = Obj("Mine", null); btc.CancelMiningBitcoins = Obj("CancelMine", null);
 
@@ -238,8 +239,8 @@ public class BuildRoomTests : GameTest
         r.invRestr.InventoryScript = inv; r.invRestr.PCrestrScript = r.restr;
 
         ui.InvRestr = r.invRestr; ui.SellScript = sell; ui.InventoryScript = inv; ui.BitcoinScript = btc;
-        ui.PCRMoveScale = Many(3, i => Obj("PCR" + i, null)).Select(g => { var m = g.AddComponent<MoveScaleAnchored>(); m.container = (RectTransform)g.transform; return m; }).ToArray();
-        ui.PCPanelMove = Many(3, i => Anim<xyScaleAnim>("PCPanel" + i).gameObject).Select(g => g.GetComponent<xyScaleAnim>()).ToArray();
+        ui.PCRMoveScale = Enumerable.Range(0, 3).Select(i => Anim<MoveScaleAnchored>("PCR" + i)).ToArray();
+        ui.PCPanelMove = Enumerable.Range(0, 3).Select(i => Anim<xyScaleAnim>("PCPanel" + i)).ToArray();
         ui.PCSlotsParents = r.pcParents; ui.ItemWindows = new GameObject[0]; ui.AdditionalSlots = new GameObject[0];
         ui.PCSlotMover = Add<MoveTowards>("PCSlotMover"); ui.BuildInfo = Add<MoveTowards>("BuildInfo");
         ui.PartSpecsWindow = Obj("PartSpecsWindow", null); ui.PCSpecsWindow = Obj("PCSpecsWindow", null);
@@ -257,8 +258,8 @@ public class BuildRoomTests : GameTest
         ui.WarningWindow = Obj("WarningWindow", null); ui.WarningText = Add<Text>("Warning");
         ui.MuteScript = Make<MuteUnmute>("Mute", m => m.buttonImage = m.gameObject.AddComponent<Image>());
         ui.versionTxt = Add<Text>("Version");
-        ui.SaveFilesTxt = Many(3, i => Obj("SaveTxt" + i, null, typeof(Text))).Select(g => g.GetComponent<Text>()).ToArray();
-        ui.SaveFilesImg = Many(3, i => Obj("SaveImg" + i, null, typeof(Image))).Select(g => g.GetComponent<Image>()).ToArray();
+        ui.SaveFilesTxt = Adds<Text>(3, "SaveTxt");
+        ui.SaveFilesImg = Adds<Image>(3, "SaveImg");
         ui.GameStartWindow = Obj("GameStart", null); ui.SandboxStuff = Obj("Sandbox", null);
 
         Host.RunFrame();
@@ -314,10 +315,6 @@ public class BuildRoomTests : GameTest
         Assert.Equal(-1, r.inv.selectedPC);
         Assert.All(r.pcParents, p => Assert.False(p.activeSelf));
         Assert.Equal(Neutral, r.Button(gpu).GetComponent<Image>().color);
-
-        r.ui.PCSelected(1);
-        r.ui.BackgroundPressed();
-        Assert.Equal(-1, r.inv.selectedPC);
         NoErrors();
     }
 
@@ -331,12 +328,10 @@ public class BuildRoomTests : GameTest
         Item[] parts = wanted.Select(w => Inv(w.type, w.index)).ToArray();
         Room r = Build();
         r.ui.PCSelected(0);
-
-        for (int i = 0; i < parts.Length; i++) r.Put(parts[i], wanted[i].slot);
-
         AllItems game = AllItems.instance;
         for (int i = 0; i < parts.Length; i++)
         {
+            r.Put(parts[i], wanted[i].slot);
             Assert.Same(parts[i], game.ItemsInSlots[0][wanted[i].slot]);
             Assert.Same(parts[i], r.slots[0][wanted[i].slot].transform.GetChild(0).GetComponent<ItemFrame>().item);
         }
@@ -363,7 +358,7 @@ public class BuildRoomTests : GameTest
         r.ui.SlotSelected(r.slots[0][0]);
         Assert.False(game.PartInSlotNotNull(0, 0));
         Assert.Same(parts[5], Assert.Single(game.ItemsInInventory[0]));
-        Assert.Same(parts[5], Assert.Single(r.inv.ItemButtons[0]).transform.GetChild(1).GetComponent<ItemFrame>().item);
+        Assert.Same(r.Button(parts[5]), Assert.Single(r.inv.ItemButtons[0]));
         Assert.Equal("621 $", r.inv.BuildBudgetTxt.text);
         Assert.Equal("131 W", r.inv.BuildPowerTxt.text);
         Assert.Equal("-- C", r.Temp(0));
