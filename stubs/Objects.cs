@@ -403,7 +403,12 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-        public Vector2 anchoredPosition;
+        /// <summary>With the anchors at the pivot, as here, the same point as localPosition.</summary>
+        public Vector2 anchoredPosition
+        {
+            get { return new Vector2(localPosition.x, localPosition.y); }
+            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
+        }
         public Vector2 sizeDelta = new Vector2(100, 100);
         public Vector2 offsetMin, offsetMax;
         public Vector2 anchorMin, anchorMax, pivot = new Vector2(0.5f, 0.5f);
