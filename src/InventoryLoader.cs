@@ -138,8 +138,8 @@ public class InventoryLoader : MonoBehaviour
     /// </summary>
     public void RefreshInventory()
     {
-        if (Slot[3].GetComponent<MotherboardInfo>() != null)
-            BuildRestrScript.CheckAvailableParts(Slot[3].GetComponent<MotherboardInfo>(), "a");
+        if (Slot[3].GetComponentInChildren<MotherboardInfo>() != null)
+            BuildRestrScript.CheckAvailableParts(Slot[3].GetComponentInChildren<MotherboardInfo>(), "a");
         else
             BuildRestrScript.DisableParts();
         #region GetArrays

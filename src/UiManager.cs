@@ -2789,7 +2789,7 @@ public class UiManager : MonoBehaviour
                 GPUPrice = InventoryScript.ResizeArray(GPUCount, GPUPrice);
                 GPUBuyDates = InventoryScript.ResizeArray(GPUCount, GPUBuyDates);
                 GPUOCs = InventoryScript.ResizeArray(GPUCount, GPUOCs);
-                GPUOCTDPs = InventoryScript.ResizeArray(GPUCount, GPUOCs);
+                GPUOCTDPs = InventoryScript.ResizeArray(GPUCount, GPUOCTDPs);
                 GPUEnhanced = InventoryScript.ResizeArray(GPUCount, GPUEnhanced);
 
                 GPUIndex[GPUCount - 1] = boxIndex[boxCount - 1];
@@ -2829,7 +2829,7 @@ public class UiManager : MonoBehaviour
                 RAMPrice = InventoryScript.ResizeArray(RAMCount, RAMPrice);
                 RAMBuyDates = InventoryScript.ResizeArray(RAMCount, RAMBuyDates);
                 RAMOCs = InventoryScript.ResizeArray(RAMCount, RAMOCs);
-                RAMOCTDPs = InventoryScript.ResizeArray(RAMCount, RAMOCs);
+                RAMOCTDPs = InventoryScript.ResizeArray(RAMCount, RAMOCTDPs);
                 RAMEnhanced = InventoryScript.ResizeArray(RAMCount, RAMEnhanced);
 
                 RAMIndex[RAMCount - 1] = boxIndex[boxCount - 1];
@@ -2942,7 +2942,7 @@ public class UiManager : MonoBehaviour
                 CPUPrice = InventoryScript.ResizeArray(CPUCount, CPUPrice);
                 CPUBuyDate = InventoryScript.ResizeArray(CPUCount, CPUBuyDate);
                 CPUOCs = InventoryScript.ResizeArray(CPUCount, CPUOCs);
-                CPUOCTDPs = InventoryScript.ResizeArray(CPUCount, CPUOCs);
+                CPUOCTDPs = InventoryScript.ResizeArray(CPUCount, CPUOCTDPs);
                 CPUEnhanced = InventoryScript.ResizeArray(CPUCount, CPUEnhanced);
 
                 CPUIndex[CPUCount - 1] = boxIndex[boxCount - 1];

@@ -244,6 +244,9 @@ public class OldBuildTests : GameTest
         Assert.Equal("Build Power: " + power + " W", ui.PowerTxt.text);
         Assert.False(SlotOf(pcs[0], 8).activeSelf); // a 2-DIMM board hides RAM slots 8-11
         Assert.True(SlotOf(pcs[0], 7).activeSelf);
+        // The inventory is checked against PC 0's board at start.
+        Assert.True(Box(inv.CPUInventory, cpuBig.index).transform.GetChild(1).GetComponent<ProcessorInfo>().Insertable);
+        Assert.False(Box(inv.CPUInventory, cpuOther.index).transform.GetChild(1).GetComponent<ProcessorInfo>().Insertable);
 
         ui.PCChanged(1);
         Assert.True(pcs[1].activeSelf);
@@ -461,6 +464,35 @@ public class OldBuildTests : GameTest
         Assert.Equal("MoveUp", ui.Box1PartAnim.CurrentState);
         ui.PressedOnScreenUnboxing();
         Assert.False(ui.BoxAnim.gameObject.activeSelf);
+        NoErrors();
+    }
+
+    [Fact]
+    public void K5_UnboxingKeepsSavedOverclockPowerAndTheBoardChecks()
+    {
+        Catalogue();
+        SavePart(0, 12, pcCase, 50); SavePart(0, 3, board.index, 70);
+        SaveInventory("GPU", gpu);
+        PlayerPrefsX.SetIntArray("OCGPUInventory", new[] { 900 });
+        PlayerPrefsX.SetIntArray("OCTDPGPUInventory", new[] { 150 });
+        SaveInventory("CPU", cpuSmall.index);
+        PlayerPrefs.SetInt("BoxCount", 1);
+        PlayerPrefsX.SetIntArray("BoxPrice", new[] { 150 });
+        PlayerPrefsX.SetIntArray("BoxBuyDate", new[] { 20090103 });
+        PlayerPrefsX.SetIntArray("BoxType", new[] { 1 });
+        PlayerPrefsX.SetIntArray("BoxIndex", new[] { gpu });
+        PlayerPrefsX.SetBoolArray("BoxEnhanced", new[] { false });
+        Screen();
+        ui.PCChanged(0);
+        Assert.True(inv.CPUInventory[0].transform.GetChild(1).GetComponent<ProcessorInfo>().Insertable);
+
+        ui.PressedOnShippmentButton();
+        Assert.Equal(new[] { 900, 0 }, PlayerPrefsX.GetIntArray("OCGPUInventory"));
+        Assert.Equal(new[] { 150, 0 }, PlayerPrefsX.GetIntArray("OCTDPGPUInventory"));
+        // The board is still in: the fitting CPU and the GPUs stay insertable.
+        Assert.True(inv.CPUInventory[0].transform.GetChild(1).GetComponent<ProcessorInfo>().Insertable);
+        Assert.True(inv.GPUInventory[1].transform.GetChild(1).GetComponent<GraphicsCardInfo>().Insertable);
+        Assert.Equal(Neutral, inv.GPUInventory[1].GetComponent<Button>().colors.normalColor);
         NoErrors();
     }
 
