@@ -299,6 +299,8 @@ public class OldBuildTests : GameTest
         Catalogue();
         SaveBuild();
         SaveInventory("Mobo", board.index);
+        SavePart(1, 12, pcCase, 0);
+        SavePart(1, 3, game.allItems[2].OfType<MOBO>().First(b => b.CPUSocket == "AM2+").index, 0);
         Screen();
         ui.PCChanged(0);
 
@@ -320,6 +322,11 @@ public class OldBuildTests : GameTest
         Assert.True(ui.PartUnableToInsertAnim.moveforward);
         Assert.Equal("AM2", ui.SelectedInfoAnim3.transform.GetChild(4).GetChild(0).GetComponent<Text>().text);
         Assert.Equal(Red, ui.SelectedInfoAnim3.transform.GetChild(4).GetChild(0).GetComponent<Text>().color);
+
+        // PC 1 has an AM2+ board: an AM2 CPU is accepted (one of the AM pairs), an LGA775 one is not.
+        ui.PCChanged(1);
+        Assert.True(Cpu(cpuOther.index).Insertable);
+        Assert.False(Cpu(cpuSmall.index).Insertable);
 
         // PC 2 is empty: without a case every board in the inventory is blocked.
         ui.PCChanged(2);
@@ -388,7 +395,7 @@ public class OldBuildTests : GameTest
         Assert.Equal("80%", ui.OCChancetxt.text); // 100 - 100*28/140
         Assert.Equal(stockPower + 28 * 40 / 100 + " W", ui.OCTDPtxt.text);
 
-        UnityEngine.Random.InitState(1); // first roll 0.25: within the 80% chance
+        UnityEngine.Random.InitState(1); // seed 1: the first roll falls within the 80% chance
         ui.ConfirmOverclock();
         Assert.True(ui.WonOverclock.activeSelf);
         Assert.Equal(stock + 28, card.ClockSpeed);
