@@ -137,17 +137,17 @@ public partial class spawnParts : MonoBehaviour
                         if (LGA1155m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1155") { Inventory[d].SetActive(true); }
                         if (LGA2011m.isOn)
                         {
-                            if (Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011" || Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011-v3" || Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011-v1")
                             {
                                 Inventory[d].SetActive(true);
                             }
                         }
-                        if (AM2Plusm.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+") { Inventory[d].SetActive(true); }
-                        if (AM3m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "AM3") { Inventory[d].SetActive(true); }
-                        if (LGA1356m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1356") { Inventory[d].SetActive(true); }
-                        if (LGA1366m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1366") { Inventory[d].SetActive(true); }
-                        if (LGA1156m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1156") { Inventory[d].SetActive(true); }
-                        if (LGA1567m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1567") { Inventory[d].SetActive(true); }
+                        if (AM2Plusm.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "AM2+") { Inventory[d].SetActive(true); }
+                        if (AM3m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "AM3") { Inventory[d].SetActive(true); }
+                        if (LGA1356m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1356") { Inventory[d].SetActive(true); }
+                        if (LGA1366m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1366") { Inventory[d].SetActive(true); }
+                        if (LGA1156m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1156") { Inventory[d].SetActive(true); }
+                        if (LGA1567m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1567") { Inventory[d].SetActive(true); }
 
                         if (LGA1151m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1151") { Inventory[d].SetActive(true); }
                         if (LGA775m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA775") { Inventory[d].SetActive(true); }
@@ -260,17 +260,17 @@ public partial class spawnParts : MonoBehaviour
                         if (LGA1155m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1155") { Inventory[d].SetActive(true); }
                         if (LGA2011m.isOn)
                         {
-                            if (Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011" || Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011-v3" || Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011-v1")
                             {
                                 Inventory[d].SetActive(true);
                             }
                         }
-                        if (AM2Plusm.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+") { Inventory[d].SetActive(true); }
-                        if (AM3m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "AM3") { Inventory[d].SetActive(true); }
-                        if (LGA1356m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1356") { Inventory[d].SetActive(true); }
-                        if (LGA1366m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1366") { Inventory[d].SetActive(true); }
-                        if (LGA1156m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1156") { Inventory[d].SetActive(true); }
-                        if (LGA1567m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1567") { Inventory[d].SetActive(true); }
+                        if (AM2Plusm.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "AM2+") { Inventory[d].SetActive(true); }
+                        if (AM3m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "AM3") { Inventory[d].SetActive(true); }
+                        if (LGA1356m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1356") { Inventory[d].SetActive(true); }
+                        if (LGA1366m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1366") { Inventory[d].SetActive(true); }
+                        if (LGA1156m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1156") { Inventory[d].SetActive(true); }
+                        if (LGA1567m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1567") { Inventory[d].SetActive(true); }
 
                         if (LGA1151m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1151") { Inventory[d].SetActive(true); }
                         if (LGA775m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA775") { Inventory[d].SetActive(true); }
@@ -379,17 +379,17 @@ public partial class spawnParts : MonoBehaviour
                         if (LGA1155m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1155") { Inventory[d].SetActive(true); }
                         if (LGA2011m.isOn)
                         {
-                            if (Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011" || Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011-v3" || Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA2011-v1")
                             {
                                 Inventory[d].SetActive(true);
                             }
                         }
-                        if (AM2Plusm.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+") { Inventory[d].SetActive(true); }
-                        if (AM3m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "AM3") { Inventory[d].SetActive(true); }
-                        if (LGA1356m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1356") { Inventory[d].SetActive(true); }
-                        if (LGA1366m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1366") { Inventory[d].SetActive(true); }
-                        if (LGA1156m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1156") { Inventory[d].SetActive(true); }
-                        if (LGA1567m.isOn && Inventory[d].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1567") { Inventory[d].SetActive(true); }
+                        if (AM2Plusm.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "AM2+") { Inventory[d].SetActive(true); }
+                        if (AM3m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "AM3") { Inventory[d].SetActive(true); }
+                        if (LGA1356m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1356") { Inventory[d].SetActive(true); }
+                        if (LGA1366m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1366") { Inventory[d].SetActive(true); }
+                        if (LGA1156m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1156") { Inventory[d].SetActive(true); }
+                        if (LGA1567m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1567") { Inventory[d].SetActive(true); }
 
                         if (LGA1151m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA1151") { Inventory[d].SetActive(true); }
                         if (LGA775m.isOn && Inventory[d].GetComponentInChildren<MotherboardInfo>().CPUSocket == "LGA775") { Inventory[d].SetActive(true); }

@@ -232,7 +232,7 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
@@ -241,7 +241,7 @@ public partial class spawnParts : MonoBehaviour
                         {
                             // One LGA2011 toggle covers three socket strings, so items stored
                             // under any of these three values show together.
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -458,14 +458,14 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
 
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -672,14 +672,14 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
 
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -886,14 +886,14 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
 
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }

@@ -69,11 +69,11 @@ public partial class spawnParts : MonoBehaviour
                         // revealed by its toggle.
                         if ((LGA1150.isOn)&& (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
                         // The LGA2011 toggle accepts any of three socket strings, so processors
                         // tagged with any of these variants show under that one option.
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);
@@ -267,9 +267,9 @@ public partial class spawnParts : MonoBehaviour
                     {
                         if ((LGA1150.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);
@@ -451,9 +451,9 @@ public partial class spawnParts : MonoBehaviour
                     {
                         if ((LGA1150.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);
@@ -634,9 +634,9 @@ public partial class spawnParts : MonoBehaviour
                     {
                         if ((LGA1150.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);

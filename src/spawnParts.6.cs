@@ -59,7 +59,7 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
@@ -67,7 +67,7 @@ public partial class spawnParts : MonoBehaviour
                         {
                             // The LGA2011 option accepts three different Socket values, and any
                             // one of them is enough for the entry to match.
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -302,14 +302,14 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
                         if (LGA2011.isOn == true)
                         {
                             // As in ifCore14, three Socket values count as LGA2011.
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -531,13 +531,13 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -761,13 +761,13 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }

@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>Old e-shop (scene 4): spawnParts, Price, Shipping, EbuyOld, cart, index, newPartsSpawner, PartSorting1.</summary>
+public class OldEshopTests : GameTest
+{
+    // Toggle field -> the spawnParts handler its onValueChanged calls in the scene (coreN -> ifCoreN).
+    const string Wiring = "LGA1155:if1155 LGA2011:if2011 LGA1150:if1150 LGA1151:if1151 LGA775:if775 LGA1156:if1156 " +
+        "LGA1366:if1366 LGA1356:if1356 LGA1567:if1567 LGA2066:if2066 Socket754:if754 Socket939:if939 AM2:ifAM2 AM3:ifAM3 " +
+        "AM2Plus:ifAM2Plus AM3Plus:ifAM3Plus AM4:ifAM4 TR4:ifTR4 LGA1155m:iff1155 LGA2011m:iff2011 LGA1150m:iff1150 " +
+        "LGA1151m:iff1151 LGA775m:iff775 LGA1156m:iff1156 LGA1366m:iff1366 LGA1356m:iff1356 LGA1567m:iff1567 " +
+        "LGA2066m:iffLGA2066 Socket754m:iff754 Socket939m:iff939 AM2m:iffAM2 AM3m:iffAM3 AM3Plusm:iffAM3Plus " +
+        "AM2Plusm:iffAM2Plus AM4m:iffAM4 TR4m:iffTR4 gb1:ifVRAM1 gb2:ifVRAM2 gb4:ifVRAM4 gb6:ifVRAM6 gb8:ifVRAM8 " +
+        "gddr2:ifgddr2 ddr3:ifddr3 gddr3:ifgddr3 gddr5:ifgddr5 gddr5x:ifgddr5x DDR2m:ifDDR2 DDR3m:ifDDR3 DDR4m:ifDDR4 " +
+        "DDR2:ifRAMDDR2 DDR3:ifRAMDDR3 DDR4:ifRAMDDR4 ram1:ifRAM1 ram2:ifRAM2 ram4:ifRAM4 ram8:ifRAM8 hdd:ifHDD ssd:ifSSD " +
+        "gb500:ifHDD500 hddtb1:ifHDD1 hddtb2:ifHDD2 gb128:ifSSD128 gb256:ifSSD256 gb512:ifSSD512 ssdtb1:ifSSD1TB " +
+        "p300:ifPSU300 p500:ifPSU500 p700:ifPSU700 p1000:ifPSU1000 p1500:ifPSU1500";
+    static readonly int[] TypeOf = { 5, 0, 2, 1, 3, 4 }; // WhichPart index -> Item.type
+    static readonly string[] Tags = { "GPU", "RAM", "Mobo", "DATA", "PSU", "CPU" };
+
+    /// <summary>Scene 4 on the given date (yyyymmdd): the shop object with its toggles wired as the scene wires them,
+    /// and a slot template laid out as WhichPart, Price, Shipping and EbuyOld read it.</summary>
+    static spawnParts Shop(int date)
+    {
+        AllItems game = Scene.StartGame();
+        game.otherData.year = date / 10000; game.otherData.month = date / 100 % 100; game.otherData.day = date % 100;
+        ItemPrefabs prefabs = Scene.PartPrefabs();
+        GameObject[][] lists = { prefabs.GPUPrefabs, prefabs.RAMPrefabs, prefabs.MOBOPrefabs, prefabs.DATAPrefabs, prefabs.PSUPrefabs, prefabs.CPUPrefabs };
+        for (int t = 0; t < 6; t++) foreach (GameObject p in lists[t]) p.tag = Tags[t];
+        SceneManager.SetActiveSceneIndex(4);
+        Make<Cash>("Cash", c => c.cashText = new GameObject("CashText").AddComponent<Text>());
+        GameObject slot = Host.Prefab(new GameObject("Slot"));
+        foreach (string n in new[] { "Specs", "Name", "Buy", "Shipping", "Price" })
+            new GameObject(n).transform.SetParent(slot.transform, false);
+        foreach (int i in new[] { 0, 1, 3, 4 }) slot.transform.GetChild(i).gameObject.AddComponent<Text>();
+        slot.transform.GetChild(2).gameObject.AddComponent<Button>();
+        slot.transform.GetChild(2).gameObject.AddComponent<EbuyOld>();
+        return Make<spawnParts>("Shop", s =>
+        {
+            foreach (FieldInfo f in typeof(spawnParts).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (f.FieldType == typeof(Toggle)) f.SetValue(s, new GameObject(f.Name).AddComponent<Toggle>());
+                else if (f.FieldType == typeof(Text)) f.SetValue(s, new GameObject(f.Name).AddComponent<Text>());
+                else if (f.FieldType == typeof(GameObject)) f.SetValue(s, new GameObject(f.Name));
+            }
+            s.grid.AddComponent<GridLayoutGroup>();
+            s.kainos.AddComponent<Dropdown>().onValueChanged.AddListener(s.whichPrice);
+            s.itemSlot = slot;
+            s.transformParent = s.grid.transform;
+            foreach (string pair in Wiring.Split(' ').Concat(new[] { 1, 2, 3, 4, 6, 8, 10, 12, 14, 16, 18, 20 }.Select(n => "core" + n + ":ifCore" + n)))
+            {
+                string[] kv = pair.Split(':');
+                Action handler = (Action)Delegate.CreateDelegate(typeof(Action), s, kv[1]);
+                ((Toggle)typeof(spawnParts).GetField(kv[0]).GetValue(s)).onValueChanged.AddListener(_ => handler());
+            }
+        });
+    }
+
+    static Toggle T(spawnParts s, string name) => (Toggle)typeof(spawnParts).GetField(name).GetValue(s);
+
+    /// <summary>The category button: WhichPart(index), old rows gone at the frame's end. Returns all rows.</summary>
+    static List<GameObject> List(spawnParts s, int index)
+    {
+        s.WhichPart(index);
+        Host.FlushDestroyed();
+        return Enumerable.Range(0, s.transformParent.childCount).Select(i => s.transformParent.GetChild(i).gameObject).ToList();
+    }
+
+    static Item ItemOf(GameObject row, int index)
+    {
+        Component info = row.transform.GetChild(5).GetComponents<Component>().First(c => c.GetType().Name.EndsWith("Info") && !(c is PowerInfo));
+        return AllItems.instance.allItems[TypeOf[index]][(int)info.GetType().GetField("Index").GetValue(info) - 1];
+    }
+
+    /// <summary>The rows shown are exactly the rows whose part passes, and there is at least one.</summary>
+    static void Shows<TInfo>(List<GameObject> rows, Func<TInfo, bool> pass)
+    {
+        var expected = rows.Where(r => pass(r.GetComponentInChildren<TInfo>())).ToList();
+        Assert.NotEmpty(expected);
+        Assert.Equal(expected, rows.Where(r => r.activeSelf).ToList());
+    }
+
+    [Fact]
+    public void WhichPart_ListsReleasedPartsOfTheCategorySortedByPriceWithStatSheet()
+    {
+        spawnParts s = Shop(20090101);
+        for (int c = 0; c < 6; c++)
+        {
+            List<GameObject> rows = List(s, c);
+            int expected = AllItems.instance.allItems[TypeOf[c]].Count(i => i.releaseDate <= 20090101 && (c != 0 || i.releaseDate >= 20060000));
+            Assert.Equal(expected, rows.Count);
+            Assert.All(rows, r => Assert.Equal(ItemOf(r, c).name, r.transform.GetChild(1).GetComponent<Text>().text));
+        }
+        List<GameObject> cpus = List(s, 0);
+        ProcessorInfo cpu = cpus[0].GetComponentInChildren<ProcessorInfo>();
+        Assert.Equal("Hyperthreading: " + (cpu.Hyperthreading ? "+" : "-") + "\nTurbo Boost: " + (cpu.TurboBoost ? "+" : "-") + "\nCores: " + cpu.Cores +
+            "\nPower Consumption: " + cpu.GetComponent<PowerInfo>().Power + " W\nClock Speed: " + cpu.ClockSpeed + " GHz\nSocket: " + cpu.Socket,
+            cpus[0].transform.GetChild(0).GetComponent<Text>().text);
+        Assert.Equal("Power: " + ((PSU)ItemOf(List(s, 5)[0], 5)).power + "W", s.transformParent.GetChild(0).GetChild(0).GetComponent<Text>().text);
+
+        // GPUs are weighed as the shown price (+20%, aged): the list runs cheapest first.
+        List<GameObject> gpus = List(s, 1);
+        Host.RunFrame();
+        double[] shown = gpus.Select(r => r.GetComponentInChildren<Price>().price).ToArray();
+        for (int i = 1; i < shown.Length; i++) Assert.True(shown[i - 1] <= shown[i] + 0.011, $"row {i}: {shown[i - 1]} > {shown[i]}");
+        NoErrors();
+    }
+
+    [Fact]
+    public void PriceAndShippingStart_ShowTheAgedPricePlusTwentyPercentAndTheShippingDays()
+    {
+        spawnParts s = Shop(20100715);
+        List<GameObject> rows = List(s, 1);
+        Host.RunFrame();
+        foreach (GameObject row in rows)
+        {
+            Item item = ItemOf(row, 1);
+            int steps = Math.Min((2010 * 12 + 7 - (item.releaseDate / 10000 * 12 + item.releaseDate / 100 % 100)) / 6, 4);
+            double price = Mathf.Round((float)(item.releasePrice - item.releasePrice * item.discountAmmount * steps) * 100) / 100;
+            price = Mathf.Round((float)(price + price * 0.2) * 100) / 100;
+            Assert.Equal(price + "$", row.transform.GetChild(4).GetComponent<Text>().text);
+            Assert.Equal("Shipping " + item.shipmentTime + " days", row.transform.GetChild(3).GetComponent<Text>().text);
+        }
+        NoErrors();
+    }
+
+    [Fact]
+    public void CpuFilters_SocketsOrTogetherCoresOrTogetherGroupsAndUntickingShowsAll()
+    {
+        spawnParts s = Shop(20130601);
+        List<GameObject> rows = List(s, 0);
+        bool Sock(ProcessorInfo p) => p.Socket == "LGA1155" || p.Socket.StartsWith("LGA2011");
+        T(s, "LGA1155").isOn = true;
+        Shows<ProcessorInfo>(rows, p => p.Socket == "LGA1155");
+        T(s, "LGA2011").isOn = true;
+        Shows<ProcessorInfo>(rows, Sock);
+        T(s, "core4").isOn = true; // ifCore4 with sockets ticked: "LGA1155 "/"LGA2011 " matched no part
+        Shows<ProcessorInfo>(rows, p => Sock(p) && p.Cores == 4);
+        T(s, "core6").isOn = true;
+        Shows<ProcessorInfo>(rows, p => Sock(p) && (p.Cores == 4 || p.Cores == 6));
+        T(s, "LGA2011").isOn = false;
+        Shows<ProcessorInfo>(rows, p => p.Socket == "LGA1155" && (p.Cores == 4 || p.Cores == 6));
+        T(s, "core6").isOn = false;
+        T(s, "core4").isOn = false;
+        Shows<ProcessorInfo>(rows, p => p.Socket == "LGA1155");
+        T(s, "LGA1155").isOn = false;
+        Assert.All(rows, r => Assert.True(r.activeSelf));
+
+        T(s, "core2").isOn = true; // cores first, then a socket
+        Shows<ProcessorInfo>(rows, p => p.Cores == 2);
+        T(s, "LGA1155").isOn = true;
+        Shows<ProcessorInfo>(rows, p => p.Cores == 2 && p.Socket == "LGA1155");
+        NoErrors();
+    }
+
+    [Fact]
+    public void BoardFilters_DimmTypeWithBoardSocketsReadTheBoardSocket()
+    {
+        spawnParts s = Shop(20150101);
+        List<GameObject> rows = List(s, 2);
+        T(s, "LGA2011m").isOn = true;
+        Shows<MotherboardInfo>(rows, m => m.CPUSocket.StartsWith("LGA2011"));
+        T(s, "DDR3m").isOn = true; // ifDDR3 read ProcessorInfo (none on a board) and threw
+        Shows<MotherboardInfo>(rows, m => m.CPUSocket.StartsWith("LGA2011") && m.DIMMType == "DDR3");
+        T(s, "LGA1155m").isOn = true;
+        T(s, "DDR4m").isOn = true;
+        Shows<MotherboardInfo>(rows, m => (m.CPUSocket.StartsWith("LGA2011") || m.CPUSocket == "LGA1155") && m.DIMMType != "DDR2");
+        T(s, "DDR3m").isOn = false;
+        Shows<MotherboardInfo>(rows, m => m.CPUSocket.StartsWith("LGA2011") && m.DIMMType == "DDR4");
+        NoErrors();
+    }
+}
