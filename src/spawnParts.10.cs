@@ -100,10 +100,10 @@ public partial class spawnParts : MonoBehaviour {
             {
                 Inventory[i].SetActive(false);
             }
-            // Both counters drop by one here. kiekGPURAM drops for GDDR5X itself. Each ifVRAMn
+            // kiekGPURAM drops for GDDR5X itself and kiekVRAM starts again from 0. Each ifVRAMn
             // called below adds one back to kiekVRAM for its own toggle that is still on, and
             // since GDDR5X is now off it no longer pairs with those sizes.
-            kiekVRAM--;
+            kiekVRAM = 0;
             kiekGPURAM--;
             if (gb1.isOn)
             {
@@ -223,7 +223,7 @@ public partial class spawnParts : MonoBehaviour {
             // one back when GDDR5X is still on, and each re-run now pairs only with the sizes left
             // checked.
             kiekVRAM--;
-            kiekGPURAM--;
+            kiekGPURAM = 0;
             if (gddr2.isOn)
             {
                 ifgddr2();
@@ -338,7 +338,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekVRAM--;
-            kiekGPURAM--;
+            kiekGPURAM = 0;
             if (gddr2.isOn)
             {
                 ifgddr2();
@@ -450,7 +450,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekVRAM--;
-            kiekGPURAM--;
+            kiekGPURAM = 0;
             if (gddr2.isOn)
             {
                 ifgddr2();
@@ -562,7 +562,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekVRAM--;
-            kiekGPURAM--;
+            kiekGPURAM = 0;
             if (gddr2.isOn)
             {
                 ifgddr2();
@@ -674,7 +674,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekVRAM--;
-            kiekGPURAM--;
+            kiekGPURAM = 0;
             if (gddr2.isOn)
             {
                 ifgddr2();
@@ -786,7 +786,7 @@ public partial class spawnParts : MonoBehaviour {
             }
             // Both counters drop before the DIMM handlers run again.
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn)
             {
                 ifDDR2();
@@ -883,7 +883,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn)
             {
                 ifDDR2();
@@ -979,7 +979,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn)
             {
                 ifDDR2();
@@ -1075,7 +1075,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn)
             {
                 ifDDR2();
@@ -1172,7 +1172,7 @@ public partial class spawnParts : MonoBehaviour {
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn)
             {
                 ifDDR2();

@@ -98,8 +98,8 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            // kiekDDR drops by one here however many memory boxes are ticked.
-            kiekDDR--;
+            // kiekDDR starts again from 0; each ticked memory box adds itself back below.
+            kiekDDR = 0;
             // The rebuild must follow the hide-all. Reversing the order would wipe out what the
             // memory filters show. Each ticked memory box reapplies its own filter, in DDR2, DDR3,
             // DDR4 order.
@@ -199,7 +199,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -300,7 +300,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -395,7 +395,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -491,7 +491,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -585,7 +585,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -680,7 +680,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -774,7 +774,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -870,7 +870,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -964,7 +964,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -1058,7 +1058,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();
@@ -1153,7 +1153,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn == true)
             {
                 ifDDR2();

@@ -81,7 +81,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[d].SetActive(false);
             }
             kiekMoboSocketu--;
-            kiekDDR--;
+            kiekDDR = 0;
             if (DDR2m.isOn) { ifDDR2(); }
             if (DDR3m.isOn) { ifDDR3(); }
             if (DDR4m.isOn) { ifDDR4(); }
@@ -182,15 +182,15 @@ public partial class spawnParts : MonoBehaviour
         else if (!DDR2m.isOn && kiekDDR >= 1 && kiekMoboSocketu >= 1)
         {
             // Clearing DDR2 while socket filters are active means the list must be rebuilt.
-            // Everything is hidden, both counters are lowered first, and every checked socket
-            // handler runs again. Each rerun sees its own box still on and adds itself back, so
+            // Everything is hidden, kiekDDR is lowered and kiekMoboSocketu set to 0 first, and every
+            // checked socket handler runs again. Each rerun sees its own box still on and adds itself back, so
             // the counters return to the number of boxes still checked.
             for (int d = 0; d < x; d++)
             {
                 Inventory[d].SetActive(false);
             }
             kiekDDR--;
-            kiekMoboSocketu--;
+            kiekMoboSocketu = 0;
             if (AM2m.isOn) { iffAM2(); }
             if (AM2Plusm.isOn) { iffAM2Plus(); }
             if (AM3m.isOn) { iffAM3(); }
@@ -309,7 +309,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[d].SetActive(false);
             }
             kiekDDR--;
-            kiekMoboSocketu--;
+            kiekMoboSocketu = 0;
             if (AM2m.isOn) { iffAM2(); }
             if (AM2Plusm.isOn) { iffAM2Plus(); }
             if (AM3m.isOn) { iffAM3(); }
@@ -428,7 +428,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[d].SetActive(false);
             }
             kiekDDR--;
-            kiekMoboSocketu--;
+            kiekMoboSocketu = 0;
             if (AM2m.isOn) { iffAM2(); }
             if (AM2Plusm.isOn) { iffAM2Plus(); }
             if (AM3m.isOn) { iffAM3(); }
@@ -528,7 +528,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[d].SetActive(false);
             }
             kiekRAMDimms--;
-            kiekRAM--;
+            kiekRAM = 0;
             if (ram1.isOn) { ifRAM1(); }
             if (ram2.isOn) { ifRAM2(); }
             if (ram4.isOn) { ifRAM4(); }
@@ -612,7 +612,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[d].SetActive(false);
             }
             kiekRAMDimms--;
-            kiekRAM--;
+            kiekRAM = 0;
             if (ram1.isOn) { ifRAM1(); }
             if (ram2.isOn) { ifRAM2(); }
             if (ram4.isOn) { ifRAM4(); }

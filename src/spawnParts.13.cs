@@ -95,7 +95,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[j].SetActive(false);
             }
             kiekRAMDimms--;
-            kiekRAM--;
+            kiekRAM = 0;
 
             if (ram1.isOn)
             {
@@ -211,7 +211,7 @@ public partial class spawnParts : MonoBehaviour
             {
                 Inventory[i].SetActive(false);
             }
-            kiekRAMDimms--;
+            kiekRAMDimms = 0;
             kiekRAM--;
 
             if (DDR2.isOn)
@@ -309,7 +309,7 @@ public partial class spawnParts : MonoBehaviour
             {
                 Inventory[i].SetActive(false);
             }
-            kiekRAMDimms--;
+            kiekRAMDimms = 0;
             kiekRAM--;
 
             if (DDR2.isOn)
@@ -407,7 +407,7 @@ public partial class spawnParts : MonoBehaviour
             {
                 Inventory[i].SetActive(false);
             }
-            kiekRAMDimms--;
+            kiekRAMDimms = 0;
             kiekRAM--;
 
             if (DDR2.isOn)
@@ -505,7 +505,7 @@ public partial class spawnParts : MonoBehaviour
             {
                 Inventory[i].SetActive(false);
             }
-            kiekRAMDimms--;
+            kiekRAMDimms = 0;
             kiekRAM--;
 
             if (DDR2.isOn)

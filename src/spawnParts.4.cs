@@ -352,9 +352,9 @@ public partial class spawnParts : MonoBehaviour
 
             }
             kiekCoru--;
-            // kiekSocketu is lowered here before the socket filters run again; those filters are
-            // expected to raise it again while rebuilding.
-            kiekSocketu--;
+            // kiekSocketu is set to 0 here before the socket filters run again; each of those
+            // filters raises it again for its own ticked toggle while rebuilding.
+            kiekSocketu = 0;
 
             // Each socket filter is called only for toggles still on, so the rebuilt view holds
             // just the chosen sockets.
@@ -572,7 +572,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
 
             if (AM2.isOn)
             { ifAM2(); }
@@ -786,7 +786,7 @@ public partial class spawnParts : MonoBehaviour
 
             }
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
 
             if (AM2.isOn)
             { ifAM2(); }
@@ -1001,7 +1001,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
 
             if (AM2.isOn)
             { ifAM2(); }

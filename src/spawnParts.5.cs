@@ -142,7 +142,7 @@ public partial class spawnParts : MonoBehaviour
             // Both counters drop before the socket handlers run. With one core option and one
             // socket active, both go from 1 to 0.
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             // Each ticked socket's handler is called in turn, so the rebuilt view is the union of
             // all ticked sockets.
             if (AM2.isOn)
@@ -328,7 +328,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[j].SetActive(false);
             }
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             if (AM2.isOn)
             {
                 ifAM2();
@@ -511,7 +511,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[j].SetActive(false);
             }
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             if (AM2.isOn)
             {
                 ifAM2();
@@ -694,7 +694,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[j].SetActive(false);
             }
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             if (AM2.isOn)
             {
                 ifAM2();

@@ -167,7 +167,7 @@ public partial class spawnParts : MonoBehaviour
             // Example: with kiekCoru 1 and kiekSocketu 1, both become 0 before any socket handler
             // is called.
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             // Every socket option that is still on gets its own handler call, in this fixed order.
             // All matching handlers run, not just the first, so their results combine into one
             // list.
@@ -403,7 +403,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             if (AM2.isOn == true)
             {
                 ifAM2();
@@ -629,7 +629,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             if (AM2.isOn == true)
             {
                 ifAM2();
@@ -860,7 +860,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             if (AM2.isOn == true)
             {
                 ifAM2();

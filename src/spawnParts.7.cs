@@ -105,7 +105,7 @@ public partial class spawnParts : MonoBehaviour
             // Both counters drop before the ifCore calls run, so those calls see the lowered
             // values.
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             // Each core toggle that is on re-applies its own filter to the cleared list.
             if (core1.isOn)
             { ifCore1(); }
@@ -219,7 +219,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             { ifCore1(); }
             if (core2.isOn)
@@ -328,7 +328,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             { ifCore1(); }
             if (core2.isOn)
@@ -436,7 +436,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             { ifCore1(); }
             if (core2.isOn)
@@ -544,7 +544,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             { ifCore1(); }
             if (core2.isOn)
@@ -660,7 +660,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             { ifCore1(); }
             if (core2.isOn)
@@ -768,7 +768,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             { ifCore1(); }
             if (core2.isOn)

@@ -117,10 +117,10 @@ public partial class spawnParts : MonoBehaviour {
             for (int j = 0; j < x; j++) {
                 this.Inventory[j].SetActive(false); //atjungiamas soketas, kai yra bent vienas ijungtas jau prie tai pacio coru skaiciaus.
             }
-            // Both counters are lowered before the core methods run, so those methods start with
-            // kiekSocketu at zero.
+            // kiekSocketu is lowered and kiekCoru set to 0 before the core methods run, so those
+            // methods start with both at zero and count their own ticked toggles again.
             kiekSocketu -= 1;
-            kiekCoru -= 1;   //turi buti atimamas vienas socketas ir vienas coru skaicius tam, kad isjungus socketa, lieku filtruoti toliau is likusiu procesoriu
+            kiekCoru = 0;
             // Each core toggle still on re-applies its own filter. Toggles that are off are
             // skipped, so their processors stay hidden after the hide-all above.
             if (core1.isOn) {
@@ -273,7 +273,7 @@ public partial class spawnParts : MonoBehaviour {
             }
             // Counters are lowered before the core methods run again.
             kiekSocketu -= 1;
-            kiekCoru -= 1;   //turi buti atimamas vienas socketas ir vienas coru skaicius tam, kad isjungus socketa, lieku filtruoti toliau is likusiu procesoriu
+            kiekCoru = 0;
             if (core1.isOn) {
                 ifCore1();
             }
@@ -418,7 +418,7 @@ public partial class spawnParts : MonoBehaviour {
             }
             // kiekSocketu reaches zero before the core methods are called again.
             kiekSocketu -= 1;
-            kiekCoru -= 1;   //turi buti atimamas vienas socketas ir vienas coru skaicius tam, kad isjungus socketa, lieku filtruoti toliau is likusiu procesoriu
+            kiekCoru = 0;
             if (core1.isOn) {
                 ifCore1();
             }
@@ -561,7 +561,7 @@ public partial class spawnParts : MonoBehaviour {
             }
             // The lowering comes first so the core methods see no socket counted.
             kiekSocketu -= 1;
-            kiekCoru -= 1;   //turi buti atimamas vienas socketas ir vienas coru skaicius tam, kad isjungus socketa, lieku filtruoti toliau is likusiu procesoriu
+            kiekCoru = 0;
             if (core1.isOn) {
                 ifCore1();
             }
@@ -705,7 +705,7 @@ public partial class spawnParts : MonoBehaviour {
             }
             // Counters are lowered ahead of the core methods.
             kiekSocketu -= 1;
-            kiekCoru -= 1;   //turi buti atimamas vienas socketas ir vienas coru skaicius tam, kad isjungus socketa, lieku filtruoti toliau is likusiu procesoriu
+            kiekCoru = 0;
             if (core1.isOn) {
                 ifCore1();
             }
@@ -846,7 +846,7 @@ public partial class spawnParts : MonoBehaviour {
             }
             // kiekSocketu is zero before the core methods run.
             kiekSocketu -= 1;
-            kiekCoru -= 1;   //turi buti atimamas vienas socketas ir vienas coru skaicius tam, kad isjungus socketa, lieku filtruoti toliau is likusiu procesoriu
+            kiekCoru = 0;
             if (core1.isOn) {
                 ifCore1();
             }
@@ -990,7 +990,7 @@ public partial class spawnParts : MonoBehaviour {
             }
             // Both counters drop before the core methods are called.
             kiekSocketu -= 1;
-            kiekCoru -= 1;   //turi buti atimamas vienas socketas ir vienas coru skaicius tam, kad isjungus socketa, lieku filtruoti toliau is likusiu procesoriu
+            kiekCoru = 0;
             if (core1.isOn) {
                 ifCore1();
             }

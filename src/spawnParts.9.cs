@@ -148,7 +148,7 @@ public partial class spawnParts : MonoBehaviour
             // Both counters are lowered before the ifCore calls, so those calls run with
             // kiekSocketu already at its new value.
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
 
             if (core1.isOn)
             {
@@ -338,7 +338,7 @@ public partial class spawnParts : MonoBehaviour
 
             // Lowered before the ifCore calls, which then see the new counts.
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
 
             if (core1.isOn)
             {
@@ -524,7 +524,7 @@ public partial class spawnParts : MonoBehaviour
 
             // Lowered before the ifCore calls, which then see the new counts.
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             {
                 ifCore1();
@@ -702,7 +702,7 @@ public partial class spawnParts : MonoBehaviour
             }
             // Lowered before the ifCore calls, which then see the new counts.
             kiekSocketu--;
-            kiekCoru--;
+            kiekCoru = 0;
             if (core1.isOn)
             {
                 ifCore1();
@@ -868,7 +868,7 @@ public partial class spawnParts : MonoBehaviour
             }
             // Both counters are lowered before the ifVRAM calls, which then run with kiekGPURAM
             // already at its new value.
-            kiekVRAM--;
+            kiekVRAM = 0;
             kiekGPURAM--;
 
             if (gb1.isOn)
@@ -998,7 +998,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             // Lowered before the ifVRAM calls, which then see the new counts.
-            kiekVRAM--;
+            kiekVRAM = 0;
             kiekGPURAM--;
 
             if (gb1.isOn)
@@ -1128,7 +1128,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             // Lowered before the ifVRAM calls, which then see the new counts.
-            kiekVRAM--;
+            kiekVRAM = 0;
             kiekGPURAM--;
 
             if (gb1.isOn)
@@ -1256,7 +1256,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             // Lowered before the ifVRAM calls, which then see the new counts.
-            kiekVRAM--;
+            kiekVRAM = 0;
             kiekGPURAM--;
 
             if (gb1.isOn)

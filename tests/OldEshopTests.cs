@@ -144,10 +144,11 @@ public class OldEshopTests : GameTest
         Shows<ProcessorInfo>(rows, p => Sock(p) && p.Cores == 4);
         T(s, "core6").isOn = true;
         Shows<ProcessorInfo>(rows, p => Sock(p) && (p.Cores == 4 || p.Cores == 6));
-        T(s, "LGA2011").isOn = false;
-        Shows<ProcessorInfo>(rows, p => p.Socket == "LGA1155" && (p.Cores == 4 || p.Cores == 6));
         T(s, "core6").isOn = false;
-        T(s, "core4").isOn = false;
+        Shows<ProcessorInfo>(rows, p => Sock(p) && p.Cores == 4);
+        T(s, "core4").isOn = false; // the last core off rebuilds from both sockets (counted each once again)
+        Shows<ProcessorInfo>(rows, Sock);
+        T(s, "LGA2011").isOn = false;
         Shows<ProcessorInfo>(rows, p => p.Socket == "LGA1155");
         T(s, "LGA1155").isOn = false;
         Assert.All(rows, r => Assert.True(r.activeSelf));
@@ -173,6 +174,12 @@ public class OldEshopTests : GameTest
         Shows<MotherboardInfo>(rows, m => (m.CPUSocket.StartsWith("LGA2011") || m.CPUSocket == "LGA1155") && m.DIMMType != "DDR2");
         T(s, "DDR3m").isOn = false;
         Shows<MotherboardInfo>(rows, m => m.CPUSocket.StartsWith("LGA2011") && m.DIMMType == "DDR4");
+        T(s, "DDR4m").isOn = false;
+        Shows<MotherboardInfo>(rows, m => m.CPUSocket.StartsWith("LGA2011") || m.CPUSocket == "LGA1155");
+        T(s, "LGA2011m").isOn = false;
+        Shows<MotherboardInfo>(rows, m => m.CPUSocket == "LGA1155");
+        T(s, "LGA1155m").isOn = false;
+        Assert.All(rows, r => Assert.True(r.activeSelf));
         NoErrors();
     }
 }
