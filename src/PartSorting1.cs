@@ -460,9 +460,6 @@ public class PartSorting1 : MonoBehaviour
         Filter();
     }
 
-    /// <summary>
-    /// The VRAM box is compared against ClockSpeed, not against a VRAM field.
-    /// </summary>
     public void GPU_VRAMValueChanged()
     {
         double sortedVRAM;
@@ -479,12 +476,12 @@ public class PartSorting1 : MonoBehaviour
                     var tmp_gpu = (GPU)item;
                     if (gpu_lessThanVRAM)
                     {
-                        if (tmp_gpu.ClockSpeed > sortedVRAM)
+                        if (tmp_gpu.VRAM > sortedVRAM)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
                     else
                     {
-                        if (tmp_gpu.ClockSpeed < sortedVRAM)
+                        if (tmp_gpu.VRAM < sortedVRAM)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
                     slot++;

@@ -182,4 +182,66 @@ public class OldEshopTests : GameTest
         Assert.All(rows, r => Assert.True(r.activeSelf));
         NoErrors();
     }
+
+    [Fact]
+    public void EbuyOld_ChoosePartFillsTheCartUpToTenDestroyItemRemovesBuyPartsShipsAndPays()
+    {
+        spawnParts s = Shop(20090101);
+        GameObject cartObj = new GameObject("Cart");
+        cartObj.AddComponent<Button>();
+        cart panel = cartObj.AddComponent<cart>();
+        new GameObject("Count").AddComponent<Text>().transform.SetParent(cartObj.transform, false);
+        new GameObject("Container").transform.SetParent(cartObj.transform, false);
+        GameObject template = new GameObject("item");
+        template.AddComponent<index>();
+        for (int i = 0; i < 2; i++) new GameObject("T" + i).AddComponent<Text>().transform.SetParent(template.transform, false);
+        GameObject pirk = new GameObject("pirk");
+        new GameObject("Label").AddComponent<Text>().transform.SetParent(pirk.transform, false);
+        Text count = cartObj.transform.GetChild(0).GetComponent<Text>(), label = pirk.transform.GetChild(0).GetComponent<Text>();
+        Transform rowsInCart = cartObj.transform.GetChild(1);
+        List<GameObject> rows = List(s, 0);
+        Host.RunFrame();
+        void Choose(int r) => rows[r].transform.GetChild(2).GetComponent<EbuyOld>().ChoosePart(rows[r].transform.GetChild(2).gameObject);
+        double Cost(int r) => rows[r].GetComponentInChildren<Price>().price;
+        int Ship(int r) => rows[r].GetComponentInChildren<Shipping>().howLong;
+
+        Choose(0); Choose(1);
+        Assert.Equal("2", count.text);
+        Assert.Equal(rows[1].transform.GetChild(1).GetComponent<Text>().text, rowsInCart.GetChild(1).GetChild(0).GetComponent<Text>().text);
+        Assert.Equal(Cost(1) + "$", rowsInCart.GetChild(1).GetChild(1).GetComponent<Text>().text);
+        Assert.Equal("Buy for " + (Cost(0) + Cost(1)) + "$\n\nShipping " + Math.Max(Ship(0), Ship(1)) + " days", label.text);
+        panel.OnPointerDown(null);
+        Host.RunFrame();
+        Assert.Equal(1f, rowsInCart.localScale.y);
+
+        rows[0].transform.GetChild(2).GetComponent<EbuyOld>().DestroyItem(rowsInCart.GetChild(0).gameObject);
+        Host.FlushDestroyed();
+        Assert.Equal("1", count.text);
+        Assert.Equal("Buy for " + Cost(1) + "$\n\nShipping " + Ship(1) + " days", label.text);
+        for (int r = 2; r < 12; r++) Choose(r); // ten at most
+        Assert.Equal("10", count.text);
+        Assert.Equal(10, rowsInCart.childCount);
+        double total = Enumerable.Range(1, 10).Sum(Cost);
+
+        EbuyOld buy = rows[0].transform.GetChild(2).GetComponent<EbuyOld>();
+        AllItems.instance.money = (float)total - 1;
+        buy.buyParts();
+        Assert.Empty(AllItems.instance.ItemsInShippment);
+        Assert.Equal("10", count.text);
+
+        AllItems.instance.money = 5000;
+        buy.buyParts();
+        Host.RunFrame();
+        Assert.Equal(Enumerable.Range(1, 10).Select(r => ItemOf(rows[r], 0).name), AllItems.instance.ItemsInShippment.Select(i => i.name));
+        Assert.All(AllItems.instance.ItemsInShippment, i => Assert.Equal(20090101, i.buyDate));
+        Assert.Equal(Enumerable.Range(1, 10).Max(Ship), AllItems.instance.ItemsInShippment[0].shipmentTime);
+        Assert.Equal((int)Cost(1), AllItems.instance.ItemsInShippment[0].boughtPrice);
+        Assert.Equal((float)(5000 - (float)total), AllItems.instance.money, 2);
+        Assert.Equal("0", count.text);
+        Assert.Equal("", label.text);
+        Assert.Equal(0, rowsInCart.childCount);
+        Assert.Equal(0f, rowsInCart.localScale.y);
+        Assert.Equal(1, PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "bought"));
+        NoErrors();
+    }
 }
