@@ -244,4 +244,72 @@ public class OldEshopTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "bought"));
         NoErrors();
     }
+
+    [Fact]
+    public void NewPartsSpawner_ListsPartsComingFromTomorrowToYearEndWithDates()
+    {
+        AllItems game = Scene.StartGame();
+        game.otherData.year = 2010; game.otherData.month = 6; game.otherData.day = 15;
+        ItemPrefabs prefabs = Scene.PartPrefabs();
+        GameObject entry = Host.Prefab(new GameObject("Entry"));
+        foreach (string n in new[] { "Date", "Name", "Picture" }) new GameObject(n).transform.SetParent(entry.transform, false);
+        entry.transform.GetChild(0).gameObject.AddComponent<Text>();
+        entry.transform.GetChild(1).gameObject.AddComponent<Text>();
+        entry.transform.GetChild(2).gameObject.AddComponent<Image>();
+        newPartsSpawner spawner = Make<newPartsSpawner>("Upcoming", n => { n.parts = prefabs.gameObject; n.dalis = entry; n.transformParent = new GameObject("List").transform; });
+        spawner.GPU();
+        var expected = game.allItems[0].Where(i => i.releaseDate > 20100615 && i.releaseDate <= 20101231).OrderBy(i => i.releaseDate).ToList();
+        Assert.NotEmpty(expected);
+        Transform list = spawner.transformParent;
+        Assert.Equal(expected.Select(i => i.name + " " + i.releaseDate / 10000 + "-" + i.releaseDate / 100 % 100 + "-" + i.releaseDate % 100),
+            Enumerable.Range(0, list.childCount).Select(c => list.GetChild(c).GetChild(1).GetComponent<Text>().text + " " + list.GetChild(c).GetChild(0).GetComponent<Text>().text));
+        spawner.CPU(); // the next list replaces this one
+        Host.FlushDestroyed();
+        Assert.Equal(game.allItems[5].Count(i => i.releaseDate > 20100615 && i.releaseDate <= 20101231), list.childCount);
+        NoErrors();
+    }
+
+    [Fact]
+    public void PartSorting1_ShowsTheTypesGroupsAndItsValueBoxesHideSlotsByVramAndClock()
+    {
+        AllItems game = Scene.StartGame();
+        game.otherData.year = 2010;
+        game.GenerateAvailableParts();
+        foreach (Item i in game.AvailableItems[0]) i.currentPrice = i.releasePrice;
+        GameObject frame = Host.Prefab(new GameObject("Frame"));
+        ShopItemFrame f = frame.AddComponent<ShopItemFrame>();
+        f.image = frame.AddComponent<Image>();
+        f.image2 = f.image3 = new GameObject("CaseViews").AddComponent<Image>();
+        f.image2.transform.SetParent(frame.transform, false);
+        f.Name = f.Specs = f.Specs2 = f.Shippment = f.Cost = frame.AddComponent<Text>();
+        f.LockedButton = f.LockedBackground = new GameObject("Locked");
+        f.LockedButton.transform.SetParent(frame.transform, false);
+        PartSpawner shop = Make<PartSpawner>("PartSpawner", p =>
+        {
+            p.itemSlot = frame; p.placeToSpawn = new GameObject("Grid"); p.SpawnedSlots = new List<GameObject>();
+            p.PageButtons = Enumerable.Range(0, 8).Select(i => new GameObject("Page" + i)).ToArray();
+        });
+        PartSorting1 sorting = Make<PartSorting1>("Sorting", p =>
+        {
+            p.partSpawnScript = shop;
+            p.SortGroup = Enumerable.Range(0, 13).Select(i => new GameObject("Group" + i)).ToArray();
+            p.sort_price = new GameObject("Price").AddComponent<InputField>();
+            p.sort_gpu_vram = new GameObject("VRAM").AddComponent<InputField>();
+            p.sort_gpu_clockSpeed = new GameObject("Clock").AddComponent<InputField>();
+        });
+        List<Item> gpus = game.AvailableItems[0];
+        shop.RefreshPages(gpus);
+        sorting.ItemTypeSelected(0);
+        Assert.Equal(new[] { 3, 4, 5 }, Enumerable.Range(0, 13).Where(i => sorting.SortGroup[i].activeSelf));
+
+        sorting.sort_gpu_vram.text = "1000";
+        sorting.GPU_VRAMValueChanged(); // compared ClockSpeed
+        Assert.Equal(gpus.Select(g => ((GPU)g).VRAM >= 1000), shop.SpawnedSlots.Take(gpus.Count).Select(o => o.activeSelf));
+        Assert.Contains(false, shop.SpawnedSlots.Take(gpus.Count).Select(o => o.activeSelf));
+        shop.RefreshPages(gpus);
+        sorting.sort_gpu_clockSpeed.text = "600";
+        sorting.GPU_ClockSpeedValueChanged();
+        Assert.Equal(gpus.Select(g => ((GPU)g).ClockSpeed >= 600), shop.SpawnedSlots.Take(gpus.Count).Select(o => o.activeSelf));
+        NoErrors();
+    }
 }
