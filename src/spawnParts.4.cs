@@ -232,7 +232,7 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
@@ -241,7 +241,7 @@ public partial class spawnParts : MonoBehaviour
                         {
                             // One LGA2011 toggle covers three socket strings, so items stored
                             // under any of these three values show together.
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -352,9 +352,9 @@ public partial class spawnParts : MonoBehaviour
 
             }
             kiekCoru--;
-            // kiekSocketu is lowered here before the socket filters run again; those filters are
-            // expected to raise it again while rebuilding.
-            kiekSocketu--;
+            // kiekSocketu is set to 0 here before the socket filters run again; each of those
+            // filters raises it again for its own ticked toggle while rebuilding.
+            kiekSocketu = 0;
 
             // Each socket filter is called only for toggles still on, so the rebuilt view holds
             // just the chosen sockets.
@@ -458,14 +458,14 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
 
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -572,7 +572,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
 
             if (AM2.isOn)
             { ifAM2(); }
@@ -672,14 +672,14 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
 
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -786,7 +786,7 @@ public partial class spawnParts : MonoBehaviour
 
             }
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
 
             if (AM2.isOn)
             { ifAM2(); }
@@ -886,14 +886,14 @@ public partial class spawnParts : MonoBehaviour
                             Inventory[i].SetActive(true);
                         }
 
-                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
 
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -1001,7 +1001,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
 
             if (AM2.isOn)
             { ifAM2(); }

@@ -69,11 +69,11 @@ public partial class spawnParts : MonoBehaviour
                         // revealed by its toggle.
                         if ((LGA1150.isOn)&& (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
                         // The LGA2011 toggle accepts any of three socket strings, so processors
                         // tagged with any of these variants show under that one option.
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);
@@ -142,7 +142,7 @@ public partial class spawnParts : MonoBehaviour
             // Both counters drop before the socket handlers run. With one core option and one
             // socket active, both go from 1 to 0.
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             // Each ticked socket's handler is called in turn, so the rebuilt view is the union of
             // all ticked sockets.
             if (AM2.isOn)
@@ -267,9 +267,9 @@ public partial class spawnParts : MonoBehaviour
                     {
                         if ((LGA1150.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);
@@ -328,7 +328,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[j].SetActive(false);
             }
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             if (AM2.isOn)
             {
                 ifAM2();
@@ -451,9 +451,9 @@ public partial class spawnParts : MonoBehaviour
                     {
                         if ((LGA1150.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);
@@ -511,7 +511,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[j].SetActive(false);
             }
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             if (AM2.isOn)
             {
                 ifAM2();
@@ -634,9 +634,9 @@ public partial class spawnParts : MonoBehaviour
                     {
                         if ((LGA1150.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1150"))
                             Inventory[j].SetActive(true);
-                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 "))
+                        if ((LGA1155.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155"))
                             Inventory[j].SetActive(true);
-                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 ") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
+                        if ((LGA2011.isOn) && ((Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3") || (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")))
                             Inventory[j].SetActive(true);
                         if ((AM2Plus.isOn) && (Inventory[j].GetComponentInChildren<ProcessorInfo>().Socket == "AM2+"))
                             Inventory[j].SetActive(true);
@@ -694,7 +694,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[j].SetActive(false);
             }
             --kiekCoru;
-            --kiekSocketu;
+            kiekSocketu = 0;
             if (AM2.isOn)
             {
                 ifAM2();

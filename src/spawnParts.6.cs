@@ -59,7 +59,7 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
@@ -67,7 +67,7 @@ public partial class spawnParts : MonoBehaviour
                         {
                             // The LGA2011 option accepts three different Socket values, and any
                             // one of them is enough for the entry to match.
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -167,7 +167,7 @@ public partial class spawnParts : MonoBehaviour
             // Example: with kiekCoru 1 and kiekSocketu 1, both become 0 before any socket handler
             // is called.
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             // Every socket option that is still on gets its own handler call, in this fixed order.
             // All matching handlers run, not just the first, so their results combine into one
             // list.
@@ -302,14 +302,14 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
                         if (LGA2011.isOn == true)
                         {
                             // As in ifCore14, three Socket values count as LGA2011.
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -403,7 +403,7 @@ public partial class spawnParts : MonoBehaviour
             }
 
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             if (AM2.isOn == true)
             {
                 ifAM2();
@@ -531,13 +531,13 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -629,7 +629,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             if (AM2.isOn == true)
             {
                 ifAM2();
@@ -761,13 +761,13 @@ public partial class spawnParts : MonoBehaviour
                         {
                             Inventory[i].SetActive(true);
                         }
-                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155 ")
+                        if (LGA1155.isOn == true && Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA1155")
                         {
                             Inventory[i].SetActive(true);
                         }
                         if (LGA2011.isOn == true)
                         {
-                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011 " || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
+                            if (Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v3" || Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket == "LGA2011-v1")
                             {
                                 Inventory[i].SetActive(true);
                             }
@@ -860,7 +860,7 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
             kiekCoru--;
-            kiekSocketu--;
+            kiekSocketu = 0;
             if (AM2.isOn == true)
             {
                 ifAM2();
