@@ -865,7 +865,7 @@ public class AllItems : MonoBehaviour
         PlayerPrefsX.SetIntArray(currentSaveName + "moreRequests2", new int[11]);
         PlayerPrefsX.SetIntArray(currentSaveName + "moreRequests3", new int[11]);
 
-        PlayerPrefs.SetString(currentSaveName + "DATE", "Empty Save Filea");
+        PlayerPrefs.SetString(currentSaveName + "DATE", "Empty Save File");
     }
 
     public void SavePlayerPrefs(string SaveName)
@@ -895,7 +895,7 @@ public class AllItems : MonoBehaviour
         PlayerPrefs.SetInt(SaveName + "ungeneratedLetters", PlayerPrefs.GetInt(currentSaveName + "ungeneratedLetters"));
         PlayerPrefs.SetInt(SaveName + "dayEvent", PlayerPrefs.GetInt(currentSaveName + "dayEvent"));
         PlayerPrefs.SetInt(SaveName + "tutStage", PlayerPrefs.GetInt(currentSaveName + "tutStage"));
-        PlayerPrefsX.SetIntArray(SaveName + "ungeneratedIDs", PlayerPrefsX.GetIntArray(currentSaveName + "ungeneratedIDs", 0, 11));
+        PlayerPrefsX.SetIntArray(SaveName + "ungeneratedIDs", PlayerPrefsX.GetIntArray(currentSaveName + "ungeneratedIDs"));
         PlayerPrefsX.SetIntArray(SaveName + "monthEvents", PlayerPrefsX.GetIntArray(currentSaveName + "monthEvents"));
         PlayerPrefsX.SetIntArray(SaveName + "MonthEvents", PlayerPrefsX.GetIntArray(currentSaveName + "MonthEvents"));
         PlayerPrefs.SetInt(SaveName + "bought", PlayerPrefs.GetInt(currentSaveName + "bought"));
@@ -911,7 +911,7 @@ public class AllItems : MonoBehaviour
         {
             PlayerPrefs.SetFloat(SaveName + "BitcoinMine" + i, PlayerPrefs.GetFloat(currentSaveName + "BitcoinMine" + i));
         }
-        PlayerPrefs.SetFloat(SaveName + "didBenchmarkDate", PlayerPrefs.GetInt(currentSaveName + "didBenchmarkDate", 20080101));
+        PlayerPrefs.SetInt(SaveName + "didBenchmarkDate", PlayerPrefs.GetInt(currentSaveName + "didBenchmarkDate", 20080101));
         PlayerPrefsX.SetStringArray(SaveName + "parts1", PlayerPrefsX.GetStringArray(currentSaveName + "parts1"));
 
         PlayerPrefs.SetInt(SaveName + "laiskai", PlayerPrefs.GetInt(currentSaveName + "laiskai"));
@@ -935,7 +935,7 @@ public class AllItems : MonoBehaviour
         PlayerPrefsX.SetBoolArray(SaveName + "completed", PlayerPrefsX.GetBoolArray(currentSaveName + "completed", false, 11));
 
 
-        PlayerPrefs.SetString(currentSaveName + "DATE", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+        PlayerPrefs.SetString(SaveName + "DATE", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
     }
 
     public List<List<Item>> IncreaseItemListArraySize(List<List<Item>> list, int size)
@@ -1102,9 +1102,10 @@ public class AllItems : MonoBehaviour
     //save and load backup
     public void BckpLoadInfo()
     {
-        PlayerPrefs.SetInt("year", PlayerPrefs.GetInt("BckpYear"));
-        PlayerPrefs.SetInt("month", PlayerPrefs.GetInt("BckpMonth"));
-        PlayerPrefs.SetInt("day", PlayerPrefs.GetInt("BckpDay"));
+        otherData.year = PlayerPrefs.GetInt("BckpYear");
+        otherData.month = PlayerPrefs.GetInt("BckpMonth");
+        otherData.day = PlayerPrefs.GetInt("BckpDay");
+        SaveOtherData();
     }
     private void BckpLoadShopStock()
     {
@@ -1445,10 +1446,10 @@ public class AllItems : MonoBehaviour
     }
     public void BckpSaveInfo()
     {
-        PlayerPrefs.SetFloat("BckpCSH", PlayerPrefs.GetFloat("money"));
-        PlayerPrefs.SetInt("BckpYear", PlayerPrefs.GetInt("year"));
-        PlayerPrefs.SetInt("BckpMonth", PlayerPrefs.GetInt("month"));
-        PlayerPrefs.SetInt("BckpDay", PlayerPrefs.GetInt("day"));
+        PlayerPrefs.SetFloat("BckpCSH", money);
+        PlayerPrefs.SetInt("BckpYear", otherData.year);
+        PlayerPrefs.SetInt("BckpMonth", otherData.month);
+        PlayerPrefs.SetInt("BckpDay", otherData.day);
     }
     public void BckpSaveShippment()
     {

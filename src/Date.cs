@@ -277,9 +277,8 @@ public class Date : MonoBehaviour {
             BackFromBenchmark = false;
         }
         day++;
-        // The leap-day branch can never be true, so every month rolls over after
-        // monthExample[month] days.
-        if ((year + 1 == 0) || ((year + 1) % 4 != 0 && (year + 1) % 4 == 0 && year + 1 == 0 && month == 2))
+        // A February in a year divisible by 4 rolls over after its 29th day, as the strip has a tile for it.
+        if (year % 4 == 0 && month == 2)
         {
             if (day > monthExample[month] + 1)
             {
@@ -441,7 +440,7 @@ public class Date : MonoBehaviour {
             DaysC[i] = Instantiate(DayPrefab, Content.transform, false);
 
         }
-        int[] MonthEventsVisual = new int[monthExample[month] + 1];
+        int[] MonthEventsVisual = new int[Days.Length];
         // The Month label is given the year and the Year label the month name; the names are used
         // as they stand.
         Month.text = year.ToString();

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Holds the crate count text; RecheckPackages has no body.
+/// Shows the count of crates waiting to be opened.
 /// </summary>
 public class RecheckPackagesScript : MonoBehaviour
 {
@@ -10,6 +10,6 @@ public class RecheckPackagesScript : MonoBehaviour
 
     public void RecheckPackages()
 	{
-
+		CrateCountTxt.text = AllItems.instance.ItemsInBoxes.Count.ToString();
 	}
 }

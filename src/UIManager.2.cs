@@ -967,7 +967,7 @@ public class UIManager : MonoBehaviour {
     }
 
     public void ChangedTutorialMode(Toggle toggle) {
-        PlayerPrefs.SetInt(AllItems.instance.currentSaveName + "tutStage", toggle.enabled ? -1 : 1);
+        PlayerPrefs.SetInt(AllItems.instance.currentSaveName + "tutStage", toggle.isOn ? 1 : -1);
     }
 
     public void ChangedYear(InputField inp) {
