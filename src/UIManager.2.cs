@@ -987,7 +987,7 @@ public class UIManager : MonoBehaviour {
         if(DateScript.monthExample[start_month] < start_day) {
             if (start_year % 4 == 0 && start_month == 2)
             {
-                start_day = DateScript.monthExample[start_month] + 2;
+                start_day = DateScript.monthExample[start_month] + 1;
             }
             else {
                 start_day = DateScript.monthExample[start_month];
@@ -1017,7 +1017,7 @@ public class UIManager : MonoBehaviour {
         {
             if (start_year % 4 == 0 && start_month == 2)
             {
-                start_day = DateScript.monthExample[start_month] + 2;
+                start_day = DateScript.monthExample[start_month] + 1;
             }
             else
             {
@@ -1037,7 +1037,7 @@ public class UIManager : MonoBehaviour {
 
         if(DateScript.monthExample[start_month] < start_day) {
             if(start_year % 4 == 0 && start_month == 2) {
-                start_day = DateScript.monthExample[start_month]+2;
+                start_day = DateScript.monthExample[start_month]+1;
             }
             else{
                 start_day = DateScript.monthExample[start_month];
