@@ -124,6 +124,7 @@ public class DaysTests : GameTest
     [Fact]
     public void NextDayMovesOnOverAMonthAndYearEnd()
     {
+        UnityEngine.Random.InitState(5);
         AllItems game = Scene.StartGame();
         game.otherData.year = 2009; game.otherData.month = 12; game.otherData.day = 30;
         Item part = UnityEngine.Object.Instantiate(game.allItems[0][0]);
@@ -149,6 +150,7 @@ public class DaysTests : GameTest
         Assert.True(date.Calendar.transform.GetChild(1).GetChild(0).GetChild(0).gameObject.activeSelf);
 
         bool restocked = false, mailed = false;
+        int mails = PlayerPrefs.GetInt(Key("ungeneratedLetters"));
         for (int i = 0; i < 40 && !(restocked && mailed && game.ItemsInBoxes.Count > 0); i++)
         {
             List<Item> gpus = game.ItemsInStock[0];
@@ -157,12 +159,15 @@ public class DaysTests : GameTest
             Assert.Equal(PlayerPrefsX.GetIntArray(Key("MonthEvents"))[date.day], ev);
             Assert.Equal(ev == 100, !ReferenceEquals(gpus, game.ItemsInStock[0]));
             restocked |= ev == 100;
-            if (date.Mail.activeSelf && !mailed)
+            int letters = PlayerPrefs.GetInt(Key("ungeneratedLetters"));
+            if (letters > mails)
             {
-                mailed = true;
-                Assert.Equal(new[] { 10 }, PlayerPrefsX.GetIntArray(Key("ungeneratedIDs")));
+                mailed = date.Mail.activeSelf;
+                int[] ids = PlayerPrefsX.GetIntArray(Key("ungeneratedIDs"));
+                Assert.Equal((letters, 10), (ids.Length, ids[letters - 1]));
                 Assert.Equal(15, PlayerPrefs.GetInt(Key("questCooldown")));
             }
+            mails = letters;
         }
         Assert.True(restocked && mailed);
         Assert.Same(part, Assert.Single(game.ItemsInBoxes));

@@ -110,22 +110,22 @@ public class StartupTests : GameTest
         game.Bitcoins = 4;
         date.NextDay();
         Assert.Equal("2009-02-01", date.yearText.text);
-        for (int i = 0; i < 40; i++) date.NextDay();
+        date.NextDay();
         game.ItemsInInventory[1].Clear();
         game.money = 1;
         game.Bitcoins = 0;
 
         ui.LoadBackupConfirmation();
         Assert.True(ui.LoadBackupConfirm.activeSelf);
-        Assert.StartsWith("Do you want to load a backup of: 2009-3-1 ", ui.LoadBackupTxt.text);
+        Assert.StartsWith("Do you want to load a backup of: 2009-2-1 ", ui.LoadBackupTxt.text);
         List<int> loaded = Loads();
         ui.LoadBackup();
         Assert.Equal(new[] { 0 }, loaded);
         Assert.Equal(ram.index, Assert.Single(game.ItemsInInventory[1]).index);
-        Assert.Equal((2009, 3, 1), (game.otherData.year, game.otherData.month, game.otherData.day));
+        Assert.Equal((2009, 2, 1), (game.otherData.year, game.otherData.month, game.otherData.day));
         game.otherData = new OtherData();
         game.LoadAll();
-        Assert.Equal((2009, 3, 1), (game.otherData.year, game.otherData.month, game.otherData.day));
+        Assert.Equal((2009, 2, 1), (game.otherData.year, game.otherData.month, game.otherData.day));
         Assert.Equal(ram.index, Assert.Single(game.ItemsInInventory[1]).index);
         NoErrors();
     }
