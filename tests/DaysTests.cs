@@ -95,7 +95,15 @@ public static class DayRoom
             d.Mail.SetActive(false);
             d.RateWindow = new GameObject("RateWindow");
             d.RateWindow.SetActive(false);
-            d.BitcoinScript = Comp<BitcoinManager>("Bitcoins", b => b.DateScript = d, false);
+            d.BitcoinScript = Comp<BitcoinManager>("Bitcoins", b =>
+            {
+                b.DateScript = d;
+                b.BitcoinTxt = Txt("BTC");
+                b.cashScript = AllItems.instance.GetComponent<Cash>();
+                b.BitcoinIndicators = Enumerable.Range(0, 3).Select(i => new GameObject("Mine" + i).AddComponent<Slider>()).ToArray();
+                b.BTCCostIndicators = Enumerable.Range(0, 3).Select(i => new GameObject("Cost" + i)).ToArray();
+                foreach (GameObject c in b.BTCCostIndicators) Child(c, "Text").AddComponent<Text>();
+            });
             d.tutorial = Comp<TutorialManager>("Tutorial", t => t.tutStage = -1, false);
             d.UIScript = ui;
         });
@@ -132,6 +140,10 @@ public class DaysTests : GameTest
         game.ItemsInShippment.Add(part);
         PlayerPrefs.SetInt(Key("NextDay"), 1);
         PlayerPrefs.SetInt(Key("questCooldown"), 0);
+        int[,] rig = { { 0, 0, 0 }, { 2, 2, 0 }, { 3, 3, 0 }, { 4, 4, game.allItems[4].Length - 1 }, { 5, 5, 0 }, { 6, 6, 0 }, { 7, 1, 0 } };
+        for (int r = 0; r < rig.GetLength(0); r++) game.ItemsInSlots[0][rig[r, 0]] = UnityEngine.Object.Instantiate(game.allItems[rig[r, 1]][rig[r, 2]]);
+        game.otherData.buildPower[0] = 350;
+        PlayerPrefs.SetFloat(Key("BitcoinMine0"), 0.5f);
         Date date = DayRoom.MakeDate(DayRoom.Manager(false));
         Host.RunFrame();
         Assert.Equal("2009-12-31", date.yearText.text);
@@ -149,12 +161,15 @@ public class DaysTests : GameTest
         Assert.Equal(31, date.DateContent.transform.childCount);
         Assert.True(date.Calendar.transform.GetChild(1).GetChild(0).GetChild(0).gameObject.activeSelf);
 
+        float money = game.money;
+        int days = 0;
         bool restocked = false, mailed = false;
         int mails = PlayerPrefs.GetInt(Key("ungeneratedLetters"));
         for (int i = 0; i < 40 && !(restocked && mailed && game.ItemsInBoxes.Count > 0); i++)
         {
             List<Item> gpus = game.ItemsInStock[0];
             date.NextDay();
+            days++;
             int ev = PlayerPrefs.GetInt(Key("dayEvent"));
             Assert.Equal(PlayerPrefsX.GetIntArray(Key("MonthEvents"))[date.day], ev);
             Assert.Equal(ev == 100, !ReferenceEquals(gpus, game.ItemsInStock[0]));
@@ -170,6 +185,8 @@ public class DaysTests : GameTest
             mails = letters;
         }
         Assert.True(restocked && mailed);
+        Assert.Equal(money - 0.5f * days, game.money, 3);
+        Assert.True(game.Bitcoins > 0 || PlayerPrefs.GetFloat(Key("BitcoinMine0")) > 0.5f);
         Assert.Same(part, Assert.Single(game.ItemsInBoxes));
         Assert.Empty(game.ItemsInShippment);
         Assert.Equal("1", date.RecheckPackages.CrateCountTxt.text);

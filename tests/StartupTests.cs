@@ -90,7 +90,8 @@ public class StartupTests : GameTest
         Assert.Equal("PCS1_", game.currentSaveName);
         Assert.Equal("PCS1_", PlayerPrefs.GetString("currentSaveName"));
         Assert.Equal(777f, game.money);
-        Assert.Equal("Empty Save File", PlayerPrefs.GetString("PCS2_DATE"));
+        Assert.Equal("Empty Save File", ui.SaveFilesTxt[1].text);
+        Assert.Equal(Color.green, ui.SaveFilesImg[0].color);
         NoErrors();
     }
 
@@ -122,6 +123,7 @@ public class StartupTests : GameTest
         ui.LoadBackup();
         Assert.Equal(new[] { 0 }, loaded);
         Assert.Equal(ram.index, Assert.Single(game.ItemsInInventory[1]).index);
+        Assert.Equal((321f, 4), (game.money, game.Bitcoins));
         Assert.Equal((2009, 2, 1), (game.otherData.year, game.otherData.month, game.otherData.day));
         game.otherData = new OtherData();
         game.LoadAll();
