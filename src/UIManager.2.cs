@@ -967,7 +967,7 @@ public class UIManager : MonoBehaviour {
     }
 
     public void ChangedTutorialMode(Toggle toggle) {
-        PlayerPrefs.SetInt(AllItems.instance.currentSaveName + "tutStage", toggle.enabled ? -1 : 1);
+        PlayerPrefs.SetInt(AllItems.instance.currentSaveName + "tutStage", toggle.isOn ? 1 : -1);
     }
 
     public void ChangedYear(InputField inp) {
@@ -987,7 +987,7 @@ public class UIManager : MonoBehaviour {
         if(DateScript.monthExample[start_month] < start_day) {
             if (start_year % 4 == 0 && start_month == 2)
             {
-                start_day = DateScript.monthExample[start_month] + 2;
+                start_day = DateScript.monthExample[start_month] + 1;
             }
             else {
                 start_day = DateScript.monthExample[start_month];
@@ -1017,7 +1017,7 @@ public class UIManager : MonoBehaviour {
         {
             if (start_year % 4 == 0 && start_month == 2)
             {
-                start_day = DateScript.monthExample[start_month] + 2;
+                start_day = DateScript.monthExample[start_month] + 1;
             }
             else
             {
@@ -1037,7 +1037,7 @@ public class UIManager : MonoBehaviour {
 
         if(DateScript.monthExample[start_month] < start_day) {
             if(start_year % 4 == 0 && start_month == 2) {
-                start_day = DateScript.monthExample[start_month]+2;
+                start_day = DateScript.monthExample[start_month]+1;
             }
             else{
                 start_day = DateScript.monthExample[start_month];
