@@ -352,8 +352,29 @@ public class ItemBox : MonoBehaviour
     }
     
     //Confirmation method
+    // Old build screen: swaps this box's part with the part in the UiManager's selected slot.
     public void ConfirmReplacingPart(bool realyReplacing)
     {
         if(AllItems.instance.debug) Debug.Log("Patvirtina krc perdejima");
+        InventoryLoader Loader = GameObject.Find("InventoryManager").GetComponent<InventoryLoader>();
+        SelectedSlot = Loader.UIScript.SelectedSlot;
+        Transform slot = Loader.UIScript.Slot[SelectedSlot].transform;
+        Part = slot.GetChild(1).gameObject;
+        GameObject newPart = transform.GetChild(1).gameObject;
+        // The parts are swapped before the bookkeeping, so AddPart's board check (the slot's last
+        // child) sees the new board and SyncInventory saves the enhanced flags of the swapped parts.
+        newPart.transform.SetParent(slot, false);
+        Part.transform.SetParent(transform, false);
+        Loader.AddPart(Part, SelectedSlot);
+        // AddPart leaves the new last place of the part type's list empty; this box now holds the
+        // old part, so it goes there before RemovePart shifts the list.
+        GameObject[] inventory = new[] { null, Loader.GPUInventory, Loader.RAMInventory, Loader.MOBOInventory, Loader.DATAInventory, Loader.PSUInventory, Loader.CPUInventory,
+            Loader.RAMInventory, Loader.RAMInventory, Loader.RAMInventory, Loader.RAMInventory, Loader.RAMInventory, Loader.CaseInventory }[SelectedSlot];
+        inventory[inventory.Length - 1] = gameObject;
+        Loader.RemovePart(newPart, SelectedSlot, placeIndex);
+        placeIndex = inventory.Length - 2;
+        newPart.transform.SetSiblingIndex(1);
+        Loader.UIScript.GetPartsInSlots();
+        Loader.UIScript.RescanSlots();
     }
 }

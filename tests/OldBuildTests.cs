@@ -267,6 +267,7 @@ public class OldBuildTests : GameTest
     {
         Catalogue();
         SaveBuild();
+        PlayerPrefsX.SetIntArray("InventoryCPUPrice", new[] { 10, 20, 30 });
         Screen();
         ui.PCChanged(0);
 
@@ -290,6 +291,24 @@ public class OldBuildTests : GameTest
         ui.ConfirmReplacingPart();
         Assert.False(ui.ReplaceConfirmAnim.moveforward);
         Assert.False(ui.PartSelectionAnim[6].moveforward);
+        // The big CPU is in the slot (at its price), the small one back at the end of the inventory; keys saved.
+        int[] cpus = { cpuSmall.index, cpuOther.index, cpuSmall.index };
+        void Swapped()
+        {
+            Assert.Equal(cpuBig.index, Part(ui.Slot[6]).GetComponent<ProcessorInfo>().Index);
+            Assert.Equal(cpus, inv.CPUInventory.Select(b => b.transform.GetChild(1).GetComponent<ProcessorInfo>().Index));
+            Assert.Equal("Budget: 350 $", ui.BudgetTxt.text);
+        }
+        Swapped();
+        Assert.Equal(2, inv.CPUInventory[2].GetComponent<ItemBox>().placeIndex);
+        Assert.Equal(cpuBig.index, PlayerPrefs.GetInt("Slot[6]Part0"));
+        Assert.Equal(cpus, PlayerPrefsX.GetIntArray("CPUIndex"));
+        Assert.Equal(new[] { 10, 30, 100 }, PlayerPrefsX.GetIntArray("InventoryCPUPrice"));
+        // Restart: InventoryLoader.Awake and UiManager.Start read the same build back.
+        UnityEngine.Object.Destroy(root);
+        Host.FlushDestroyed();
+        Screen();
+        Swapped();
         NoErrors();
     }
 
