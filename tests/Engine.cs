@@ -16,6 +16,7 @@ public abstract class GameTest : IDisposable
         AllItems.instance = null;
         Application.persistentDataPath = SaveDir;
         AudioListener.pause = false;
+        UnityEngine.Advertisements.Advertisement.NextShowResult = null;
     }
 
     /// <summary>Makes a component on a new object; setup runs before Awake, as a scene's values do.</summary>
