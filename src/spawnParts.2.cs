@@ -41,7 +41,7 @@ public partial class spawnParts : MonoBehaviour
         ssdtb1.isOn = false;
         core1.isOn = false; core2.isOn = false; core4.isOn = false; core8.isOn = false; core3.isOn = false; core6.isOn = false; core10.isOn = false; core12.isOn = false; core14.isOn = false; core16.isOn = false; core18.isOn = false; core20.isOn = false;
         gb1.isOn = false; gb2.isOn = false; gb4.isOn = false; gb6.isOn = false; gb8.isOn = false;
-        gddr2.isOn = false; ddr3.isOn = false; gddr3.isOn = false; gddr5.isOn = false;
+        gddr2.isOn = false; ddr3.isOn = false; gddr3.isOn = false; gddr5.isOn = false; gddr5x.isOn = false;
         DDR2m.isOn = false; DDR3m.isOn = false; DDR4m.isOn = false;
         DDR2.isOn = false; DDR3.isOn = false; DDR4.isOn = false;
         ram1.isOn = false; ram2.isOn = false; ram4.isOn = false; ram8.isOn = false;

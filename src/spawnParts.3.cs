@@ -402,6 +402,10 @@ public partial class spawnParts : MonoBehaviour {
                         {
                             ifgddr5();
                         }
+                        if (gddr5x.isOn)
+                        {
+                            ifgddr5x();
+                        }
                     }
                     else if (kiekRAM > 0)
                     {
@@ -844,6 +848,10 @@ public partial class spawnParts : MonoBehaviour {
                         if (gddr5.isOn)
                         {
                             ifgddr5();
+                        }
+                        if (gddr5x.isOn)
+                        {
+                            ifgddr5x();
                         }
                     }
                     else if (kiekRAM > 0)
@@ -1295,6 +1303,10 @@ public partial class spawnParts : MonoBehaviour {
                         {
                             ifgddr5();
                         }
+                        if (gddr5x.isOn)
+                        {
+                            ifgddr5x();
+                        }
                     }
                     else if (kiekRAM > 0)
                     {
@@ -1739,6 +1751,10 @@ public partial class spawnParts : MonoBehaviour {
                         {
                             ifgddr5();
                         }
+                        if (gddr5x.isOn)
+                        {
+                            ifgddr5x();
+                        }
                     }
                     else if (kiekRAM > 0)
                     {
@@ -2182,6 +2198,10 @@ public partial class spawnParts : MonoBehaviour {
                         {
                             ifgddr5();
                         }
+                        if (gddr5x.isOn)
+                        {
+                            ifgddr5x();
+                        }
                     }
                     else if (kiekRAM > 0)
                     {
@@ -2624,6 +2644,10 @@ public partial class spawnParts : MonoBehaviour {
                         {
                             ifgddr5();
                         }
+                        if (gddr5x.isOn)
+                        {
+                            ifgddr5x();
+                        }
                     }
                     else if (kiekRAM > 0)
                     {
@@ -3065,6 +3089,10 @@ public partial class spawnParts : MonoBehaviour {
                         if (gddr5.isOn)
                         {
                             ifgddr5();
+                        }
+                        if (gddr5x.isOn)
+                        {
+                            ifgddr5x();
                         }
                     }
                     else if (kiekRAM > 0)

@@ -312,4 +312,134 @@ public class OldEshopTests : GameTest
         Assert.Equal(gpus.Select(g => ((GPU)g).ClockSpeed >= 600), shop.SpawnedSlots.Take(gpus.Count).Select(o => o.activeSelf));
         NoErrors();
     }
+
+    /// <summary>Scene 4 started, then the category button: the rows with their shown prices.</summary>
+    static List<GameObject> Started(spawnParts s, int index)
+    {
+        Host.RunFrame();
+        List<GameObject> rows = List(s, index);
+        Host.RunFrame();
+        return rows;
+    }
+
+    /// <summary>Groups (a, b) and (c, d) of one category: ticks in a group add up, the other group narrows,
+    /// and unticking the last of either group rebuilds the list from the other one.</summary>
+    static void TwoGroups<TInfo>(spawnParts s, List<GameObject> rows, string a, string b, string c, string d,
+        Func<TInfo, bool> pa, Func<TInfo, bool> pb, Func<TInfo, bool> pc, Func<TInfo, bool> pd)
+    {
+        void Tick(string n, bool on) => T(s, n).isOn = on;
+        Func<TInfo, bool> ab = i => pa(i) || pb(i);
+        Tick(a, true); Shows(rows, pa);
+        Tick(b, true); Shows(rows, ab);
+        Tick(c, true); Shows<TInfo>(rows, i => ab(i) && pc(i));
+        Tick(d, true); Shows<TInfo>(rows, i => ab(i) && (pc(i) || pd(i)));
+        Tick(c, false); Shows<TInfo>(rows, i => ab(i) && pd(i));
+        Tick(d, false); Shows(rows, ab);
+        Tick(c, true); Tick(a, false); Shows<TInfo>(rows, i => pb(i) && pc(i));
+        Tick(b, false); Shows(rows, pc);
+        Tick(c, false); Assert.All(rows, r => Assert.True(r.activeSelf));
+    }
+
+    [Fact]
+    public void GpuFilters_MemoryTypesAndVramBandsCombineAndThePriceBandKeepsGddr5x()
+    {
+        spawnParts s = Shop(20170601);
+        List<GameObject> rows = Started(s, 1);
+        TwoGroups<GraphicsCardInfo>(s, rows, "gddr5", "gddr3", "gb1", "gb2", g => g.MemoryType == "GDDR5", g => g.MemoryType == "GDDR3",
+            g => g.VRAM < 1555, g => g.VRAM > 1555 && g.VRAM < 2555);
+        Dropdown band = s.kainos.GetComponent<Dropdown>();
+        T(s, "gddr5x").isOn = true;
+        band.value = 6;
+        Shows<GraphicsCardInfo>(rows, g => g.MemoryType == "GDDR5X" && g.GetComponent<Price>().price >= 700);
+        band.value = 0; // the band's rebuild left gddr5x out: no card showed
+        Shows<GraphicsCardInfo>(rows, g => g.MemoryType == "GDDR5X");
+        rows = List(s, 1); // the category button unticks all; gddr5x stayed ticked and counted
+        T(s, "gddr3").isOn = true;
+        Shows<GraphicsCardInfo>(rows, g => g.MemoryType == "GDDR3");
+        NoErrors();
+    }
+
+    [Fact]
+    public void RamFilters_TypesAndSizesCombine()
+    {
+        spawnParts s = Shop(20160101);
+        TwoGroups<RAMInfo>(s, Started(s, 3), "DDR3", "DDR4", "ram4", "ram8", r => r.Type == "DDR3", r => r.Type == "DDR4",
+            r => r.Capacity == 4, r => r.Capacity == 8);
+        NoErrors();
+    }
+
+    [Fact]
+    public void DriveFilters_OneKindAtATimeItsSizeBandsAddUpAndSsdBandsKeepThePriceBand()
+    {
+        spawnParts s = Shop(20090101); // before the first drive stored in TB
+        List<GameObject> rows = Started(s, 4);
+        bool Hdd(DATAInfo d) => d.Type == "HDD";
+        T(s, "hdd").isOn = true;
+        Shows<DATAInfo>(rows, Hdd);
+        T(s, "gb500").isOn = true;
+        Shows<DATAInfo>(rows, d => Hdd(d) && d.Storage < 500);
+        T(s, "hddtb2").isOn = true;
+        Shows<DATAInfo>(rows, d => Hdd(d) && (d.Storage < 500 || d.Storage >= 1000));
+        T(s, "gb500").isOn = false;
+        T(s, "hddtb1").isOn = true;
+        Shows<DATAInfo>(rows, d => Hdd(d) && d.Storage >= 500);
+        T(s, "hddtb2").isOn = false;
+        T(s, "hddtb1").isOn = false;
+        Shows<DATAInfo>(rows, Hdd);
+        T(s, "hddtb1").isOn = true;
+        T(s, "ssd").isOn = true; // the kinds exclude each other: hdd and its sizes go off
+        Assert.False(T(s, "hdd").isOn || T(s, "hddtb1").isOn);
+        Shows<DATAInfo>(rows, d => !Hdd(d));
+        T(s, "ssd").isOn = false;
+        Assert.All(rows, r => Assert.True(r.activeSelf));
+
+        AllItems.instance.otherData.year = 2013; AllItems.instance.otherData.month = 6;
+        rows = Started(s, 4);
+        bool Cheap(DATAInfo d) => d.GetComponent<Price>().price < 100;
+        T(s, "ssd").isOn = true;
+        T(s, "gb128").isOn = true;
+        Shows<DATAInfo>(rows, d => !Hdd(d) && d.Storage < 128);
+        s.kainos.GetComponent<Dropdown>().value = 1;
+        T(s, "gb256").isOn = true; // the size handler re-applies the band
+        Shows<DATAInfo>(rows, d => !Hdd(d) && d.Storage < 256 && Cheap(d));
+        Assert.Contains(rows, r => !r.activeSelf && !Hdd(r.GetComponentInChildren<DATAInfo>()) && r.GetComponentInChildren<DATAInfo>().Storage < 256);
+        s.kainos.GetComponent<Dropdown>().value = 0;
+        Shows<DATAInfo>(rows, d => !Hdd(d) && d.Storage < 256);
+        T(s, "gb128").isOn = false;
+        T(s, "gb256").isOn = false;
+        Shows<DATAInfo>(rows, d => !Hdd(d));
+        T(s, "ssd").isOn = false;
+        Assert.All(rows, r => Assert.True(r.activeSelf));
+        NoErrors();
+    }
+
+    [Fact]
+    public void PsuAndPriceBands_PowerBandsAddUpThePriceBandNarrowsAndBandZeroShowsAllPrices()
+    {
+        spawnParts s = Shop(20100601);
+        List<GameObject> rows = Started(s, 5);
+        Dropdown band = s.kainos.GetComponent<Dropdown>();
+        void Tick(string n, bool on) { T(s, n).isOn = on; s.changePrice(); } // changePrice: the toggle's second listener
+        bool In(PSUInfo p, int lo, int hi) => p.MaximumPower >= lo && p.MaximumPower < hi;
+        bool Ticked(PSUInfo p) => In(p, 300, 500) || In(p, 700, 1500);
+        double Cost(PSUInfo p) => p.GetComponent<Price>().price;
+        Tick("p1000", true);
+        Shows<PSUInfo>(rows, p => In(p, 700, 1000));
+        Tick("p500", true);
+        Shows<PSUInfo>(rows, p => In(p, 300, 500) || In(p, 700, 1000));
+        band.value = 2;
+        Shows<PSUInfo>(rows, p => In(p, 700, 1000) && Cost(p) >= 100 && Cost(p) < 200);
+        Tick("p1500", true);
+        Shows<PSUInfo>(rows, p => In(p, 700, 1500) && Cost(p) >= 100 && Cost(p) < 200);
+        band.value = 1;
+        Shows<PSUInfo>(rows, p => Ticked(p) && Cost(p) < 100);
+        band.value = 0;
+        Shows<PSUInfo>(rows, Ticked);
+        band.value = 1;
+        Tick("p500", false); Tick("p1000", false); Tick("p1500", false);
+        Shows<PSUInfo>(rows, p => Cost(p) < 100);
+        band.value = 0;
+        Assert.All(rows, r => Assert.True(r.activeSelf));
+        NoErrors();
+    }
 }
