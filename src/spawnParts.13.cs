@@ -88,8 +88,8 @@ public partial class spawnParts : MonoBehaviour
         else if (!DDR4.isOn && (kiekRAMDimms >= 1) && (kiekRAM >= 1))
         {
             // Turning off the type filter while capacity filters are still on: hide every item,
-            // decrement both counters, then rerun each ticked capacity handler so the capacity
-            // filters rebuild the visible set from scratch.
+            // decrement the type counter and zero the capacity counter, then rerun each ticked
+            // capacity handler so the capacity filters rebuild the visible set from scratch.
             for (int j = 0; j < x; j++)
             {
                 Inventory[j].SetActive(false);
@@ -99,9 +99,7 @@ public partial class spawnParts : MonoBehaviour
 
             if (ram1.isOn)
             {
-                // These handlers each start with their own counter check; because kiekRAM was just
-                // decremented, a handler can see zero and hide everything again before it shows
-                // its capacity.
+                // These handlers each count themselves in again from kiekRAM = 0.
                 ifRAM1();
             }
             if (ram2.isOn)
