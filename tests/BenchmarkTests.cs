@@ -18,15 +18,9 @@ public class BenchmarkTests : GameTest
     GameObject miniGame, miniGame2, pcCheck;
     readonly Sprite[] logos = Enumerable.Range(0, 15).Select(i => new Sprite { name = "logo" + i }).ToArray();
 
-    static T Ui<T>(string name, Transform parent = null) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        if (parent != null) go.transform.SetParent(parent, false);
-        return go.GetComponent<T>() ?? go.AddComponent<T>();
-    }
-    static Text[] Texts(string name, int n, Transform parent = null) { return Enumerable.Range(0, n).Select(i => Ui<Text>(name + i, parent)).ToArray(); }
-    static InfoTextAnim Anim(string name) { InfoTextAnim a = Ui<InfoTextAnim>(name); a.container = (RectTransform)a.transform; return a; }
-    static GameObject[] Objects(string name, int n, Transform parent = null) { return Enumerable.Range(0, n).Select(i => Ui<Image>(name + i, parent).gameObject).ToArray(); }
+    static Text[] Texts(string name, int n, Transform parent = null) { return Enumerable.Range(0, n).Select(i => Add<Text>(name + i, parent)).ToArray(); }
+    static InfoTextAnim Anim(string name) { InfoTextAnim a = Add<InfoTextAnim>(name); a.container = (RectTransform)a.transform; return a; }
+    static GameObject[] Objects(string name, int n, Transform parent = null) { return Enumerable.Range(0, n).Select(i => Add<Image>(name + i, parent).gameObject).ToArray(); }
 
     /// <summary>A copy of a catalogue part, as the store hands it over, put into a PC slot.</summary>
     Item Put(int pc, int slot, int type, int index)
@@ -66,15 +60,15 @@ public class BenchmarkTests : GameTest
         Transform root = new GameObject("PCView").transform;
         GameObject[] parts = Objects("Part", 28, root);
         AsignGameObjects front = parts[6].AddComponent<AsignGameObjects>();
-        front.Obj_1 = Ui<Image>("Front", root).gameObject; front.Obj_1.AddComponent<DeactivateSelf>();
-        front.Obj_2 = Ui<Image>("Panel", root).gameObject; front.Obj_2.AddComponent<DeactivateSelf>();
+        front.Obj_1 = Add<Image>("Front", root).gameObject; front.Obj_1.AddComponent<DeactivateSelf>();
+        front.Obj_2 = Add<Image>("Panel", root).gameObject; front.Obj_2.AddComponent<DeactivateSelf>();
         GameObject Group(string name, int children) { GameObject g = new GameObject(name); g.transform.SetParent(root, false); Objects(name, children, g.transform); return g; }
         GameObject holder = new GameObject("RepresentPC");
         holder.SetActive(false);
         RepresentPC r = holder.AddComponent<RepresentPC>();
         r.PCOneParts = parts;
         r.InsertedCPUs1 = Objects("InsertedCPU", 2, root);
-        r.InsertedSocket = new[] { Ui<Image>("Socket", root).gameObject };
+        r.InsertedSocket = new[] { Add<Image>("Socket", root).gameObject };
         r.CaseDataSlots1 = Enumerable.Range(0, game.allItems[6].Length).Select(i => Group("CaseDrives" + i, 6)).ToArray();
         r.DIMMSlotGroup = new[] { Group("DIMMs", 2) };
         r.PCIESlotGroup = new[] { Group("PCIe", 3) };
@@ -96,33 +90,33 @@ public class BenchmarkTests : GameTest
 
         Transform backgrounds = new GameObject("Backgrounds").transform;
         Objects("Filler", 3, backgrounds);
-        Dropdown dropdown = Ui<Dropdown>("PCChooseDropdown");
-        dropdown.captionText = Ui<Text>("Caption", dropdown.transform);
+        Dropdown dropdown = Add<Dropdown>("PCChooseDropdown");
+        dropdown.captionText = Add<Text>("Caption", dropdown.transform);
         dropdown.value = dropdownValue;
         MovingBench[] Movers(string name) => Enumerable.Range(0, 2).Select(i =>
         {
-            MovingBench m = Ui<MovingBench>(name + i);
+            MovingBench m = Add<MovingBench>(name + i);
             m.gameObject.AddComponent<Image>();
             m.rb = m.gameObject.AddComponent<Rigidbody2D>();
             m.rb.isKinematic = true;
             m.Blue = new Color(0, 0, 1, 1); m.Red = Color.red;
             return m;
         }).ToArray();
-        Slider[] sliders = Enumerable.Range(0, 6).Select(i => { Slider s = Ui<Slider>("Slider" + i); Ui<Text>("Label", s.transform); return s; }).ToArray();
-        GameObject[] bars = Enumerable.Range(0, 6).Select(i => { GameObject b = Ui<Image>("Bar" + i).gameObject; Texts("Cell", 4, b.transform); return b; }).ToArray();
+        Slider[] sliders = Enumerable.Range(0, 6).Select(i => { Slider s = Add<Slider>("Slider" + i); Add<Text>("Label", s.transform); return s; }).ToArray();
+        GameObject[] bars = Enumerable.Range(0, 6).Select(i => { GameObject b = Add<Image>("Bar" + i).gameObject; Texts("Cell", 4, b.transform); return b; }).ToArray();
 
         pcCheck = new GameObject("PCCheckWindow");
-        Ui<Text>("Title", pcCheck.transform);
-        Texts("Stat", 2, Ui<Image>("Stats", pcCheck.transform).transform);
-        Transform list = Ui<Image>("Content", Ui<Image>("Viewport", Ui<Image>("Scroll", pcCheck.transform).transform).transform).transform;
+        Add<Text>("Title", pcCheck.transform);
+        Texts("Stat", 2, Add<Image>("Stats", pcCheck.transform).transform);
+        Transform list = Add<Image>("Content", Add<Image>("Viewport", Add<Image>("Scroll", pcCheck.transform).transform).transform).transform;
         for (int row = 0; row < 11; row++)
         {
-            Transform r = Ui<Image>("Row" + row, list).transform;
+            Transform r = Add<Image>("Row" + row, list).transform;
             Objects("Cell", 3, r);
-            Texts("Value", 2, Ui<Image>("Values", r).transform);
-            Ui<Image>("Cell4", r);
-            Transform icon = Ui<Image>("Icon", r).transform;
-            Ui<Image>("Sprite", icon); Ui<Text>("Name", icon);
+            Texts("Value", 2, Add<Image>("Values", r).transform);
+            Add<Image>("Cell4", r);
+            Transform icon = Add<Image>("Icon", r).transform;
+            Add<Image>("Sprite", icon); Add<Text>("Name", icon);
         }
 
         Benchmark b = Make<Benchmark>("Benchmark", x =>
@@ -130,22 +124,22 @@ public class BenchmarkTests : GameTest
             x.ItemPrefs = prefabs.gameObject;
             x.BenchLogotemp = logos;
             x.PCChooseDropdown = dropdown;
-            x.LogoPlace = Ui<Image>("Logo"); x.LogoPlace2 = Ui<Image>("Logo2");
+            x.LogoPlace = Add<Image>("Logo"); x.LogoPlace2 = Add<Image>("Logo2");
             x.WelcomeWindowAnim = Anim("Welcome"); x.BoostWindowAnim = Anim("Boost"); x.PartInfoAnim = Anim("PartInfo");
             x.RewardWindowAnim = Anim("Reward"); x.PCCheckWindowAnim = Anim("PCCheck");
-            x.WelcomeTitle = Ui<Text>("Title"); x.InfoText = Ui<Text>("Info"); x.BudgetLimit = Ui<Text>("BudgetLimit");
-            x.HighscoreTxt = Ui<Text>("Highscore"); x.BenchTypetxt = Ui<Text>("BenchType");
+            x.WelcomeTitle = Add<Text>("Title"); x.InfoText = Add<Text>("Info"); x.BudgetLimit = Add<Text>("BudgetLimit");
+            x.HighscoreTxt = Add<Text>("Highscore"); x.BenchTypetxt = Add<Text>("BenchType");
             x.PrizeBoardText = Texts("Prize", 5); x.PrizeBoardBitcoinText = Texts("PrizeB", 5);
             x.Backgrounds = Objects("Background", 3, backgrounds);
             foreach (GameObject g in x.Backgrounds) g.SetActive(false);
-            x.CONTINUE = Ui<Button>("CONTINUE"); x.YouQualify = Ui<Text>("YouQualify"); x.YourBudget = Ui<Text>("YourBudget");
+            x.CONTINUE = Add<Button>("CONTINUE"); x.YouQualify = Add<Text>("YouQualify"); x.YourBudget = Add<Text>("YourBudget");
             x.Red = Color.red; x.Green = Color.green;
             x.PCrepr = x.PCrepr2 = x.PCrepr3 = view;
             x.PlaceToSpawnParts = new GameObject("PlaceToSpawnParts");
             x.BoostImg = Objects("BoostImg", 3);
             x.PartInfoNametxt = Texts("Name", 5); x.PartInfoValuetxt = Texts("Value", 5); x.BoostText = Texts("Boost", 5);
-            x.PartInfoPartFrame = Ui<Image>("Frame").gameObject; x.PartInfoTitle = Ui<Text>("PartTitle");
-            x.BACKButton = Ui<Button>("BACK").gameObject; x.PartInfCONTINUE = Ui<Button>("PartContinue").gameObject;
+            x.PartInfoPartFrame = Add<Image>("Frame").gameObject; x.PartInfoTitle = Add<Text>("PartTitle");
+            x.BACKButton = Add<Button>("BACK").gameObject; x.PartInfCONTINUE = Add<Button>("PartContinue").gameObject;
             x.MovingObj = Movers("Mover"); x.MovingObj11 = Movers("Mover11");
             x.MovingObj21 = Movers("Mover21"); x.MovingObj22 = Movers("Mover22"); x.MovingObj23 = Movers("Mover23");
             x.Sliders = sliders;
@@ -154,10 +148,10 @@ public class BenchmarkTests : GameTest
             x.placesInScoreboard = Enumerable.Range(0, 7).Select(i => new Vector2(0, -40 * i)).ToArray();
             x.LeaderboardBar = bars;
             x.RewardWindow = new GameObject("RewardWindow"); x.RewardWindow.SetActive(false);
-            x.RewardText = Ui<Text>("RewardText"); x.RewardText2 = Ui<Text>("RewardText2"); x.RewardBitcoinText = Ui<Text>("RewardB");
-            x.RewardHighscoreTxt = Ui<Text>("RewardHighscore"); x.NewHighscore = Ui<Text>("NewHighscore");
+            x.RewardText = Add<Text>("RewardText"); x.RewardText2 = Add<Text>("RewardText2"); x.RewardBitcoinText = Add<Text>("RewardB");
+            x.RewardHighscoreTxt = Add<Text>("RewardHighscore"); x.NewHighscore = Add<Text>("NewHighscore");
             x.NewHighscore.gameObject.SetActive(false);
-            x.scoreboardtxt = Ui<Text>("Scoreboard");
+            x.scoreboardtxt = Add<Text>("Scoreboard");
             x.CheckPCButtons = Objects("CheckPC", 6);
             x.PCCheckWindow = pcCheck;
         });
@@ -166,11 +160,11 @@ public class BenchmarkTests : GameTest
         miniGame.SetActive(false);
         MiniGameHandler h1 = miniGame.AddComponent<MiniGameHandler>();
         h1.BenchScript = b;
-        h1.bonusScoretxt = Ui<Text>("BonusScore", miniGame.transform);
+        h1.bonusScoretxt = Add<Text>("BonusScore", miniGame.transform);
         h1.GreenColor = Color.green; h1.OrangeColor = new Color(1, 0.5f, 0, 1); h1.RedColor = Color.red;
         h1.Paddle = Enumerable.Range(0, 3).Select(i =>
         {
-            GameObject p = Ui<Image>("Paddle" + i, miniGame.transform).gameObject;
+            GameObject p = Add<Image>("Paddle" + i, miniGame.transform).gameObject;
             p.AddComponent<Rigidbody2D>();
             PaddleScript s = p.AddComponent<PaddleScript>();
             s.speed = 1;
@@ -185,10 +179,10 @@ public class BenchmarkTests : GameTest
         h2.maxPresses = 3;
         h2.RedColor = Color.red; h2.NormalColor = Color.white; h2.GreenColor = Color.green;
         h2.OrangeColor = new Color(1, 0.5f, 0, 1); h2.BlackColor = new Color(0.3f, 0.3f, 0.3f, 1); h2.VeryBlackColor = Color.black;
-        xyScaleAnim countdown = Ui<xyScaleAnim>("Countdown", miniGame2.transform);
+        xyScaleAnim countdown = Add<xyScaleAnim>("Countdown", miniGame2.transform);
         countdown.container = (RectTransform)countdown.transform;
-        h2.CountDowntxt = Ui<Text>("CountdownText", countdown.transform);
-        h2.ScoreTxt = Ui<Text>("Score", miniGame2.transform);
+        h2.CountDowntxt = Add<Text>("CountdownText", countdown.transform);
+        h2.ScoreTxt = Add<Text>("Score", miniGame2.transform);
         b.MiniGame = miniGame;
         b.MiniGame2 = miniGame2;
 
@@ -495,7 +489,7 @@ public class BenchmarkTests : GameTest
         AdManager ads = Make<AdManager>("AdManager", a =>
         {
             a.AdButton = new GameObject("AdButton");
-            a.AdWarningTxt = Ui<Text>("AdWarning");
+            a.AdWarningTxt = Add<Text>("AdWarning");
             a.AdWarningTxt.gameObject.SetActive(false);
             a.BenchmarkScript = bench;
         });

@@ -34,14 +34,6 @@ public class BuildRoomTests : GameTest
         public string Temp(int slot) => Slot(inv.selectedPC, slot).TempText.text;
     }
 
-    static GameObject Obj(string name, Transform parent, params Type[] types)
-    {
-        GameObject go = new GameObject(name);
-        if (parent != null) go.transform.SetParent(parent, false);
-        foreach (Type t in types) go.AddComponent(t);
-        return go;
-    }
-    static T Add<T>(string name, Transform parent = null) where T : Component => Obj(name, parent, typeof(T)).GetComponent<T>();
     static T Anim<T>(string name) where T : Component
     {
         T a = Add<T>(name);

@@ -23,12 +23,7 @@ public static class DayRoom
 
     public static Text Txt(string name) { return new GameObject(name).AddComponent<Text>(); }
 
-    static GameObject Child(GameObject parent, string name)
-    {
-        GameObject c = new GameObject(name);
-        c.transform.SetParent(parent.transform, false);
-        return c;
-    }
+    static GameObject Child(GameObject parent, string name) => GameTest.Obj(name, parent.transform);
 
     /// <summary>UIManager with the save bar, the setup window and what its Start reads.</summary>
     public static UIManager Manager(bool active = true)

@@ -30,6 +30,21 @@ public abstract class GameTest : IDisposable
         return c;
     }
 
+    /// <summary>A new object under parent (or a root) with the given components.</summary>
+    public static GameObject Obj(string name, Transform parent = null, params Type[] types)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null) go.transform.SetParent(parent, false);
+        foreach (Type t in types) go.AddComponent(t);
+        return go;
+    }
+
+    /// <summary>A new object under parent (or a root) holding a T.</summary>
+    public static T Add<T>(string name, Transform parent = null) where T : Component
+    {
+        return Obj(name, parent, typeof(T)).GetComponent<T>();
+    }
+
     protected static void NoErrors() { Assert.Empty(Host.Errors); }
 
     public void Dispose()

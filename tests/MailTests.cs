@@ -10,12 +10,7 @@ public class MailTests : GameTest
     AllItems game;
     string save;
 
-    static Text Label(string name, Transform parent = null)
-    {
-        GameObject go = new GameObject(name);
-        if (parent != null) go.transform.SetParent(parent, false);
-        return go.AddComponent<Text>();
-    }
+    static Text Label(string name, Transform parent = null) => Add<Text>(name, parent);
 
     /// <summary>Scene 5 as the game holds it: SpawnLetters with its panel, inbox and letter prefab.</summary>
     SpawnLetters MailScene()

@@ -25,64 +25,56 @@ public class OldBuildTests : GameTest
 
     // ---------- the scene, as the class's own code reads it ----------
 
-    static GameObject Go(string name, Transform parent, params Type[] comps)
-    {
-        GameObject g = new GameObject(name);
-        if (parent != null) g.transform.SetParent(parent, false);
-        foreach (Type t in comps) g.AddComponent(t);
-        return g;
-    }
-    static Text Txt(string name, Transform parent) => Go(name, parent, typeof(Text)).GetComponent<Text>();
-    static T With<T>(string name, Transform parent) where T : Component => Go(name, parent).AddComponent<T>();
+    static Text Txt(string name, Transform parent) => Obj(name, parent, typeof(Text)).GetComponent<Text>();
 
     /// <summary>A panel of five rows, each with two texts (labels read child 1 or 0 per panel).</summary>
     static InfoTextAnim Rows(string name, Transform parent)
     {
-        InfoTextAnim panel = With<InfoTextAnim>(name, parent);
+        InfoTextAnim panel = Add<InfoTextAnim>(name, parent);
         panel.container = panel.GetComponent<RectTransform>();
         for (int r = 0; r < 5; r++)
         {
-            GameObject row = Go("Row" + r, panel.transform);
+            GameObject row = Obj("Row" + r, panel.transform);
             Txt("A", row.transform); Txt("B", row.transform);
         }
         return panel;
     }
     static xyScaleAnim Scale(string name, Transform parent)
     {
-        xyScaleAnim a = With<xyScaleAnim>(name, parent);
+        xyScaleAnim a = Add<xyScaleAnim>(name, parent);
         a.container = a.GetComponent<RectTransform>();
         return a;
     }
     /// <summary>An Image with two Image children (the case views).</summary>
     static GameObject Frame(string name, Transform parent)
     {
-        GameObject f = Go(name, parent, typeof(Image), typeof(Animator));
-        Go("View1", f.transform, typeof(Image)); Go("View2", f.transform, typeof(Image));
+        GameObject f = Obj(name, parent, typeof(Image), typeof(Animator));
+        Obj("View1", f.transform, typeof(Image)); Obj("View2", f.transform, typeof(Image));
         return f;
     }
     static GameObject[] Many(string name, int count, Transform parent, int kids = 0) =>
         Enumerable.Range(0, count).Select(i =>
         {
-            GameObject g = Go(name + i, parent, typeof(Image), typeof(Animator));
-            for (int c = 0; c < kids; c++) Go("c" + c, g.transform, typeof(Image));
+            GameObject g = Obj(name + i, parent, typeof(Image), typeof(Animator));
+            for (int c = 0; c < kids; c++) Obj("c" + c, g.transform, typeof(Image));
             return g;
         }).ToArray();
 
     /// <summary>A build slot: frame (ItemFrame, empty) and label; a part goes in as child 1.</summary>
     static void Slot(int index, Transform parent)
     {
-        GameObject s = Go("Slot" + index, parent, typeof(Image), typeof(Button));
+        GameObject s = Obj("Slot" + index, parent, typeof(Image), typeof(Button));
         s.AddComponent<SlotInfo>().SlotIndex = index;
-        Go("Frame", s.transform, typeof(Image), typeof(ItemFrame));
+        Obj("Frame", s.transform, typeof(Image), typeof(ItemFrame));
         Txt("Label", s.transform);
     }
     /// <summary>Children 0-5 slots 1-6, child 6 the RAM column (slots 7-11 three levels down), child 7 the case.</summary>
     GameObject PC(int k)
     {
-        GameObject pc = Go("PC" + k, root.transform);
+        GameObject pc = Obj("PC" + k, root.transform);
         for (int i = 1; i < 7; i++) Slot(i, pc.transform);
         xyScaleAnim column = Scale("RAMColumn", pc.transform);
-        Transform inner = Go("b", Go("a", column.transform).transform).transform;
+        Transform inner = Obj("b", Obj("a", column.transform).transform).transform;
         for (int i = 7; i < 12; i++) Slot(i, inner);
         Slot(12, pc.transform);
         return pc;
@@ -134,10 +126,10 @@ public class OldBuildTests : GameTest
     {
         root = new GameObject("Canvas");
         root.SetActive(false);
-        Transform u = Go("UI", root.transform).transform;
-        ui = With<UiManager>("UiManager", root.transform);
-        inv = With<InventoryLoader>("InventoryManager", root.transform);
-        restr = With<BuildRestrictions>("Restrictions", root.transform);
+        Transform u = Obj("UI", root.transform).transform;
+        ui = Add<UiManager>("UiManager", root.transform);
+        inv = Add<InventoryLoader>("InventoryManager", root.transform);
+        restr = Add<BuildRestrictions>("Restrictions", root.transform);
         restr.UIScript = ui; restr.BlockedColor = Red; restr.NormalColor = Neutral;
         for (int k = 0; k < 3; k++) pcs[k] = PC(k);
 
@@ -145,7 +137,7 @@ public class OldBuildTests : GameTest
         ui.Slot = Enumerable.Range(0, 13).Select(i => i == 0 ? null : SlotOf(pcs[0], i)).ToArray();
         ui.InventoryScript = inv; ui.BuildRestrictionsScript = restr;
         ui.GreenColor = Green; ui.RedColor = Red; ui.NeutralColor = Neutral; ui.BlackColor = Color.black; ui.OrangeColor = new Color(1, 0.5f, 0, 1);
-        ui.CrateCountTxt = Txt("Crates", u); ui.ShippmentButton = Go("Shipment", u);
+        ui.CrateCountTxt = Txt("Crates", u); ui.ShippmentButton = Obj("Shipment", u);
         ui.BudgetTxt = Txt("Budget", u); ui.PowerTxt = Txt("Power", u);
         ui.PriceTxt = Txt("Price", u); ui.PowerSpectxt = Txt("PowerSpec", u);
         ui.AdditionalPriceTxt = Txt("APrice", u); ui.AdditionalPowerTxt = Txt("APower", u);
@@ -157,39 +149,39 @@ public class OldBuildTests : GameTest
         ui.GeneralInfoAnim2 = Rows("General2", u); ui.SelectedInfoAnim2 = Rows("Selected2", u);
         ui.GeneralInfoAnim3 = Rows("General3", u); ui.SelectedInfoAnim3 = Rows("Selected3", u);
         ui.SellWindowAnim = Rows("SellWindow", u); ui.OverclockAnim = Rows("OverclockWindow", u);
-        ui.PartSelectionAnim = Enumerable.Range(0, 13).Select(i => With<MoveTowards>("Selection" + i, u)).ToArray();
-        Go("a", ui.PartSelectionAnim[0].transform); Go("b", ui.PartSelectionAnim[0].transform);
+        ui.PartSelectionAnim = Enumerable.Range(0, 13).Select(i => Add<MoveTowards>("Selection" + i, u)).ToArray();
+        Obj("a", ui.PartSelectionAnim[0].transform); Obj("b", ui.PartSelectionAnim[0].transform);
         Frame("Part", ui.PartSelectionAnim[0].transform);
-        ui.ReplaceConfirmAnim = With<MoveTowards>("ReplaceConfirm", u); ui.PartUnableToInsertAnim = With<MoveTowards>("Unable", u);
-        ui.UISlotsAnim = With<MoveTowards>("UISlots", u);
+        ui.ReplaceConfirmAnim = Add<MoveTowards>("ReplaceConfirm", u); ui.PartUnableToInsertAnim = Add<MoveTowards>("Unable", u);
+        ui.UISlotsAnim = Add<MoveTowards>("UISlots", u);
         ui.PRCItemFrame = Frame("PRC", u); ui.PUTIItemFrame = Frame("PUTI", u);
         ui.AdditionalRamSlotsAnim = pcs[0].transform.GetChild(6).GetComponent<xyScaleAnim>();
         ui.BuildInfo = Scale("BuildInfo", u); ui.BackFromPC = Scale("BackFromPC", u);
         ui.MoreInfoWindow = Scale("MoreInfo", u); ui.CreditsWindow = Scale("Credits", u);
         foreach (string n in new[] { "Won", "Lost", "Rate", "OCButtons", "NoOCButtons", "OCBoost", "Tint", "OpenBox", "FromBox", "BoxBg1", "BoxBg2" })
-            Go(n, u);
+            Obj(n, u);
         GameObject F(string n) => u.Find(n).gameObject;
         ui.WonOverclock = F("Won"); ui.LostOverclock = F("Lost"); ui.RateWindow = F("Rate");
         ui.OverclockCompatibleButtons = F("OCButtons"); ui.OverclockIncompatibleButtons = F("NoOCButtons");
         ui.OverclockBoostTxt = F("OCBoost"); ui.ScreenTint = F("Tint"); ui.OpenBoxConfirm = F("OpenBox");
         ui.PartFromBox = F("FromBox"); ui.BoxAnimBackground1 = F("BoxBg1"); ui.BoxAnimBackground2 = F("BoxBg2");
-        ui.ReplaceButton = Go("Replace", u, typeof(Button)); ui.SellButton = Go("Sell", u, typeof(Button));
-        ui.RemoveButton = Go("Remove", u, typeof(Button)); ui.confirmReplaceButton = Go("ConfirmReplace", u, typeof(Button));
-        ui.OCConfirmButton = With<Button>("OCConfirm", u);
-        ui.OCAmmount = With<InputField>("OCAmount", u);
-        ui.OCSlider = With<Slider>("OCSlider", u);
+        ui.ReplaceButton = Obj("Replace", u, typeof(Button)); ui.SellButton = Obj("Sell", u, typeof(Button));
+        ui.RemoveButton = Obj("Remove", u, typeof(Button)); ui.confirmReplaceButton = Obj("ConfirmReplace", u, typeof(Button));
+        ui.OCConfirmButton = Add<Button>("OCConfirm", u);
+        ui.OCAmmount = Add<InputField>("OCAmount", u);
+        ui.OCSlider = Add<Slider>("OCSlider", u);
         ui.OCSlider.onValueChanged.AddListener(_ => ui.OnOverclockValueSlided());
-        GameObject dropdown = Go("Dropdown", u); dropdown.SetActive(false);
+        GameObject dropdown = Obj("Dropdown", u); dropdown.SetActive(false);
         ui.DropdownScript = dropdown.AddComponent<Dropdown1>();
-        GameObject date = Go("Date", u); date.SetActive(false);
+        GameObject date = Obj("Date", u); date.SetActive(false);
         ui.DateScript = date.AddComponent<Date>();
         ui.DateScript.monthExample = new[] { 0, 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
-        ui.BoxAnim = Go("BoxAnim", u, typeof(Animator)).GetComponent<Animator>();
+        ui.BoxAnim = Obj("BoxAnim", u, typeof(Animator)).GetComponent<Animator>();
         Txt("Name1", ui.BoxAnim.transform); Txt("Name2", ui.BoxAnim.transform);
         ui.Box1PartAnim = Frame("BoxPart", u).GetComponent<Animator>();
-        ui.UnboxingSound1a = With<AudioSource>("S1a", u); ui.UnboxingSound1b = With<AudioSource>("S1b", u); ui.UnboxingSound2b = With<AudioSource>("S2b", u);
-        ui.PCAnim = Enumerable.Range(0, 3).Select(i => With<Animator>("PCAnim" + i, u)).ToArray();
-        Transform m = Go("Models", root.transform).transform;
+        ui.UnboxingSound1a = Add<AudioSource>("S1a", u); ui.UnboxingSound1b = Add<AudioSource>("S1b", u); ui.UnboxingSound2b = Add<AudioSource>("S2b", u);
+        ui.PCAnim = Enumerable.Range(0, 3).Select(i => Add<Animator>("PCAnim" + i, u)).ToArray();
+        Transform m = Obj("Models", root.transform).transform;
         int cases = game.allItems[6].Length;
         ui.PCOneParts = Many("One", 13, m); ui.PCTwoParts = Many("Two", 13, m); ui.PCThreeParts = Many("Three", 13, m);
         ui.InsertedCPUs1 = Many("Cpu1_", 10, m); ui.InsertedCPUs2 = Many("Cpu2_", 10, m); ui.InsertedCPUs3 = Many("Cpu3_", 10, m);
@@ -200,15 +192,15 @@ public class OldBuildTests : GameTest
 
         GameObject box = Host.Prefab(new GameObject("Box"));
         box.AddComponent<Image>(); box.AddComponent<Button>(); box.AddComponent<ItemBox>();
-        Go("Back", box.transform, typeof(Image));
+        Obj("Back", box.transform, typeof(Image));
         inv.ButtonPrefab = box;
         inv.EnhancedLogo = Host.Prefab(new GameObject("Enhanced"));
         inv.Slot = new GameObject[13]; inv.BuildRestrScript = restr; inv.ItemPref = prefs; inv.PCSlots = pcs; inv.UIScript = ui;
-        inv.ListGPU = Go("ListGPU", u); inv.ListRAM = Go("ListRAM", u); inv.ListCPU = Go("ListCPU", u); inv.ListMotherboard = Go("ListMobo", u);
-        inv.ListDATA = Go("ListDATA", u); inv.ListPSU = Go("ListPSU", u); inv.ListCase = Go("ListCase", u);
-        inv.PCCaseH = Enumerable.Range(0, 3).Select(i => With<Image>("CaseH" + i, m)).ToArray();
-        inv.PCCaseL = Enumerable.Range(0, 3).Select(i => With<Image>("CaseL" + i, m)).ToArray();
-        inv.PCCaseP = Enumerable.Range(0, 3).Select(i => With<Image>("CaseP" + i, m)).ToArray();
+        inv.ListGPU = Obj("ListGPU", u); inv.ListRAM = Obj("ListRAM", u); inv.ListCPU = Obj("ListCPU", u); inv.ListMotherboard = Obj("ListMobo", u);
+        inv.ListDATA = Obj("ListDATA", u); inv.ListPSU = Obj("ListPSU", u); inv.ListCase = Obj("ListCase", u);
+        inv.PCCaseH = Enumerable.Range(0, 3).Select(i => Add<Image>("CaseH" + i, m)).ToArray();
+        inv.PCCaseL = Enumerable.Range(0, 3).Select(i => Add<Image>("CaseL" + i, m)).ToArray();
+        inv.PCCaseP = Enumerable.Range(0, 3).Select(i => Add<Image>("CaseP" + i, m)).ToArray();
         inv.Empty = new Sprite { name = "empty" }; inv.EmptyCase = new Sprite { name = "emptyCase" };
 
         root.SetActive(true);
@@ -593,8 +585,8 @@ public class OldBuildTests : GameTest
     static GameObject Row()
     {
         GameObject row = Host.Prefab(new GameObject("Row"));
-        Go("Back", row.transform, typeof(Image));
-        Go("Pic", row.transform, typeof(Image));
+        Obj("Back", row.transform, typeof(Image));
+        Obj("Pic", row.transform, typeof(Image));
         for (int c = 2; c < 14; c++) Txt("Col" + c, row.transform);
         return row;
     }
@@ -605,12 +597,12 @@ public class OldBuildTests : GameTest
         Catalogue();
         PartTest table = Make<PartTest>("PartTest", t =>
         {
-            t.content = Go("Content", null);
+            t.content = Obj("Content", null);
             t.ItemPrefab = Row(); t.ItemPrefab1 = Row(); t.ItemPrefab2 = Row();
             t.ItemPrefs = prefs;
         });
-        Dropdown category = With<Dropdown>("Category", null), type = With<Dropdown>("Type", null);
-        InputField year = With<InputField>("Year", null), month = With<InputField>("Month", null), day = With<InputField>("Day", null);
+        Dropdown category = Add<Dropdown>("Category", null), type = Add<Dropdown>("Type", null);
+        InputField year = Add<InputField>("Year", null), month = Add<InputField>("Month", null), day = Add<InputField>("Day", null);
         year.text = "2010"; month.text = "7"; day.text = "1";
         table.OnYearValueChanged(year); table.OnMonthValueChanged(month); table.OnDayValueChanged(day);
         category.value = 2;
@@ -659,8 +651,8 @@ public class OldBuildTests : GameTest
         RepresentPC2 view = Make<RepresentPC2>("RepresentPC2", r =>
         {
             Transform t = r.transform;
-            r.CaseL = With<Image>("CaseL", t); r.CaseH = With<Image>("CaseH", t); r.CaseP = With<Image>("CaseP", t);
-            r.Motherboard = With<Image>("Mobo", t); r.Skin = With<Image>("Skin", t);
+            r.CaseL = Add<Image>("CaseL", t); r.CaseH = Add<Image>("CaseH", t); r.CaseP = Add<Image>("CaseP", t);
+            r.Motherboard = Add<Image>("Mobo", t); r.Skin = Add<Image>("Skin", t);
             r.CPUSockets = Many("Socket", 10, t); r.SocketsUP = Many("Up", 5, t);
             r.RAMs = Many("RAMs", 4, t, 6); r.GPUs = Many("GPU", 2, t); r.DATAs = Many("DATA", 2, t);
         });

@@ -9,12 +9,6 @@ using Xunit;
 /// <summary>Area E: the store, scene 1 (shelves, part details, buying, unlocking by an ad).</summary>
 public class StoreTests : GameTest
 {
-    static GameObject Obj(string name, Transform parent = null)
-    {
-        GameObject go = new GameObject(name);
-        if (parent != null) go.transform.SetParent(parent, false);
-        return go;
-    }
     static Text Label(string name, Transform parent = null, string text = "") { Text t = Obj(name, parent).AddComponent<Text>(); t.text = text; return t; }
     static T Anim<T>(string name, Transform parent = null) where T : Component
     {
