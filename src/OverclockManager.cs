@@ -68,8 +68,8 @@ public class OverclockManager : MonoBehaviour
                 break;
             case 5:
                 CPU CPUToEdit = (CPU)Part;
-                // Slot 19 holds the processor cooler; without one, increaseBy keeps its current
-                // value, which is 15 on a fresh component.
+                // Slot 19 holds the processor cooler; without one, increaseBy stays 15.
+                increaseBy = 15;
                 if (AllItems.instance.PartInSlotNotNull(InventoryScript.selectedPC, 19))
                 {
                     COOLER theCPUCOOLER = (COOLER)AllItems.instance.ItemsInSlots[InventoryScript.selectedPC][19];
@@ -106,8 +106,6 @@ public class OverclockManager : MonoBehaviour
                     airFlow = 1;
                 }
                 airFlow/= 3.33;
-                // increaseBy is a field and is only reset when a cooler sits in slot 19, so
-                // without one the airflow cut compounds on every opening.
                 increaseBy = increaseBy * (1-airFlow);
                 if(AllItems.instance.debug)
                 {
@@ -350,8 +348,8 @@ public class OverclockManager : MonoBehaviour
                     if (AllItems.instance.PartInSlotNotNull(InventoryScript.selectedPC, 24))
                     {
                         THERMAL thermal = (THERMAL)AllItems.instance.ItemsInSlots[InventoryScript.selectedPC][24];
-                         // The thermal paste in slot 24 is applied to the raw temperature, so when
-                         // present it replaces the cooler's reduction instead of adding to it.
+                         // The thermal paste in slot 24 is applied to the cooled temperature.
+                         temp = newTemp;
                          newTemp = (int)(temp * (1 - thermal.TempReduce));
                         if (newTemp < 40)
                         {

@@ -85,9 +85,9 @@ public class SellManager : MonoBehaviour
             }
         }
         else {
-            // Over a year boundary, only a January sale can still fall inside the 7 days. This
-            // also uses item_month to index monthExample.
-            if (month == 1) {
+            // Over a year boundary, only a January sale of a part bought the December before can
+            // still fall inside the 7 days. This also uses item_month to index monthExample.
+            if (month == 1 && item_month == 12 && year - item_year == 1) {
                 if ((DateScript.monthExample[item_month] - item_day) + day <= 7) {
                     income = item.boughtPrice;
                 }

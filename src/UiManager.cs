@@ -2218,9 +2218,9 @@ public class UiManager : MonoBehaviour
                 em = Mathf.Round((float)em * 100) / 100;
             }
         }
-        else if(month == 1)
+        else
         {
-            if (day + (DateScript.monthExample[month2] - day2) <= 7)
+            if (month == 1 && month2 == 12 && year - year2 == 1 && day + (DateScript.monthExample[month2] - day2) <= 7)
             {
                 em = scr.boughtPrice;
             }
@@ -2303,9 +2303,9 @@ public class UiManager : MonoBehaviour
                 em = Mathf.Round((float)em * 100) / 100;
             }
         }
-        else if (month == 1)
+        else
         {
-            if (day + (DateScript.monthExample[month2] - day2) <= 7)
+            if (month == 1 && month2 == 12 && year - year2 == 1 && day + (DateScript.monthExample[month2] - day2) <= 7)
             {
                 em = scr.boughtPrice;
             }

@@ -715,6 +715,49 @@ public class BuildRoomTests : GameTest
         NoErrors();
     }
 
+    /// <summary>The overclock window opened on the selected 2.0 GHz, 61 C CPU 31 and slid to 2.2 GHz.</summary>
+    static void OverclockCPU31(Room r)
+    {
+        r.ui.Overclock();
+        r.oc.OCSlider.value = 2200;
+        r.oc.OnOverclockValueSlided();
+    }
+
+    [Fact]
+    public void ThermalPasteLowersTheProjectedCPUTemperature()
+    {
+        AllItems game = Scene.StartGame();
+        Fitted(1);
+        game.ItemsInSlots[1][5] = Own(5, 31);
+        game.ItemsInSlots[1][19] = Own(9, 2);
+        game.ItemsInSlots[1][24] = Own(12, 3);
+        Room r = Build();
+        r.ui.PCSelected(1);
+        r.ui.SlotSelected(r.slots[1][5]);
+        OverclockCPU31(r);
+        Assert.Equal("44 C", r.oc.TempText.text);           // 51 C under the cooler, less 13% for the paste
+        NoErrors();
+    }
+
+    [Fact]
+    public void WithoutACPUCoolerTheProjectionIsTheSameEachTime()
+    {
+        AllItems game = Scene.StartGame();
+        Fitted(1);
+        game.ItemsInSlots[1][5] = Own(5, 31);
+        game.ItemsInSlots[1][19] = null;
+        Room r = Build();
+        r.ui.PCSelected(1);
+        r.ui.SlotSelected(r.slots[1][5]);
+        for (int i = 0; i < 2; i++)
+        {
+            OverclockCPU31(r);
+            Assert.Equal("309 C", r.oc.TempText.text);
+            r.oc.Back();
+        }
+        NoErrors();
+    }
+
     // ---------------- B8 ----------------
 
     [Fact]
@@ -756,5 +799,20 @@ public class BuildRoomTests : GameTest
         Assert.Equal(466f, next.money);
         Assert.Empty(next.ItemsInInventory[1]);
         Assert.False(next.PartInSlotNotNull(0, 3));
+    }
+
+    [Fact]
+    public void APartBoughtAYearAgoSellsAtHalfItsPriceInJanuary()
+    {
+        AllItems game = Scene.StartGame();
+        game.otherData.year = 2010; game.otherData.month = 1; game.otherData.day = 3;
+        Item psu = Inv(4, 9, buyDate: 20090129);            // released 2008-10 at $250: now $150
+        psu.boughtPrice = 240;
+        Room r = Build();
+        r.ui.PCSelected(0);
+        r.Pick(psu);
+        r.ui.SellPartFromInv();
+        Assert.Equal("You will get: 75 $", r.sell.moneyYouGetForSelling.text);
+        NoErrors();
     }
 }

@@ -384,6 +384,31 @@ public class OldBuildTests : GameTest
         NoErrors();
     }
 
+    [Fact]
+    public void K3_ResaleQuoteOfAPartFromAnEarlierYear_IsThirtyPercentOfMarket()
+    {
+        Catalogue();
+        SaveBuild();
+        Screen();
+        ui.PCChanged(0);
+        string Thirty(Price p) { double em = p.price * 0.3; em = Mathf.Round((float)em * 100) / 100; return "You will get: " + em + " $"; }
+
+        PlayerPrefs.SetInt("year", 2011); PlayerPrefs.SetInt("month", 5); PlayerPrefs.SetInt("day", 20);
+        Price price = Part(ui.Slot[6]).GetComponent<Price>();
+        price.boughtPrice = 50; price.buyDate = 20100305;
+        ui.SelectSlot(ui.Slot[6]);
+        ui.SellPartWindow();
+        Assert.Equal(Thirty(price), ui.moneyYouGetForSelling.text);
+
+        // Bought in January of the year before and quoted on 2 January: far past the 7 days.
+        PlayerPrefs.SetInt("month", 1); PlayerPrefs.SetInt("day", 2);
+        Price fromInv = Box(inv.CPUInventory, cpuBig.index).transform.GetChild(1).GetComponent<Price>();
+        fromInv.boughtPrice = 50; fromInv.buyDate = 20100128;
+        ui.SellPartWindowFromInv(fromInv.gameObject);
+        Assert.Equal(Thirty(fromInv), ui.moneyYouGetForSelling.text);
+        NoErrors();
+    }
+
     // ---------- K4 ----------
 
     [Fact]
