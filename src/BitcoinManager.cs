@@ -320,8 +320,8 @@ public class BitcoinManager : MonoBehaviour {
 			}
 		}
 		else {
-			if (DateScript.month == 1) {
-				if (DateScript.day + (DateScript.monthExample [DidBenchmarkMonth] - DidBenchmarkDay) + DateScript.day <= 7) {
+			if (DateScript.month == 1 && DidBenchmarkMonth == 12 && DateScript.year - DidBenchmarkYear == 1) {
+				if (DateScript.day + (DateScript.monthExample [DidBenchmarkMonth] - DidBenchmarkDay) <= 3) {
 					ExtraBonus += 50;
 				}
 			}

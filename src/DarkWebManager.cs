@@ -69,7 +69,7 @@ public class DarkWebManager : MonoBehaviour
     {
         BitcoinText.text = AllItems.instance.Bitcoins.ToString();
     }
-    private void AddSkin(int index)
+    public void AddSkin(int index)
     {
         double boughPrice = 0;
         int date = year * 10000 + month * 100 + day;

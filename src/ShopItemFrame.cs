@@ -268,7 +268,7 @@ public class ShopItemFrame : MonoBehaviour
                     Specs2.fontSize = 35;
                     BRIDGE bridge = (BRIDGE)item;
                     Specs.text = "Additional GPUs: ";
-                    Specs2.text = bridge.Ways.ToString();
+                    Specs2.text = (bridge.Ways - 1).ToString();
                     Specs.text += "\nSupported: ";
                     Specs2.text += "\n" + bridge.Support;
                     break;

@@ -619,7 +619,7 @@ public partial class spawnParts : MonoBehaviour
 
     /// <summary>
     /// HDD size filter for sizes under 500. The HDD bands are [0,500), [500,1000) and [1000,∞), in
-    /// the unit of DATAInfo.Storage. kiekhdd counts the active HDD size filters.
+    /// GB, a TB drive (StorageInGB false) scaled by 1000. kiekhdd counts the active HDD size filters.
     /// </summary>
     public void ifHDD500()
     {
@@ -630,7 +630,7 @@ public partial class spawnParts : MonoBehaviour
             for (int i = 0; i < x; i++)
             {
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
 
                 if (storageType != "HDD")
                 {
@@ -651,7 +651,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize < 500) && (storageType == "HDD"))
@@ -667,7 +667,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize < 500) && (storageType == "HDD"))
@@ -705,7 +705,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageType != "HDD")
@@ -725,7 +725,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 500 && storageSize < 1000) && (storageType == "HDD"))
@@ -740,7 +740,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 500 && storageSize < 1000) && (storageType == "HDD"))
@@ -775,7 +775,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageType != "HDD")
@@ -795,7 +795,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageSize >= 1000 && storageType == "HDD")
@@ -810,7 +810,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageSize >= 1000 && storageType == "HDD")
@@ -846,7 +846,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageType == "HDD")
@@ -867,7 +867,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize < 128) && (storageType != "HDD"))
@@ -882,7 +882,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize < 128) && (storageType != "HDD"))
@@ -926,7 +926,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageType == "HDD")
@@ -945,7 +945,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 128 && storageSize < 256) && (storageType != "HDD"))
@@ -960,7 +960,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 128 && storageSize < 256) && (storageType != "HDD"))
@@ -1001,7 +1001,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageType == "HDD")
@@ -1020,7 +1020,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 256 && storageSize < 512) && (storageType != "HDD"))
@@ -1035,7 +1035,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 256 && storageSize < 512) && (storageType != "HDD"))
@@ -1077,7 +1077,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if (storageType == "HDD")
@@ -1096,7 +1096,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 512) && (storageType != "HDD"))
@@ -1111,7 +1111,7 @@ public partial class spawnParts : MonoBehaviour
         {
             for (int i = 0; i < x; i++)
             {
-                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage;
+                int storageSize = Inventory[i].GetComponentInChildren<DATAInfo>().Storage * (Inventory[i].GetComponentInChildren<DATAInfo>().StorageInGB ? 1 : 1000);
                 string storageType = Inventory[i].GetComponentInChildren<DATAInfo>().Type;
 
                 if ((storageSize >= 512) && (storageType != "HDD"))

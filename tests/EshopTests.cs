@@ -201,6 +201,17 @@ public class EshopTests : GameTest
     }
 
     [Fact]
+    public void BridgeListingShowsAdditionalGPUsAsTheStoreDoes()
+    {
+        Scene.StartGame();
+        EShop shop = OpenEShop();
+        shop.Type.value = 7;                                    // bridges (type 8)
+        ShopItemFrame bridge = shop.Frame(Array.IndexOf(shop.Listed(), 3));
+        Assert.Equal("2\nRVIDIA", bridge.Specs2.text);          // a 3-way bridge: 2 cards beside the first
+        NoErrors();
+    }
+
+    [Fact]
     public void FiltersNarrowTheListingAndAnEmptyFieldTurnsThemOff()
     {
         AllItems game = Scene.StartGame();

@@ -167,26 +167,38 @@ public class MoneyTests : GameTest
         NoErrors();
     }
 
+    /// <summary>A fresh game's first day of mining on the given date after a benchmark on benchDate.</summary>
+    static float DayProgress(int benchDate, int year, int month, int day)
+    {
+        Host.Reset();
+        AllItems.instance = null;
+        AllItems game = Scene.StartGame();
+        BuildPC(game, 0);
+        PlayerPrefs.SetInt(game.currentSaveName + "didBenchmarkDate", benchDate);
+        BitcoinManager btc = MakeMiner(game, year, month, day).btc;
+        btc.StartMiningBitcoins();
+        btc.MineBitcoinDay();
+        NoErrors();
+        return btc.BitcoinIndicators[0].value;
+    }
+
     [Fact]
     public void BenchmarkBonusCountsDaysAcrossAMonthEnd()
     {
         // A benchmark 3 days ago gives the same day's progress within a month and across its end.
-        float DayProgress(int benchDate, int month, int day)
-        {
-            Host.Reset();
-            AllItems.instance = null;
-            AllItems game = Scene.StartGame();
-            BuildPC(game, 0);
-            PlayerPrefs.SetInt(game.currentSaveName + "didBenchmarkDate", benchDate);
-            BitcoinManager btc = MakeMiner(game, 2009, month, day).btc;
-            btc.StartMiningBitcoins();
-            btc.MineBitcoinDay();
-            NoErrors();
-            return btc.BitcoinIndicators[0].value;
-        }
-        float withBonus = DayProgress(20090105, 1, 8);
-        Assert.True(withBonus > DayProgress(20090101, 1, 8));
-        Assert.Equal(withBonus, DayProgress(20090129, 2, 1));
+        float withBonus = DayProgress(20090105, 2009, 1, 8);
+        Assert.True(withBonus > DayProgress(20090101, 2009, 1, 8));
+        Assert.Equal(withBonus, DayProgress(20090129, 2009, 2, 1));
+    }
+
+    [Fact]
+    public void BenchmarkBonusCountsDaysAcrossAYearEnd()
+    {
+        // 3 days over the year end give the bonus; 5 days, or a benchmark a year earlier, do not.
+        float withBonus = DayProgress(20101230, 2011, 1, 2), without = DayProgress(20101201, 2011, 1, 1);
+        Assert.True(withBonus > without);
+        Assert.Equal(without, DayProgress(20101227, 2011, 1, 1));
+        Assert.Equal(without, DayProgress(20091230, 2011, 1, 1));
     }
 
     // ---------- D3 ----------
@@ -331,6 +343,18 @@ public class MoneyTests : GameTest
         Assert.Equal(new[] { 3, 5 }, game.ItemsInBoxes.Select(s => s.index));
         Assert.All(game.ItemsInBoxes, s => Assert.Equal(7, s.type));
         Assert.Equal(1, game.Bitcoins); // real-money skins take no bitcoins
+        NoErrors();
+    }
+
+    [Fact]
+    public void DeliveredSkin1TakesNoBitcoins()
+    {
+        AllItems game = Scene.StartGame();
+        game.Bitcoins = 10;
+        IAPManager iap = MakeShop(game, MakeDarkWeb());
+        iap.ProcessPurchase(new PurchaseEventArgs(new Product("buy_skin_1")));
+        Assert.Equal((7, 1), (game.ItemsInBoxes.Single().type, game.ItemsInBoxes.Single().index));
+        Assert.Equal(10, game.Bitcoins);
         NoErrors();
     }
 }

@@ -414,6 +414,21 @@ public class OldEshopTests : GameTest
     }
 
     [Fact]
+    public void DriveSizeBands_BringTBDrivesToGB()
+    {
+        spawnParts s = Shop(20150101); // 2 to 6 TB drives and a 1 TB SSD are out
+        List<GameObject> rows = Started(s, 4);
+        int GB(DATAInfo d) => d.StorageInGB ? d.Storage : d.Storage * 1000;
+        T(s, "hdd").isOn = true;
+        T(s, "gb500").isOn = true;
+        Shows<DATAInfo>(rows, d => d.Type == "HDD" && GB(d) < 500);
+        T(s, "ssd").isOn = true;
+        T(s, "ssdtb1").isOn = true;
+        Shows<DATAInfo>(rows, d => d.Type != "HDD" && GB(d) >= 512);
+        NoErrors();
+    }
+
+    [Fact]
     public void PsuAndPriceBands_PowerBandsAddUpThePriceBandNarrowsAndBandZeroShowsAllPrices()
     {
         spawnParts s = Shop(20100601);

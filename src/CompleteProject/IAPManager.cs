@@ -269,7 +269,7 @@ namespace CompleteProject
             else if (String.Equals(args.purchasedProduct.definition.id, PRODUCT_Skin_1, StringComparison.Ordinal))
             {
                 Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
-                DarkWebScript.BuySkin(1);
+                DarkWebScript.AddSkin(1);
             }
             else if (String.Equals(args.purchasedProduct.definition.id, PRODUCT_Skin_3, StringComparison.Ordinal))
             {
