@@ -752,6 +752,7 @@ public class Benchmark : MonoBehaviour
     public void StartMiniGame()
     {
         PartInfoAnim.GoBack();
+        boosted = true;
 
         // The upper bound is left out, so this picks mini-game 1 or 2.
         int i = Random.Range(1, 3);
@@ -1714,10 +1715,6 @@ public class Benchmark : MonoBehaviour
                     boosted = true;
                     boostPercent = BoostScore;
                 }
-                else
-                {
-                    boosted = false;
-                }
 
                 PartInfoNametxt[0].text = "VRAM: ";
                 PartInfoValuetxt[0].text = gpu.VRAM + " MB";
@@ -1943,8 +1940,8 @@ public class Benchmark : MonoBehaviour
 
     public void ContinueFromPartInfo()
     {
-        // After a boost, Continue runs the benchmark. Without a boost it starts a mini-game, which
-        // is expected to set BoostScore.
+        // After a mini-game (a boost of 0 included), Continue runs the benchmark. Before one it
+        // starts a mini-game.
         if (boosted)
         {
             visualizeBenchProcess();

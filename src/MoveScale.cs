@@ -69,9 +69,7 @@ public class MoveScale : MonoBehaviour {
                         }
                     }
                     if (isOpen == true) {
-                        // This compares position against moveScale.y, not movePos.y, so the stop
-                        // test for the non-growing case depends on both fields.
-                        if (container.anchoredPosition.y - moveScale.y <= 0.05f) {
+                        if (container.anchoredPosition.y - movePos.y <= 0.05f) {
                             move = false;
                         }
                     }

@@ -24,9 +24,8 @@ public class Opt_ScrollListManager : MonoBehaviour {
 
     void NextMaterial()
     {
-        // materialID is increased before use, so Materials[0] is never applied. Materials needs at
-        // least materialID + 1 entries.
-        materialID++;
+        // materialID is increased before use, so Materials[0] is applied only after the wrap.
+        materialID = (materialID + 1) % Materials.Length;
         indicator.text = Materials[materialID].name;
         for (int a = 0; a < amount; a++)
         {

@@ -327,12 +327,10 @@ public class PartSpawner : MonoBehaviour
         }
 
 
-        // Uses the CPU list size as the upper bound when hiding slots past count, whatever type is
-        // being shown.
-        if (AllItems.instance.AvailableItems[5].Count > count)
+        if (SpawnedSlots.Count > count)
         {
-            enabledSlotCount = AllItems.instance.AvailableItems[5].Count;
-            for (int i = count; i < AllItems.instance.AvailableItems[5].Count; i++)
+            enabledSlotCount = SpawnedSlots.Count;
+            for (int i = count; i < SpawnedSlots.Count; i++)
             {
                 SpawnedSlots[i].SetActive(false);
                 enabledSlotCount--;

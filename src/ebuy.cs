@@ -38,8 +38,7 @@ public class ebuy : MonoBehaviour
     public void BuyCartItems()
     {
         BuyManager.instance.BuyChartItems();
-        // The tutorial moves on at stage 14 even when the purchase fails for lack of money.
-        if (tutorial.tutStage == 14)
+        if (tutorial.tutStage == 14 && BuyManager.instance.CartItemList.Count == 0)
         {
             tutorial.NextStage();
         }

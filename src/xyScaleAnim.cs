@@ -87,6 +87,8 @@ public class xyScaleAnim : MonoBehaviour {
 
     public void GoForwardInvoked()
     {
+        gameObject.SetActive(true);
+        move = true;
         isOpen = true;
     }
     public void GoBackInvoked()

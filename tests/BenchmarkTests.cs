@@ -394,6 +394,25 @@ public class BenchmarkTests : GameTest
     }
 
     [Fact]
+    public void H3_AMiniGameScoringNothingLeadsToTheRun()
+    {
+        TopPC(0);
+        bench = Open(5);
+        bench.ContinueFromWelcomeWindow();
+        bench.BoostFinished(1);
+        PickMiniGame(1);
+        bench.ContinueFromPartInfo();
+        MiniGameHandler handler = miniGame.GetComponent<MiniGameHandler>();
+        foreach (int y in new[] { 0, 60, 60 }) { handler.Paddle.First(p => !p.GetComponent<PaddleScript>().Stop).transform.localPosition = new Vector3(0, y); handler.PressedScreen(); }
+        Assert.Equal("Score: 0", handler.bonusScoretxt.text);
+        bench.ContinueFromPartInfo();
+        Assert.False(miniGame.activeSelf || miniGame2.activeSelf);
+        Assert.Equal(4600 + 4239 + 12119 + 142, bench.Score);
+        Assert.True(bench.RewardWindow.activeSelf);
+        NoErrors();
+    }
+
+    [Fact]
     public void H4_RunTheBenchmarkAndTakeThePrize()
     {
         TopPC(0, secondGpu: true);

@@ -377,4 +377,81 @@ public class TutorialTests : GameTest
         Assert.Equal("Blur", list.indicator.text);
         NoErrors();
     }
+
+    [Fact]
+    public void TutorialWaitsAtBuyWhenTheCartIsRefused()
+    {
+        AllItems game = Scene.StartGame();
+        PlayerPrefs.SetInt(game.currentSaveName + "tutStage", 14);
+        TutorialManager tut = Tutorial(4);
+        EshopTests.EShop shop = EshopTests.OpenEShop(tut);
+        shop.Spawner.TUTORIAL_SpawnPartsOfType(5);
+        foreach (int slot in new[] { 3, 4 }) shop.Buttons.ChoosePart(shop.Slots[slot]);
+        Assert.True(shop.Cart.CartItemList.Sum(p => p.currentPrice) > game.money);
+        shop.Row(0).BuyCartItems();
+        Assert.Empty(game.ItemsInShippment);
+        Assert.Equal((14, 14), (tut.tutStage, PlayerPrefs.GetInt(game.currentSaveName + "tutStage")));
+        NoErrors();
+    }
+
+    [Fact]
+    public void TutorialListingShowsItsPartsWhenMoreThan50CpusAreOut()
+    {
+        AllItems game = Scene.StartGame();
+        game.otherData.month = 9;
+        PlayerPrefs.SetInt(game.currentSaveName + "tutStage", 5);
+        TutorialManager tut = Tutorial(4);
+        EshopTests.EShop shop = EshopTests.OpenEShop(tut);
+        tut.partSpawner = shop.Spawner;
+        Assert.True(game.AvailableItems[5].Count > 50);
+        tut.NextStage();
+        Assert.Equal(new[] { 2, 27, 31 }, shop.Listed());
+        Assert.False(tut.blur.activeSelf);
+        NoErrors();
+    }
+
+    [Fact]
+    public void DelayedPanelOpensAfterItsOffset()
+    {
+        Scene.StartGame();
+        xyScaleAnim xy = Make<xyScaleAnim>("XY", a => { a.container = (RectTransform)a.transform; a.useOffset = true; a.offset = 0.3f; });
+        xy.container.localScale = Vector3.zero;
+        Host.RunFrame();
+        xy.GoForward();
+        Host.RunSeconds(1.5f);
+        Assert.True(xy.gameObject.activeSelf);
+        Assert.Equal(1f, xy.container.localScale.y, 2);
+        NoErrors();
+    }
+
+    [Fact]
+    public void SlidingPanelStopsAtItsTarget()
+    {
+        Scene.StartGame();
+        MoveScale ms = Make<MoveScale>("MoveScale", a => { a.container = (RectTransform)a.transform; a.startPos = new Vector2(0, 400); a.movePos = Vector2.zero; a.moveScale = new Vector2(300, 150); a.biggen = false; a.ForceStart = true; });
+        Host.RunFrame();
+        ms.GoForward();
+        Host.RunSeconds(1);
+        Assert.Equal(Vector2.zero, ms.container.anchoredPosition);
+        NoErrors();
+    }
+
+    [Fact]
+    public void ScrollListCyclesBackToTheFirstMaterial()
+    {
+        GameObject slot = Host.Prefab(new GameObject("Slot"));
+        slot.AddComponent<Image>();
+        Material[] materials = { new Material { name = "Plain" }, new Material { name = "Glow" } };
+        Opt_ScrollListManager list = Make<Opt_ScrollListManager>("List", l =>
+        {
+            l.Slot = slot; l.ContetntParent = new GameObject("Content").transform; l.amount = 2; l.Materials = materials;
+            l.Slots = new List<GameObject>(); l.indicator = new GameObject("Indicator").AddComponent<Text>();
+        });
+        Host.RunSeconds(30.1f);
+        Assert.Equal("Plain", list.indicator.text);
+        Assert.All(list.Slots, s => Assert.Same(materials[0], s.GetComponent<Image>().material));
+        Host.RunSeconds(15);
+        Assert.Equal("Glow", list.indicator.text);
+        NoErrors();
+    }
 }
