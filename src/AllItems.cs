@@ -166,7 +166,7 @@ public class AllItems : MonoBehaviour
         if (PlayerPrefs.GetInt("moneyConverted", 0) == 0)
         {
             money = PlayerPrefs.GetFloat("money", start_money());
-            SaveMoney();
+            SaveFloat("CSH", money);
             PlayerPrefs.SetInt("moneyConverted", 1);
         }
 
@@ -1195,6 +1195,7 @@ public class AllItems : MonoBehaviour
             for (int counter = 0; counter < data.type.Length; counter++)
             {
                 itemsToLoad.Add(ReturnItemFromIndex2(data.type[counter], data.index[counter], data.boughtPrice[counter], data.buyDate[counter]));
+                if (data.shipmentTime != null) itemsToLoad[itemsToLoad.Count - 1].shipmentTime = data.shipmentTime[counter];
 
             }
             file.Close();

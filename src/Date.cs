@@ -79,7 +79,7 @@ public class Date : MonoBehaviour {
         year = AllItems.instance.otherData.year;
 
         daysUntilSpecialBench1 = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "daysUntilSpecialBench1", 14);
-        daysUntilSpecialBench2 = monthExample[month];
+        daysUntilSpecialBench2 = monthExample[month] + (year % 4 == 0 && month == 2 ? 1 : 0);
         daysUntilSpecialBench3 = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "daysUntilSpecialBench3", 120);
         daysUntilSpecialBench4 = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "daysUntilSpecialBench4", 365);
 
@@ -168,6 +168,7 @@ public class Date : MonoBehaviour {
         {
             AllItems.instance.ItemsInShippment[i].shipmentTime--;
         }
+        AllItems.instance.SaveShippment();
         ShippedParts();
     }
     //-----------------when parts shippment over------------------
@@ -292,6 +293,9 @@ public class Date : MonoBehaviour {
                 NextMonth();
             }
         }
+        AllItems.instance.otherData.day = day;
+        AllItems.instance.otherData.month = month;
+        AllItems.instance.otherData.year = year;
         // The value 100 marks a restock day set by SpawnCalendar. The check runs after any month
         // rollover, so MonthEvents already belongs to the new month.
         if (MonthEvents[day] == 100)
@@ -299,10 +303,6 @@ public class Date : MonoBehaviour {
             AllItems.instance.GenerateItemStockParts();
         }
 
-
-        AllItems.instance.otherData.day = day;
-        AllItems.instance.otherData.month = month;
-        AllItems.instance.otherData.year = year;
 
         ShippmentDayOver();
 
@@ -619,7 +619,7 @@ public class Date : MonoBehaviour {
                 // Special event 2 is rescheduled for one month length later, with December
                 // wrapping to January's length.
                 if (month < 12)
-                    daysUntilSpecialBench2 = monthExample[month + 1];
+                    daysUntilSpecialBench2 = monthExample[month + 1] + (year % 4 == 0 && month == 1 ? 1 : 0);
                 else daysUntilSpecialBench2 = monthExample[1];
             }
 

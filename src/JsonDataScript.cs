@@ -189,6 +189,7 @@ public class ItemData2
     public double[] boughtPrice;
 
     public int[] integrity;
+    [System.Runtime.Serialization.OptionalField] public int[] shipmentTime;
     
     /// <summary>
     /// Same parallel layout as ItemData, without stats or the enhanced flag.
@@ -200,6 +201,7 @@ public class ItemData2
         boughtPrice = new double[item.Count];
         buyDate = new int[item.Count];
         integrity = new int[item.Count];
+        shipmentTime = new int[item.Count];
 
         for (int i = 0; i < item.Count; i++)
         {
@@ -208,6 +210,7 @@ public class ItemData2
             boughtPrice[i] = item[i].boughtPrice;
             buyDate[i] = item[i].buyDate;
             integrity[i] = item[i].integrity;
+            shipmentTime[i] = item[i].shipmentTime;
         }
     }
 }

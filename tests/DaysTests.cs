@@ -197,17 +197,61 @@ public class DaysTests : GameTest
     [Fact]
     public void LeapFebruaryOf2012HasItsTwentyNinthDay()
     {
-        Date date = DayRoom.Start(2012, 2, 27, () => PlayerPrefs.SetInt(Key("daysUntilSpecialBench1"), 29));
+        Date date = DayRoom.Start(2012, 2, 27);
         NoErrors();
         Assert.Equal(29, date.Calendar.transform.GetChild(1).childCount);
-        Assert.Equal(1, PlayerPrefsX.GetIntArray(Key("monthEvents"))[29]);
+        Assert.Equal(2, PlayerPrefsX.GetIntArray(Key("monthEvents"))[29]);
         date.NextDay();
         Assert.Equal("2012-02-28", date.yearText.text);
         date.NextDay();
         Assert.Equal("2012-02-29", date.yearText.text);
-        Assert.Equal(101, PlayerPrefs.GetInt(Key("dayEvent")));
+        Assert.Equal(102, PlayerPrefs.GetInt(Key("dayEvent")));
         date.NextDay();
         Assert.Equal("2012-03-01", date.yearText.text);
+        NoErrors();
+    }
+
+    [Fact]
+    public void ShipmentKeepsItsDaysLeftOverARestart()
+    {
+        Item part = null;
+        Date date = DayRoom.Start(2009, 1, 1, () =>
+        {
+            part = UnityEngine.Object.Instantiate(AllItems.instance.allItems[0][0]);
+            part.shipmentTime = 3;
+            AllItems.instance.ItemsInShippment.Add(part);
+        });
+        date.NextDay();
+        Assert.Equal("Shipment will come in: 2 days", date.ShipmentText.text);
+        Host.Reset();
+        AllItems.instance = null;
+        date = DayRoom.Start(2009, 1, 2);
+        Assert.Equal("Shipment will come in: 2 days", date.ShipmentText.text);
+        date.NextDay();
+        date.NextDay();
+        Assert.Equal(part.index, Assert.Single(AllItems.instance.ItemsInBoxes).index);
+        NoErrors();
+    }
+
+    [Fact]
+    public void RestockOnAReleaseDayOffersThePartsOfThatDay()
+    {
+        Date date = DayRoom.Start(2011, 4, 14);
+        date.NextDay();
+        Assert.Equal(100, PlayerPrefs.GetInt(Key("dayEvent")));
+        Assert.Contains(AllItems.instance.AvailableItems[0], p => p.index == 60);
+        NoErrors();
+    }
+
+    [Fact]
+    public void MonthlyEventFallsOnTheLastDayOfALeapFebruary()
+    {
+        DayRoom.Start(2012, 1, 31).NextDay();
+        Assert.Equal(2, PlayerPrefsX.GetIntArray(Key("monthEvents"))[29]);
+        Host.Reset();
+        AllItems.instance = null;
+        DayRoom.Start(2012, 2, 1);
+        Assert.Equal(2, PlayerPrefsX.GetIntArray(Key("monthEvents"))[29]);
         NoErrors();
     }
 

@@ -32,6 +32,17 @@ public class StartupTests : GameTest
         NoErrors();
     }
 
+    [Fact]
+    public void MoneyOfASaveFromBeforeTheSlotsIsKept()
+    {
+        PlayerPrefs.SetFloat("money", 1234.5f);
+        Assert.Equal(1234.5f, Scene.StartGame().money);
+        Host.Reset();
+        AllItems.instance = null;
+        Assert.Equal(1234.5f, Scene.StartGame().money);
+        NoErrors();
+    }
+
     static List<int> Loads()
     {
         var loaded = new List<int>();
