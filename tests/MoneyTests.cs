@@ -337,24 +337,13 @@ public class MoneyTests : GameTest
         AllItems game = Scene.StartGame();
         game.Bitcoins = 1;
         IAPManager iap = MakeShop(game, MakeDarkWeb());
+        iap.ProcessPurchase(new PurchaseEventArgs(new Product("buy_skin_1")));
         iap.ProcessPurchase(new PurchaseEventArgs(new Product("buy_skin_3")));
         iap.ProcessPurchase(new PurchaseEventArgs(new Product("buy_skin_5")));
         iap.ProcessPurchase(new PurchaseEventArgs(new Product("buybitcoins7")));
-        Assert.Equal(new[] { 3, 5 }, game.ItemsInBoxes.Select(s => s.index));
+        Assert.Equal(new[] { 1, 3, 5 }, game.ItemsInBoxes.Select(s => s.index));
         Assert.All(game.ItemsInBoxes, s => Assert.Equal(7, s.type));
         Assert.Equal(1, game.Bitcoins); // real-money skins take no bitcoins
-        NoErrors();
-    }
-
-    [Fact]
-    public void DeliveredSkin1TakesNoBitcoins()
-    {
-        AllItems game = Scene.StartGame();
-        game.Bitcoins = 10;
-        IAPManager iap = MakeShop(game, MakeDarkWeb());
-        iap.ProcessPurchase(new PurchaseEventArgs(new Product("buy_skin_1")));
-        Assert.Equal((7, 1), (game.ItemsInBoxes.Single().type, game.ItemsInBoxes.Single().index));
-        Assert.Equal(10, game.Bitcoins);
         NoErrors();
     }
 }
