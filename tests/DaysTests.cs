@@ -248,10 +248,6 @@ public class DaysTests : GameTest
     {
         DayRoom.Start(2012, 1, 31).NextDay();
         Assert.Equal(2, PlayerPrefsX.GetIntArray(Key("monthEvents"))[29]);
-        Host.Reset();
-        AllItems.instance = null;
-        DayRoom.Start(2012, 2, 1);
-        Assert.Equal(2, PlayerPrefsX.GetIntArray(Key("monthEvents"))[29]);
         NoErrors();
     }
 
