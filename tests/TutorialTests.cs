@@ -375,6 +375,11 @@ public class TutorialTests : GameTest
         Assert.All(list.Slots, s => Assert.Same(materials[1], s.GetComponent<Image>().material));
         Host.RunSeconds(15);
         Assert.Equal("Blur", list.indicator.text);
+        Host.RunSeconds(15);                                   // past the last material, back to the first
+        Assert.Equal("Plain", list.indicator.text);
+        Assert.All(list.Slots, s => Assert.Same(materials[0], s.GetComponent<Image>().material));
+        Host.RunSeconds(15);
+        Assert.Equal("Glow", list.indicator.text);
         NoErrors();
     }
 
@@ -433,25 +438,6 @@ public class TutorialTests : GameTest
         ms.GoForward();
         Host.RunSeconds(1);
         Assert.Equal(Vector2.zero, ms.container.anchoredPosition);
-        NoErrors();
-    }
-
-    [Fact]
-    public void ScrollListCyclesBackToTheFirstMaterial()
-    {
-        GameObject slot = Host.Prefab(new GameObject("Slot"));
-        slot.AddComponent<Image>();
-        Material[] materials = { new Material { name = "Plain" }, new Material { name = "Glow" } };
-        Opt_ScrollListManager list = Make<Opt_ScrollListManager>("List", l =>
-        {
-            l.Slot = slot; l.ContetntParent = new GameObject("Content").transform; l.amount = 2; l.Materials = materials;
-            l.Slots = new List<GameObject>(); l.indicator = new GameObject("Indicator").AddComponent<Text>();
-        });
-        Host.RunSeconds(30.1f);
-        Assert.Equal("Plain", list.indicator.text);
-        Assert.All(list.Slots, s => Assert.Same(materials[0], s.GetComponent<Image>().material));
-        Host.RunSeconds(15);
-        Assert.Equal("Glow", list.indicator.text);
         NoErrors();
     }
 }
