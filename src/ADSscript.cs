@@ -113,9 +113,15 @@ public class ADSscript : MonoBehaviour
 
         gpuPrefabs = prefabs.GetComponent<ItemPrefabs>().GPUPrefabs;
 
-        // Loops until some day yields a matching card; if no prefab ever matches, this never ends
-        // and freezes the frame.
-        while (yra2 == false)
+        int maziausiMetai = metai;
+        for (int i = 1; i < gpuPrefabs.Length; i++)
+        {
+            maziausiMetai = Mathf.Min(maziausiMetai, gpuPrefabs[i].GetComponent<ReleaseDate>().year);
+        }
+
+        // Loops until some day yields a matching card; the search stops once it passes the
+        // earliest release year in the list.
+        while (yra2 == false && metai >= maziausiMetai)
         {
             int sk = 0;
 
@@ -269,6 +275,11 @@ public class ADSscript : MonoBehaviour
             }
         }
 
+        if (yra2 == false)
+        {
+            rmd = !rmd;
+        }
+
         // Holds the GPU banner on screen for four seconds before the handoff.
         yield return new WaitForSeconds(4f);
 
@@ -300,7 +311,13 @@ public class ADSscript : MonoBehaviour
 
         cpuPrefabs = prefabs.GetComponent<ItemPrefabs>().CPUPrefabs;
 
-        while (yra2 == false)
+        int maziausiMetai = metai;
+        for (int i = 1; i < cpuPrefabs.Length; i++)
+        {
+            maziausiMetai = Mathf.Min(maziausiMetai, cpuPrefabs[i].GetComponent<ReleaseDate>().year);
+        }
+
+        while (yra2 == false && metai >= maziausiMetai)
         {
             int sk = 0;
 
@@ -428,6 +445,11 @@ public class ADSscript : MonoBehaviour
                     }
                 }
             }
+        }
+
+        if (yra2 == false)
+        {
+            kintel = !kintel;
         }
 
         // Holds the CPU banner for four seconds before handing back to the GPU banner.
