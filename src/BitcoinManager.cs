@@ -249,6 +249,9 @@ public class BitcoinManager : MonoBehaviour {
 			GPU gpu = (GPU)AllItems.instance.ItemsInSlots [PCID] [25];
 			GPUCount++;
 			switch (GPUCount) {
+			case 1:
+				ammount += BitcoinMiningGPU (gpu);
+				break;
 			case 2:
 				ammount += BitcoinMiningGPU (gpu) * 0.80f;
 				break;
@@ -264,6 +267,9 @@ public class BitcoinManager : MonoBehaviour {
 			GPU gpu = (GPU)AllItems.instance.ItemsInSlots [PCID] [26];
 			GPUCount++;
 			switch (GPUCount) {
+			case 1:
+				ammount += BitcoinMiningGPU (gpu);
+				break;
 			case 2:
 				ammount += BitcoinMiningGPU (gpu) * 0.80f;
 				break;
@@ -279,6 +285,9 @@ public class BitcoinManager : MonoBehaviour {
 			GPU gpu = (GPU)AllItems.instance.ItemsInSlots [PCID] [27];
 			GPUCount++;
 			switch (GPUCount) {
+			case 1:
+				ammount += BitcoinMiningGPU (gpu);
+				break;
 			case 2:
 				ammount += BitcoinMiningGPU (gpu) * 0.80f;
 				break;

@@ -124,6 +124,11 @@ public class MoneyTests : GameTest
         Assert.Equal(1, game.LoadInt(0, game.currentSaveName + "BT"));
         Assert.Equal(1, game.otherData.build_stat_btc[0]);
         Assert.Equal(0.001f, btc.BitcoinIndicators[0].value);
+
+        // A card left only in an extra graphics slot mines as the first card.
+        (game.ItemsInSlots[0][25], game.ItemsInSlots[0][0]) = (game.ItemsInSlots[0][0], null);
+        btc.MineBitcoinDay();
+        Assert.Equal(progress, btc.BitcoinIndicators[0].value);
         NoErrors();
     }
 
