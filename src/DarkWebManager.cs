@@ -192,9 +192,9 @@ public class DarkWebManager : MonoBehaviour
     }
     public void Convert()
     {
-        if (ConvertDollarText.text != string.Empty)
+        if (ConvertDollarText.text != string.Empty && int.Parse(ConvertInput.text) > 0)
         {
-            AllItems.instance.money += int.Parse(ConvertDollarText.text);
+            AllItems.instance.money += (float)(int.Parse(ConvertInput.text) * BTCvalue);
             AllItems.instance.SaveMoney();
             AllItems.instance.Bitcoins -= int.Parse(ConvertInput.text);
             AllItems.instance.SaveBitcoins();

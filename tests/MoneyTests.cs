@@ -290,6 +290,14 @@ public class MoneyTests : GameTest
         Assert.Equal("", dw.ConvertDollarText.text);
         dw.Convert();
         Assert.Equal(400f, game.money);
+
+        // A negative amount converts nothing; a coin value with cents pays the cents.
+        dw.ConvertInput.text = "-1";
+        dw.Convert();
+        Assert.Equal((400f, 0), (game.money, game.Bitcoins));
+        (game.Bitcoins, dw.BTCvalue, dw.ConvertInput.text) = (1, 1000.5, "1");
+        dw.Convert();
+        Assert.Equal((1400.5f, 0), (game.money, game.Bitcoins));
         NoErrors();
     }
 
