@@ -107,10 +107,10 @@ public class Inventory : MonoBehaviour
 
     public void ResetProgress()
     {
-        // Seven type lists are created here, while SpawnItems sizes ItemButtons from the inventory
+        // One type list per inventory type is created here, while SpawnItems sizes ItemButtons from the inventory
         // type count and SpawnOneItem grows it on demand.
-        ItemButtons = new List<List<GameObject>>(7);
-        for (int a = 0; a < 7; a++)
+        ItemButtons = new List<List<GameObject>>(AllItems.instance.ItemsInInventory.Count);
+        for (int a = 0; a < AllItems.instance.ItemsInInventory.Count; a++)
         {
             ItemButtons.Add(new List<GameObject>(0));
         }
@@ -804,10 +804,10 @@ public class Inventory : MonoBehaviour
             }
         }
         // Only when a PSU is present does the GPU in slot 27 exchange heat with the CPU in slot 5.
-        // Slot 5 is indexed without a presence check.
+        // The exchange also needs a CPU in slot 5.
         if (PartInSlotNotNull(pcID, 4))
         {
-            if (PartInSlotNotNull(pcID, 27))
+            if (PartInSlotNotNull(pcID, 27) && PartInSlotNotNull(pcID, 5))
             {
                 if (AllItems.instance.ItemsInSlots[pcID][27].temp < AllItems.instance.ItemsInSlots[pcID][5].temp)
                 {

@@ -369,6 +369,7 @@ public class BuildRoomTests : GameTest
     {
         Scene.StartGame();
         Fitted(0);
+        AllItems.instance.ItemsInSlots[0][27] = Own(0, 3);  // a GPU in the last extra slot
         Item other = Inv(0, 1);
         Room r = Build();
         r.ui.PCSelected(0);
