@@ -86,15 +86,17 @@ public class InventoryRestrictions : MonoBehaviour {
                         insertable = PCrestrScript[selectedPC].SlotsInfo[24].interactable;
                         break;
                 }
+                // A GPU may also go to the first extra GPU slot that a bridge opens.
+                bool slotInteractable = insertable || (i == 0 && PCrestrScript[selectedPC].AdditionalGPUSlots[0].interactable && PCrestrScript[selectedPC].AdditionalGPUSlots[0].gameObject.activeSelf);
                 for (int j = 0; j < AllItems.instance.ItemsInInventory[i].Count; j++) {
-                    // A brand or socket rule replaces the slot state outright, so a matching part
-                    // is marked insertable even when its slot is not interactable.
+                    // A brand or socket rule only narrows the slot state, so a matching part is
+                    // insertable only while its slot is interactable.
                     if (i == 0 && InsertableGPUBrand != string.Empty) {
                         if (ConvertGPUArchitectureToBrand(((GPU)AllItems.instance.ItemsInInventory[0][j]).Architecture) != InsertableGPUBrand) {
                             insertable = false;
                         }
                         else {
-                            insertable = true;
+                            insertable = slotInteractable;
                         }
                     }
                     if (i == 8 && InsertableBridgeBrand != string.Empty) {
@@ -102,7 +104,7 @@ public class InventoryRestrictions : MonoBehaviour {
                             insertable = false;
                         }
                         else {
-                            insertable = true;
+                            insertable = slotInteractable;
                         }
                     }
                     if (i == 5 && InsertableMOBOSlot != string.Empty) {
@@ -110,7 +112,7 @@ public class InventoryRestrictions : MonoBehaviour {
                         // AM2+, AM2+ on AM2, AM2 on AM2+, and AM3+ on AM3. The list is one-way, so
                         // an AM3 CPU is refused on an AM3+ board.
                         if (((CPU)AllItems.instance.ItemsInInventory[5][j]).Socket == InsertableMOBOSlot || (((CPU)AllItems.instance.ItemsInInventory[5][j]).Socket == "AM3" && InsertableMOBOSlot=="AM2+") || (((CPU)AllItems.instance.ItemsInInventory[5][j]).Socket == "AM2+" && InsertableMOBOSlot == "AM2") || (((CPU)AllItems.instance.ItemsInInventory[5][j]).Socket == "AM2" && InsertableMOBOSlot == "AM2+") || (((CPU)AllItems.instance.ItemsInInventory[5][j]).Socket == "AM3+" && InsertableMOBOSlot == "AM3")) {
-                            insertable = true;
+                            insertable = slotInteractable;
                         }
                         else {
                             insertable = false;
@@ -121,7 +123,7 @@ public class InventoryRestrictions : MonoBehaviour {
                             insertable = false;
                         }
                         else {
-                            insertable = true;
+                            insertable = slotInteractable;
                         }
                     }
                     // This assumes ItemButtons is laid out in the same [category][index] order as

@@ -450,7 +450,7 @@ public class BuildRoomTests : GameTest
         AllItems game = Scene.StartGame();
         game.ItemsInSlots[0][6] = Own(6, 2);
         game.ItemsInSlots[0][2] = Own(2, 13);               // PCIx 2
-        Item rvidiaGpu = Inv(0, 2), secondRvidia = Inv(0, 1), rmdGpu = Inv(0, 3), rvidiaBridge = Inv(8, 1), rmdBridge = Inv(8, 2);
+        Item rvidiaGpu = Inv(0, 2), secondRvidia = Inv(0, 1), rmdGpu = Inv(0, 3), rvidiaBridge = Inv(8, 1), rmdBridge = Inv(8, 2), spareBridge = Inv(8, 1);
         Room r = Build();
         r.ui.PCSelected(0);
         Assert.False(r.Slot(0, 18).interactable);           // a bridge needs a GPU first
@@ -468,6 +468,7 @@ public class BuildRoomTests : GameTest
         Assert.Equal(new[] { 0, 25 }, r.ui.SlotSelection.Where(s => s.activeSelf).Select(s => s.GetComponent<SlotInfo>().SlotIndex));
         r.ui.ConfirmSlot(r.ui.SlotSelection[1].GetComponent<SlotInfo>());
         Assert.Same(secondRvidia, game.ItemsInSlots[0][25]);
+        Assert.False(spareBridge.insertable);               // the second GPU holds the bridge
         NoErrors();
     }
 
