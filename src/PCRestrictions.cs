@@ -156,6 +156,7 @@ public class PCRestrictions : MonoBehaviour
 				foreach (SlotInfo additional in AdditionalDATASlots)
 				{
 					additional.gameObject.SetActive(false);
+					additional.interactable = false;
 				}
 
 				for (int i = 0; i < (CASEPart.supportedDATACount - 1); i++)
