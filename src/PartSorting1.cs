@@ -86,8 +86,7 @@ public class PartSorting1 : MonoBehaviour
         SortedItems.Clear();
 
         // The price filter runs before the type-specific filters and is the only step that fills
-        // SortedItems. An empty price box therefore leaves SortedItems empty when RefreshPages is
-        // called.
+        // SortedItems. An empty price box adds every item of the selected type.
         PriceValueChanged();
 
         switch (selectedType)
@@ -146,15 +145,15 @@ public class PartSorting1 : MonoBehaviour
                 for (int i = 0; i < AllItems.instance.AvailableItems[selectedType].Count; i++)
                 {
                     Item tmp_item = AllItems.instance.AvailableItems[selectedType][i];
-                    // Items are added only when the toggle is on and the price is above the limit.
-                    // When the toggle is off, nothing is added.
-                    if (lessthanprice && (tmp_item.currentPrice) > sortedPrice)
+                    // With the toggle on, items at or below the limit are added. With the toggle
+                    // off, items at or above the limit are added.
+                    if (lessthanprice ? tmp_item.currentPrice <= sortedPrice : tmp_item.currentPrice >= sortedPrice)
                     {
                         SortedItems.Add(tmp_item);
                     }
                 }
             }
-            else return;
+            else SortedItems.AddRange(AllItems.instance.AvailableItems[selectedType]);
     }
 
     /// <summary>
@@ -286,9 +285,7 @@ public class PartSorting1 : MonoBehaviour
     }
 
     /// <summary>
-    /// Slots are matched to items by their order in AvailableItems, not by the item each frame
-    /// holds. That match holds only on page 0 of an unfiltered listing, and more than 50 items
-    /// would run past the slot list.
+    /// Each visible slot is checked against the item its frame holds.
     /// </summary>
     public void CPU_CoresValueChanged()
     {
@@ -301,11 +298,11 @@ public class PartSorting1 : MonoBehaviour
         if (selectedType != -1)
             if (sortedCores != 0)
             {
-                int slot = 0;
-                //loopamo kroz sve CPU iteme / sve dostupne CPUje
-                foreach (Item item in AllItems.instance.AvailableItems[selectedType])
+                //loopamo kroz sve vidljive slotove
+                for (int slot = 0; slot < partSpawnScript.SpawnedSlots.Count; slot++)
                 {
-                    var tmp_cpu = (CPU)item;
+                    if (!partSpawnScript.SpawnedSlots[slot].activeSelf) continue;
+                    var tmp_cpu = (CPU)partSpawnScript.SpawnedSlots[slot].GetComponent<ShopItemFrame>().item;
                     // A set toggle keeps parts at or below the limit. A cleared toggle keeps parts
                     // at or above it.
                     if (cpu_lessThanCores)
@@ -323,7 +320,6 @@ public class PartSorting1 : MonoBehaviour
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                         }
                     }
-                    slot++;
                 }
             }
             else return;
@@ -336,7 +332,7 @@ public class PartSorting1 : MonoBehaviour
     }
 
     /// <summary>
-    /// Uses the same position-based slot matching as CPU_CoresValueChanged. The limit keeps equal
+    /// Uses the same slot matching as CPU_CoresValueChanged. The limit keeps equal
     /// values in both modes.
     /// </summary>
     public void CPU_ClockSpeedValueChanged()
@@ -350,10 +346,10 @@ public class PartSorting1 : MonoBehaviour
         if (selectedType != -1)
             if (sortedClockSpeed != 0)
             {
-                int slot = 0;
-                foreach (Item item in AllItems.instance.AvailableItems[selectedType])
+                for (int slot = 0; slot < partSpawnScript.SpawnedSlots.Count; slot++)
                 {
-                    var tmp_cpu = (CPU)item;
+                    if (!partSpawnScript.SpawnedSlots[slot].activeSelf) continue;
+                    var tmp_cpu = (CPU)partSpawnScript.SpawnedSlots[slot].GetComponent<ShopItemFrame>().item;
                     if (cpu_lessThanClockSpeed)
                     {
                         if (tmp_cpu.ClockSpeed > sortedClockSpeed)
@@ -364,7 +360,6 @@ public class PartSorting1 : MonoBehaviour
                         if (tmp_cpu.ClockSpeed < sortedClockSpeed)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
-                    slot++;
                 }
             }
             else return;
@@ -434,10 +429,10 @@ public class PartSorting1 : MonoBehaviour
         if (selectedType != -1)
             if (sortedClockSpeed != 0)
             {
-                int slot = 0;
-                foreach (Item item in AllItems.instance.AvailableItems[selectedType])
+                for (int slot = 0; slot < partSpawnScript.SpawnedSlots.Count; slot++)
                 {
-                    var tmp_gpu = (GPU)item;
+                    if (!partSpawnScript.SpawnedSlots[slot].activeSelf) continue;
+                    var tmp_gpu = (GPU)partSpawnScript.SpawnedSlots[slot].GetComponent<ShopItemFrame>().item;
                     if (gpu_lessThanClockSpeed)
                     {
                         if (tmp_gpu.ClockSpeed > sortedClockSpeed)
@@ -448,7 +443,6 @@ public class PartSorting1 : MonoBehaviour
                         if (tmp_gpu.ClockSpeed < sortedClockSpeed)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
-                    slot++;
                 }
             }
             else return;
@@ -470,10 +464,10 @@ public class PartSorting1 : MonoBehaviour
         if (selectedType != -1)
             if (sortedVRAM != 0)
             {
-                int slot = 0;
-                foreach (Item item in AllItems.instance.AvailableItems[selectedType])
+                for (int slot = 0; slot < partSpawnScript.SpawnedSlots.Count; slot++)
                 {
-                    var tmp_gpu = (GPU)item;
+                    if (!partSpawnScript.SpawnedSlots[slot].activeSelf) continue;
+                    var tmp_gpu = (GPU)partSpawnScript.SpawnedSlots[slot].GetComponent<ShopItemFrame>().item;
                     if (gpu_lessThanVRAM)
                     {
                         if (tmp_gpu.VRAM > sortedVRAM)
@@ -484,7 +478,6 @@ public class PartSorting1 : MonoBehaviour
                         if (tmp_gpu.VRAM < sortedVRAM)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
-                    slot++;
                 }
             }
             else return;
@@ -645,10 +638,10 @@ public class PartSorting1 : MonoBehaviour
         if (selectedType != -1)
             if (sortedSize != 0)
             {
-                int slot = 0;
-                foreach (Item item in AllItems.instance.AvailableItems[selectedType])
+                for (int slot = 0; slot < partSpawnScript.SpawnedSlots.Count; slot++)
                 {
-                    var tmp_cpu = (RAM)item;
+                    if (!partSpawnScript.SpawnedSlots[slot].activeSelf) continue;
+                    var tmp_cpu = (RAM)partSpawnScript.SpawnedSlots[slot].GetComponent<ShopItemFrame>().item;
                     if (ram_lessThanSize)
                     {
                         if (tmp_cpu.Capacity > sortedSize)
@@ -659,7 +652,6 @@ public class PartSorting1 : MonoBehaviour
                         if (tmp_cpu.Capacity < sortedSize)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
-                    slot++;
                 }
             }
             else return;
@@ -682,10 +674,10 @@ public class PartSorting1 : MonoBehaviour
         if (selectedType != -1)
             if (sortedFrequency != 0)
             {
-                int slot = 0;
-                foreach (Item item in AllItems.instance.AvailableItems[selectedType])
+                for (int slot = 0; slot < partSpawnScript.SpawnedSlots.Count; slot++)
                 {
-                    var tmp_cpu = (RAM)item;
+                    if (!partSpawnScript.SpawnedSlots[slot].activeSelf) continue;
+                    var tmp_cpu = (RAM)partSpawnScript.SpawnedSlots[slot].GetComponent<ShopItemFrame>().item;
                     if (ram_lessThanFrequency)
                     {
                         if (tmp_cpu.Frequency > sortedFrequency)
@@ -696,7 +688,6 @@ public class PartSorting1 : MonoBehaviour
                         if (tmp_cpu.Frequency < sortedFrequency)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
-                    slot++;
                 }
             }
             else return;
@@ -766,10 +757,10 @@ public class PartSorting1 : MonoBehaviour
         if (selectedType != -1)
             if (sortedSize != 0)
             {
-                int slot = 0;
-                foreach (Item item in AllItems.instance.AvailableItems[selectedType])
+                for (int slot = 0; slot < partSpawnScript.SpawnedSlots.Count; slot++)
                 {
-                    var tmp_data = (DATA)item;
+                    if (!partSpawnScript.SpawnedSlots[slot].activeSelf) continue;
+                    var tmp_data = (DATA)partSpawnScript.SpawnedSlots[slot].GetComponent<ShopItemFrame>().item;
                     int sortFactor = 0;
 
                     if (!tmp_data.StorageInGB)
@@ -787,7 +778,6 @@ public class PartSorting1 : MonoBehaviour
                         if (sortFactor < sortedSize)
                             partSpawnScript.SpawnedSlots[slot].SetActive(false);
                     }
-                    slot++;
                 }
             }
             else return;

@@ -296,6 +296,7 @@ public class OldEshopTests : GameTest
             p.sort_price = new GameObject("Price").AddComponent<InputField>();
             p.sort_gpu_vram = new GameObject("VRAM").AddComponent<InputField>();
             p.sort_gpu_clockSpeed = new GameObject("Clock").AddComponent<InputField>();
+            p.gpu_memoryType = new List<string>();
         });
         List<Item> gpus = game.AvailableItems[0];
         shop.RefreshPages(gpus);
@@ -310,6 +311,17 @@ public class OldEshopTests : GameTest
         sorting.sort_gpu_clockSpeed.text = "600";
         sorting.GPU_ClockSpeedValueChanged();
         Assert.Equal(gpus.Select(g => ((GPU)g).ClockSpeed >= 600), shop.SpawnedSlots.Take(gpus.Count).Select(o => o.activeSelf));
+
+        Item[] Shown() => shop.SpawnedSlots.Where(o => o.activeSelf).Select(o => o.GetComponent<ShopItemFrame>().item).ToArray();
+        sorting.sort_gpu_vram.text = sorting.sort_gpu_clockSpeed.text = "";
+        sorting.Filter(); // empty boxes: every card is listed
+        Assert.Equal(gpus, Shown());
+        sorting.sort_price.text = "100";
+        sorting.PriceToggleChanged(); // less-than on: cards at or below 100 $
+        Assert.Equal(gpus.Where(g => g.currentPrice <= 100), Shown());
+        sorting.sort_gpu_clockSpeed.text = "600";
+        sorting.GPU_ClockSpeedValueChanged(); // on the price-filtered listing, by the card each slot holds
+        Assert.Equal(gpus.Where(g => g.currentPrice <= 100 && ((GPU)g).ClockSpeed >= 600), Shown());
         NoErrors();
     }
 
