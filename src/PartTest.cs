@@ -45,12 +45,15 @@ public class PartTest : MonoBehaviour
 
 
     /// <summary>
-    /// Creates one row per prefab for the current category. Rows already under content are not
-    /// removed, and ListItems is replaced, so rows from an earlier call stay on screen but are left
-    /// out of later sorts.
+    /// Creates one row per prefab for the current category. Rows from an earlier call are destroyed
+    /// first, and ListItems is replaced.
     /// </summary>
     public void Generate()
     {
+        if (ListItems != null)
+            foreach (var oldRow in ListItems)
+                if (oldRow != null)
+                    Destroy(oldRow);
         switch (category)
         {
             case 0:
@@ -282,17 +285,17 @@ public class PartTest : MonoBehaviour
             switch (category)
             {
                 case 0:
-                    itemDates[i] = ItemPrefs.GPUPrefabs[i].GetComponent<ReleaseDate>().day;
-                    itemDates[i] += ItemPrefs.GPUPrefabs[i].GetComponent<ReleaseDate>().month * 100;
+                    itemDates[i] = ItemPrefs.GPUPrefabs[PrefabIndex(ListItems[i])].GetComponent<ReleaseDate>().day;
+                    itemDates[i] += ItemPrefs.GPUPrefabs[PrefabIndex(ListItems[i])].GetComponent<ReleaseDate>().month * 100;
                     // The date is packed as year*10000 + month*100 + day, so 2009-03-15 becomes
                     // 20090315. Integer order then equals date order only while month and day stay
                     // below 100.
-                    itemDates[i] += ItemPrefs.GPUPrefabs[i].GetComponent<ReleaseDate>().year * 10000;
+                    itemDates[i] += ItemPrefs.GPUPrefabs[PrefabIndex(ListItems[i])].GetComponent<ReleaseDate>().year * 10000;
                     break;
                 case 1:
-                    itemDates[i] = ItemPrefs.CPUPrefabs[i].GetComponent<ReleaseDate>().day;
-                    itemDates[i] += ItemPrefs.CPUPrefabs[i].GetComponent<ReleaseDate>().month * 100;
-                    itemDates[i] += ItemPrefs.CPUPrefabs[i].GetComponent<ReleaseDate>().year * 10000;
+                    itemDates[i] = ItemPrefs.CPUPrefabs[PrefabIndex(ListItems[i])].GetComponent<ReleaseDate>().day;
+                    itemDates[i] += ItemPrefs.CPUPrefabs[PrefabIndex(ListItems[i])].GetComponent<ReleaseDate>().month * 100;
+                    itemDates[i] += ItemPrefs.CPUPrefabs[PrefabIndex(ListItems[i])].GetComponent<ReleaseDate>().year * 10000;
                     break;
             }
         }
@@ -327,6 +330,12 @@ public class PartTest : MonoBehaviour
             ListItems[i].transform.GetChild(5).GetComponent<Text>().text = (i).ToString();
         }
     }
+    private int PrefabIndex(GameObject row)
+    {
+        var rowName = row.transform.GetChild(2).GetComponent<Text>().text;
+        return int.Parse(rowName.Substring(0, rowName.IndexOf('.')));
+    }
+
     /// <summary>
     /// Orders rows by ascending score, read back from child 6, and renumbers them. int.Parse throws
     /// a FormatException if that text is not an integer.

@@ -657,13 +657,19 @@ public class OldBuildTests : GameTest
         table.OnCategoryValueChanged(category); table.OnTypeValueChanged(type);
         table.Generate();
         table.OnSortPressed();
-        int[] dates = Enumerable.Range(0, prefs.GPUPrefabs.Length - 1).Select(i =>
+        int[] Dates() => Enumerable.Range(0, prefs.GPUPrefabs.Length - 1).Select(i =>
         {
             int id = int.Parse(table.content.transform.GetChild(i).GetChild(2).GetComponent<Text>().text.Split('.')[0]);
             ReleaseDate d = prefs.GPUPrefabs[id].GetComponent<ReleaseDate>();
             return d.year * 10000 + d.month * 100 + d.day;
         }).ToArray();
+        int[] dates = Dates();
         Assert.Equal(dates.OrderBy(d => d), dates);
+        table.OnSortPressed(); // a second sort keeps the order
+        Assert.Equal(dates, Dates());
+        table.Generate(); // a new listing replaces the rows
+        Host.FlushDestroyed();
+        Assert.Equal(prefs.GPUPrefabs.Length - 1, table.content.transform.childCount);
         NoErrors();
     }
 
