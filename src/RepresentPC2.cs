@@ -34,14 +34,18 @@ public class RepresentPC2 : MonoBehaviour
         // every position below is chosen from the motherboard index.
         if (AllItems.instance.ItemsInSlots[selectedPC][2] != null && AllItems.instance.ItemsInSlots[selectedPC][2].type != -1)
         {
-            CaseL.gameObject.SetActive(true);
-            CaseH.gameObject.SetActive(true);
-            CaseP.gameObject.SetActive(true);
+            PCCASE cs = AllItems.instance.ItemsInSlots[selectedPC][6] as PCCASE;
+            bool hasCase = cs != null && cs.type != -1;
+            CaseL.gameObject.SetActive(hasCase);
+            CaseH.gameObject.SetActive(hasCase);
+            CaseP.gameObject.SetActive(hasCase);
 
-            PCCASE cs = (PCCASE)AllItems.instance.ItemsInSlots[selectedPC][6];
-            CaseL.sprite = cs.sprite;
-            CaseH.sprite = cs.spriteFront;
-            CaseP.sprite = cs.spritePanel;
+            if (hasCase)
+            {
+                CaseL.sprite = cs.sprite;
+                CaseH.sprite = cs.spriteFront;
+                CaseP.sprite = cs.spritePanel;
+            }
 
             int SocketI = 0;
             // 100 marks that there is no upper socket view. Motherboard indexes from 27 upwards
