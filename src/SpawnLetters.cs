@@ -2279,6 +2279,33 @@ public class SpawnLetters : MonoBehaviour {
                 Notifytxt.text = "Additional requirements are not met";
                 Notifytxt.color = RedColor;
             }
+
+            DestroyTempPart(tempGPU);
+            DestroyTempPart(tempGPU2);
+            DestroyTempPart(tempGPU3);
+            DestroyTempPart(tempGPU4);
+            DestroyTempPart(tempRAM);
+            DestroyTempPart(tempRAM2);
+            DestroyTempPart(tempRAM3);
+            DestroyTempPart(tempRAM4);
+            DestroyTempPart(tempRAM5);
+            DestroyTempPart(tempRAM6);
+            DestroyTempPart(tempCPU);
+            DestroyTempPart(tempMOBO);
+            DestroyTempPart(tempHDD);
+            DestroyTempPart(tempHDD2);
+            DestroyTempPart(tempHDD3);
+            DestroyTempPart(tempSSD);
+            DestroyTempPart(tempSSD2);
+            DestroyTempPart(tempSSD3);
+        }
+    }
+
+    private void DestroyTempPart(Component part)
+    {
+        if (part != null)
+        {
+            Destroy(part.gameObject);
         }
     }
 

@@ -198,6 +198,8 @@ public class MailTests : GameTest
         Assert.Equal("This PC is not powerful enough", mail.Notifytxt.text);
         Assert.False(mail.ConfirmButton.interactable);
         Assert.Equal(Color.red, mail.minBenchtxt.color);
+        Host.RunFrame(); // the part copies the checks made are gone
+        Assert.Null(GameObject.Find("GraphicsCardInfo1(Clone)"));
         NoErrors();
     }
 
