@@ -311,7 +311,7 @@ public class Buying : MonoBehaviour {
 				PartSpecstext2[5].transform.parent.gameObject.SetActive(false);
 				break;
 			case (11):
-				cooler = (COOLER)temp;
+				cooler = temp as COOLER;
 				if (temp is COOLER) {
 					cooler = (COOLER)temp;
 					PartSpecstext[0].text = "Air Flow Rating: ";

@@ -78,9 +78,13 @@ public class SpecsManager : MonoBehaviour
             UnableInsertWarning.SetActive(false);
             temp = Slot.transform.GetChild(1).GetComponent<ItemFrame>().item;
 
-            if (temp.type != (int)Category.GPU && temp.type != (int)Category.DRAM && temp.type != (int)Category.DATA || temp.type != (int)Category.CHASSIS)
+            if (temp.type != (int)Category.GPU && temp.type != (int)Category.DRAM && temp.type != (int)Category.DATA && temp.type != (int)Category.CHASSIS)
             {
                 InsertButton.gameObject.SetActive(true);
+            }
+            else
+            {
+                InsertButton.gameObject.SetActive(false);
             }
 
             OCButton.gameObject.SetActive(false);
@@ -347,7 +351,7 @@ public class SpecsManager : MonoBehaviour
                 PowerSpectxt.text = aircooler.power.ToString();
                 break;
             case (int)Category.CHASSIS:
-                aircooler = (COOLER)temp;
+                aircooler = temp as COOLER;
                 if (temp is COOLER)
                 {
                     COOLER cooler = (COOLER)temp;
@@ -386,12 +390,12 @@ public class SpecsManager : MonoBehaviour
         {
             if (SpecsPart1.transform.childCount > i)
             {
-                KeysTxt[i] = SpecsPart1.transform.GetChild(i).GetChild(1).GetComponent<Text>();
+                KeysTxt[i] = SpecsPart1.transform.GetChild(i).GetChild(0).GetComponent<Text>();
                 KeysTxt[i].transform.parent.gameObject.SetActive(true);
             }
             if (SpecsPart1.transform.childCount > i)
             {
-                ValuesTxt[i] = SpecsPart1.transform.GetChild(i).GetChild(0).GetComponent<Text>();
+                ValuesTxt[i] = SpecsPart1.transform.GetChild(i).GetChild(1).GetComponent<Text>();
                 ValuesTxt[i].transform.parent.gameObject.SetActive(true);
             }
             else

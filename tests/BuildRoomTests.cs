@@ -530,7 +530,7 @@ public class BuildRoomTests : GameTest
         r.Pick(gpu);
         Assert.Equal(new[] { "Clock speed: ", "500 MHz" }, Row(1));
         Assert.Equal(("rvidia leforce 1160 gt", "67", "199"), (r.specs.NameTxt.text, r.specs.PowerSpectxt.text, r.specs.PriceTxt.text));
-        Assert.True(r.specs.InsertButton.gameObject.activeSelf);
+        Assert.False(r.specs.InsertButton.gameObject.activeSelf);   // a GPU picks its slot by ChooseSlotToInsertPart
         Assert.False(r.specs.UnableInsertWarning.activeSelf);
         r.Pick(ram);
         Assert.Equal(new[] { "Type: ", "DDR3" }, Row(0));
@@ -543,6 +543,7 @@ public class BuildRoomTests : GameTest
         Assert.Equal(new[] { "Speed: ", "5400 RPM" }, Row(2));
         r.Pick(psu);
         Assert.Equal(new[] { "Power: ", "450 W", "" }, Row(0).Append(r.specs.PowerSpectxt.text));
+        Assert.True(r.specs.InsertButton.gameObject.activeSelf);
         r.Pick(badCpu);
         Assert.Equal(("Socket: ", "AM2", Red), (r.keys[4].text, r.values[4].text, r.values[4].color));
         r.Pick(cpu);
