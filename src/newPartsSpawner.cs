@@ -71,9 +71,9 @@ public class newPartsSpawner : MonoBehaviour
         kiek = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "kiekVisko");
         // Destroy is deferred until the end of the frame, so the children keep their indices while
         // this loop runs and GetChild(j) reaches each old entry in turn. An immediate destroy
-        // would shift the remaining children down and skip every second one. GetChild throws if
-        // transformParent has fewer children than the stored count.
-        for (int j = 0; j < kiek; j++)
+        // would shift the remaining children down and skip every second one. The loop stops at
+        // transformParent's child count, since a stored count can outlive the entries it counted.
+        for (int j = 0; j < kiek && j < transformParent.childCount; j++)
         {
             Destroy(transformParent.GetChild(j).gameObject);
         }
@@ -331,7 +331,7 @@ public class newPartsSpawner : MonoBehaviour
     {
         // Same shared key as the other categories, so this also clears a list left by any of them.
         kiek = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "kiekVisko");
-        for (int j = 0; j < kiek; j++)
+        for (int j = 0; j < kiek && j < transformParent.childCount; j++)
         {
             // Relies on deferred Destroy to keep child indices stable, as in GPU.
             Destroy(transformParent.GetChild(j).gameObject);
@@ -540,7 +540,7 @@ public class newPartsSpawner : MonoBehaviour
     {
         // Shared key with the other categories.
         kiek = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "kiekVisko");
-        for (int j = 0; j < kiek; j++)
+        for (int j = 0; j < kiek && j < transformParent.childCount; j++)
         {
             Destroy(transformParent.GetChild(j).gameObject);
         }
@@ -747,7 +747,7 @@ public class newPartsSpawner : MonoBehaviour
     {
         // Shared key with the other categories.
         kiek = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "kiekVisko");
-        for (int j = 0; j < kiek; j++)
+        for (int j = 0; j < kiek && j < transformParent.childCount; j++)
         {
             Destroy(transformParent.GetChild(j).gameObject);
         }
@@ -952,7 +952,7 @@ public class newPartsSpawner : MonoBehaviour
     {
         // Shared key with the other categories.
         kiek = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "kiekVisko");
-        for (int j = 0; j < kiek; j++)
+        for (int j = 0; j < kiek && j < transformParent.childCount; j++)
         {
             Destroy(transformParent.GetChild(j).gameObject);
         }
@@ -1157,7 +1157,7 @@ public class newPartsSpawner : MonoBehaviour
     {
         // Shared key with the other categories.
         kiek = PlayerPrefs.GetInt(AllItems.instance.currentSaveName + "kiekVisko");
-        for (int j = 0; j < kiek; j++)
+        for (int j = 0; j < kiek && j < transformParent.childCount; j++)
         {
             Destroy(transformParent.GetChild(j).gameObject);
         }

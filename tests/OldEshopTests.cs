@@ -257,6 +257,7 @@ public class OldEshopTests : GameTest
         entry.transform.GetChild(1).gameObject.AddComponent<Text>();
         entry.transform.GetChild(2).gameObject.AddComponent<Image>();
         newPartsSpawner spawner = Make<newPartsSpawner>("Upcoming", n => { n.parts = prefabs.gameObject; n.dalis = entry; n.transformParent = new GameObject("List").transform; });
+        PlayerPrefs.SetInt(game.currentSaveName + "kiekVisko", 3); // count left by an earlier scene's list
         spawner.GPU();
         var expected = game.allItems[0].Where(i => i.releaseDate > 20100615 && i.releaseDate <= 20101231).OrderBy(i => i.releaseDate).ToList();
         Assert.NotEmpty(expected);
