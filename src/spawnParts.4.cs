@@ -199,7 +199,7 @@ public partial class spawnParts : MonoBehaviour
         }
         // With no socket toggle on, the core choice alone decides visibility: every 1-core item is
         // shown, and other shown items stay as they are, so several core choices add up.
-        if (core1.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn)
+        if (core1.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn && !LGA2066.isOn && !TR4.isOn)
         {
             for (int i = 0; i < x; i++)
             {
@@ -216,7 +216,7 @@ public partial class spawnParts : MonoBehaviour
             kiekCoru++;
 
         }
-        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             if (core1.isOn == true)
             {
@@ -429,7 +429,7 @@ public partial class spawnParts : MonoBehaviour
         }
         // With no socket on, all 2-core items are shown in addition to any other core groups
         // already visible.
-        if (core2.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn)
+        if (core2.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn && !LGA2066.isOn && !TR4.isOn)
         {
             for (int i = 0; i < x; i++)
             {
@@ -444,7 +444,7 @@ public partial class spawnParts : MonoBehaviour
             kiekCoru++;
 
         }
-        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             if (core2.isOn == true)
             {
@@ -643,7 +643,7 @@ public partial class spawnParts : MonoBehaviour
             }
         }
         // No socket on: show every 3-core item, keeping other visible core groups.
-        if (core3.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn)
+        if (core3.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn && !LGA2066.isOn && !TR4.isOn)
         {
             for (int i = 0; i < x; i++)
             {
@@ -658,7 +658,7 @@ public partial class spawnParts : MonoBehaviour
             kiekCoru++;
 
         }
-        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             if (core3.isOn == true)
             {
@@ -857,7 +857,7 @@ public partial class spawnParts : MonoBehaviour
             }
         }
         // No socket on: show every 4-core item alongside other chosen core groups.
-        if (core4.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn)
+        if (core4.isOn == true && !LGA1150.isOn && !LGA1151.isOn && !LGA775.isOn && !Socket754.isOn && !Socket939.isOn && !AM2.isOn && !AM3Plus.isOn && !AM4.isOn && !LGA1155.isOn && !LGA2011.isOn && !LGA1356.isOn && !LGA1366.isOn && !LGA1156.isOn && !LGA1567.isOn && !AM3.isOn && !AM2Plus.isOn && !LGA2066.isOn && !TR4.isOn)
         {
             for (int i = 0; i < x; i++)
             {
@@ -872,7 +872,7 @@ public partial class spawnParts : MonoBehaviour
             kiekCoru++;
 
         }
-        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             if (core4.isOn == true)
             {

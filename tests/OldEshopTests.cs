@@ -157,6 +157,12 @@ public class OldEshopTests : GameTest
         Shows<ProcessorInfo>(rows, p => p.Cores == 2);
         T(s, "LGA1155").isOn = true;
         Shows<ProcessorInfo>(rows, p => p.Cores == 2 && p.Socket == "LGA1155");
+
+        AllItems.instance.otherData.year = 2018;
+        rows = List(s, 0);
+        T(s, "LGA2066").isOn = true;
+        T(s, "core4").isOn = true; // ifCore4 left LGA2066 out of its socket tests: all 4-core parts showed
+        Shows<ProcessorInfo>(rows, p => p.Socket == "LGA2066" && p.Cores == 4);
         NoErrors();
     }
 
