@@ -31,9 +31,9 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
         }
-        // This branch runs only when core6 is ticked and none of the sixteen sockets named here is
+        // This branch runs only when core6 is ticked and none of the eighteen sockets named here is
         // ticked. It reveals every 6-core processor without regard to socket.
-        if((core6.isOn) && (!LGA1150.isOn)&& (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn))
+        if((core6.isOn) && (!LGA1150.isOn)&& (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn) && (!LGA2066.isOn) && (!TR4.isOn))
         {
             for(int j = 0; j < x; j++)
             {
@@ -51,7 +51,7 @@ public partial class spawnParts : MonoBehaviour
             // count, rebuilding the socket view, or showing everything.
             ++kiekCoru;
         }
-        else if(LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if(LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             // A socket filter is active, so a 6-core item is shown only if its socket matches a
             // ticked socket. The checks are independent ifs, not else-ifs, so with two sockets
@@ -240,9 +240,9 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
         }
-        // This branch runs only when no socket among the sixteen named here is ticked. It reveals
+        // This branch runs only when no socket among the eighteen named here is ticked. It reveals
         // all 8-core items.
-        if ((core8.isOn) && (!LGA1150.isOn) && (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn))
+        if ((core8.isOn) && (!LGA1150.isOn) && (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn) && (!LGA2066.isOn) && (!TR4.isOn))
         {
             for (int j = 0; j < x; j++)
             {
@@ -255,7 +255,7 @@ public partial class spawnParts : MonoBehaviour
             }
             ++kiekCoru;
         }
-        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             // A socket filter is active, so only 8-core items on a ticked socket are revealed.
             if (core8.isOn)
@@ -424,9 +424,9 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
         }
-        // This branch runs only when no socket among the sixteen named here is ticked. It reveals
+        // This branch runs only when no socket among the eighteen named here is ticked. It reveals
         // all 10-core items.
-        if ((core10.isOn) && (!LGA1150.isOn) && (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn))
+        if ((core10.isOn) && (!LGA1150.isOn) && (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn) && (!LGA2066.isOn) && (!TR4.isOn))
         {
             for (int j = 0; j < x; j++)
             {
@@ -439,7 +439,7 @@ public partial class spawnParts : MonoBehaviour
             }
             ++kiekCoru;
         }
-        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             // A socket filter is active, so only 10-core items on a ticked socket are revealed.
             if (core10.isOn)
@@ -607,9 +607,9 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
         }
-        // This branch runs only when no socket among the sixteen named here is ticked. It reveals
+        // This branch runs only when no socket among the eighteen named here is ticked. It reveals
         // all 12-core items.
-        if ((core12.isOn) && (!LGA1150.isOn) && (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn))
+        if ((core12.isOn) && (!LGA1150.isOn) && (!LGA1151.isOn) && (!LGA775.isOn) && (!Socket754.isOn) && (!Socket939.isOn) && (!AM2.isOn) && (!AM3Plus.isOn) && (!AM4.isOn) && (!LGA1155.isOn) && (!LGA2011.isOn) && (!LGA1356.isOn) && (!LGA1366.isOn) && (!LGA1156.isOn) && (!LGA1567.isOn) && (!AM3.isOn) && (!AM2Plus.isOn) && (!LGA2066.isOn) && (!TR4.isOn))
         {
             for (int j = 0; j < x; j++)
             {
@@ -622,7 +622,7 @@ public partial class spawnParts : MonoBehaviour
             }
             ++kiekCoru;
         }
-        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn)
+        else if (LGA1150.isOn || LGA1151.isOn || LGA775.isOn || Socket754.isOn || Socket939.isOn || AM2.isOn || AM3Plus.isOn || AM4.isOn || LGA1155.isOn || LGA2011.isOn || LGA1356.isOn || LGA1366.isOn || LGA1156.isOn || LGA1567.isOn || AM3.isOn || AM2Plus.isOn || LGA2066.isOn || TR4.isOn)
         {
             // A socket filter is active, so only 12-core items on a ticked socket are revealed.
             if (core12.isOn)
