@@ -112,7 +112,7 @@ public partial class spawnParts : MonoBehaviour
             }
         }
         // DDR2 checked with no socket box on: every board reporting DDR2 slots is shown.
-        if (DDR2m.isOn && !LGA1150m.isOn && !LGA1151m.isOn && !LGA775m.isOn && !Socket754m.isOn && !SocketAm.isOn && !Socket939m.isOn && !AM2m.isOn && !AM3Plusm.isOn && !AM4m.isOn && !LGA1155m.isOn && !LGA2011m.isOn && !LGA1356m.isOn && !LGA1366m.isOn && !LGA1156m.isOn && !LGA1567m.isOn && !AM3m.isOn && !AM2Plusm.isOn)
+        if (DDR2m.isOn && !LGA1150m.isOn && !LGA1151m.isOn && !LGA775m.isOn && !Socket754m.isOn && !SocketAm.isOn && !Socket939m.isOn && !AM2m.isOn && !AM3Plusm.isOn && !AM4m.isOn && !LGA1155m.isOn && !LGA2011m.isOn && !LGA1356m.isOn && !LGA1366m.isOn && !LGA1156m.isOn && !LGA1567m.isOn && !AM3m.isOn && !AM2Plusm.isOn && !LGA2066m.isOn && !TR4m.isOn)
         {
             for (int d = 0; d < x; d++)
             {
@@ -235,7 +235,7 @@ public partial class spawnParts : MonoBehaviour
             }
         }
         // DDR3 with no socket box on: show every board with DDR3 slots.
-        if (DDR3m.isOn && !LGA1150m.isOn && !LGA1151m.isOn && !LGA775m.isOn && !Socket754m.isOn && !SocketAm.isOn && !Socket939m.isOn && !AM2m.isOn && !AM3Plusm.isOn && !AM4m.isOn && !LGA1155m.isOn && !LGA2011m.isOn && !LGA1356m.isOn && !LGA1366m.isOn && !LGA1156m.isOn && !LGA1567m.isOn && !AM3m.isOn && !AM2Plusm.isOn)
+        if (DDR3m.isOn && !LGA1150m.isOn && !LGA1151m.isOn && !LGA775m.isOn && !Socket754m.isOn && !SocketAm.isOn && !Socket939m.isOn && !AM2m.isOn && !AM3Plusm.isOn && !AM4m.isOn && !LGA1155m.isOn && !LGA2011m.isOn && !LGA1356m.isOn && !LGA1366m.isOn && !LGA1156m.isOn && !LGA1567m.isOn && !AM3m.isOn && !AM2Plusm.isOn && !LGA2066m.isOn && !TR4m.isOn)
         {
             for (int d = 0; d < x; d++)
             {
@@ -247,7 +247,7 @@ public partial class spawnParts : MonoBehaviour
             }
             kiekDDR++;
         }
-        else if ((LGA1150m.isOn || LGA1151m.isOn || LGA775m.isOn || Socket754m.isOn || SocketAm.isOn || Socket939m.isOn || AM2m.isOn || AM3Plusm.isOn || AM4m.isOn || LGA1155m.isOn || LGA2011m.isOn || LGA1356m.isOn || LGA1366m.isOn || LGA1156m.isOn || LGA1567m.isOn || AM3m.isOn || AM2Plusm.isOn))
+        else if ((LGA1150m.isOn || LGA1151m.isOn || LGA775m.isOn || Socket754m.isOn || SocketAm.isOn || Socket939m.isOn || AM2m.isOn || AM3Plusm.isOn || AM4m.isOn || LGA1155m.isOn || LGA2011m.isOn || LGA1356m.isOn || LGA1366m.isOn || LGA1156m.isOn || LGA1567m.isOn || AM3m.isOn || AM2Plusm.isOn || LGA2066m.isOn || TR4m.isOn))
         {
             if (DDR3m.isOn)
             {
@@ -354,7 +354,7 @@ public partial class spawnParts : MonoBehaviour
             }
         }
         // DDR4 with no socket box on: show every board with DDR4 slots.
-        if (DDR4m.isOn && !LGA1150m.isOn && !LGA1151m.isOn && !LGA775m.isOn && !Socket754m.isOn && !SocketAm.isOn && !Socket939m.isOn && !AM2m.isOn && !AM3Plusm.isOn && !AM4m.isOn && !LGA1155m.isOn && !LGA2011m.isOn && !LGA1356m.isOn && !LGA1366m.isOn && !LGA1156m.isOn && !LGA1567m.isOn && !AM3m.isOn && !AM2Plusm.isOn)
+        if (DDR4m.isOn && !LGA1150m.isOn && !LGA1151m.isOn && !LGA775m.isOn && !Socket754m.isOn && !SocketAm.isOn && !Socket939m.isOn && !AM2m.isOn && !AM3Plusm.isOn && !AM4m.isOn && !LGA1155m.isOn && !LGA2011m.isOn && !LGA1356m.isOn && !LGA1366m.isOn && !LGA1156m.isOn && !LGA1567m.isOn && !AM3m.isOn && !AM2Plusm.isOn && !LGA2066m.isOn && !TR4m.isOn)
         {
             for (int d = 0; d < x; d++)
             {
@@ -366,7 +366,7 @@ public partial class spawnParts : MonoBehaviour
             }
             kiekDDR++;
         }
-        else if ((LGA1150m.isOn || LGA1151m.isOn || LGA775m.isOn || Socket754m.isOn || SocketAm.isOn || Socket939m.isOn || AM2m.isOn || AM3Plusm.isOn || AM4m.isOn || LGA1155m.isOn || LGA2011m.isOn || LGA1356m.isOn || LGA1366m.isOn || LGA1156m.isOn || LGA1567m.isOn || AM3m.isOn || AM2Plusm.isOn))
+        else if ((LGA1150m.isOn || LGA1151m.isOn || LGA775m.isOn || Socket754m.isOn || SocketAm.isOn || Socket939m.isOn || AM2m.isOn || AM3Plusm.isOn || AM4m.isOn || LGA1155m.isOn || LGA2011m.isOn || LGA1356m.isOn || LGA1366m.isOn || LGA1156m.isOn || LGA1567m.isOn || AM3m.isOn || AM2Plusm.isOn || LGA2066m.isOn || TR4m.isOn))
         {
             if (DDR4m.isOn)
             {

@@ -22,9 +22,9 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
         }
-        // core14 is on and none of the sixteen socket options tested here is on. Every 14-core
+        // core14 is on and none of the eighteen socket options tested here is on. Every 14-core
         // entry is shown, whatever its socket.
-        if (core14.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false)
+        if (core14.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false && LGA2066.isOn == false && TR4.isOn == false)
         {
             for (int i = 0; i < x; i++)
             {
@@ -40,7 +40,7 @@ public partial class spawnParts : MonoBehaviour
             // to tell whether core14 was the last core option.
             kiekCoru++;
         }
-        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true)
+        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true || LGA2066.isOn == true || TR4.isOn == true)
         {
             // At least one socket option is on, so a 14-core entry is shown only when its Socket
             // matches one of the options that are on. Entries whose socket is not chosen keep
@@ -273,9 +273,9 @@ public partial class spawnParts : MonoBehaviour
                 Inventory[i].SetActive(false);
             }
         }
-        // 16-core entries are shown regardless of socket, because none of the sixteen socket
+        // 16-core entries are shown regardless of socket, because none of the eighteen socket
         // options tested here is on.
-        if (core16.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false)
+        if (core16.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false && LGA2066.isOn == false && TR4.isOn == false)
         {
             for (int i = 0; i < x; i++)
             {
@@ -287,7 +287,7 @@ public partial class spawnParts : MonoBehaviour
             }
             kiekCoru++;
         }
-        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true)
+        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true || LGA2066.isOn == true || TR4.isOn == true)
         {
             if (core16.isOn == true)
             {
@@ -503,7 +503,7 @@ public partial class spawnParts : MonoBehaviour
             }
         }
         // No socket option tested here is on, so every 18-core entry is shown.
-        if (core18.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false)
+        if (core18.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false && LGA2066.isOn == false && TR4.isOn == false)
         {
             for (int i = 0; i < x; i++)
             {
@@ -515,7 +515,7 @@ public partial class spawnParts : MonoBehaviour
             }
             kiekCoru++;
         }
-        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true)
+        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true || LGA2066.isOn == true || TR4.isOn == true)
         {
             if (core18.isOn == true)
             {
@@ -731,7 +731,7 @@ public partial class spawnParts : MonoBehaviour
         }
         // No socket option tested here is on, so every entry above 18 cores is shown, whatever its
         // socket.
-        if (core20.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false)
+        if (core20.isOn == true && LGA1150.isOn == false && LGA1151.isOn == false && LGA775.isOn == false && Socket754.isOn == false && Socket939.isOn == false && AM2.isOn == false && AM3Plus.isOn == false && AM4.isOn == false && LGA1155.isOn == false && LGA2011.isOn == false && LGA1356.isOn == false && LGA1366.isOn == false && LGA1156.isOn == false && LGA1567.isOn == false && AM3.isOn == false && AM2Plus.isOn == false && LGA2066.isOn == false && TR4.isOn == false)
         {
             for (int i = 0; i < x; i++)
             {
@@ -746,7 +746,7 @@ public partial class spawnParts : MonoBehaviour
             }
             kiekCoru++;
         }
-        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true)
+        else if (LGA1150.isOn == true || LGA1151.isOn == true || LGA775.isOn == true || Socket754.isOn == true || Socket939.isOn == true || AM2.isOn == true || AM3Plus.isOn == true || AM4.isOn == true || LGA1155.isOn == true || LGA2011.isOn == true || LGA1356.isOn == true || LGA1366.isOn == true || LGA1156.isOn == true || LGA1567.isOn == true || AM3.isOn == true || AM2Plus.isOn == true || LGA2066.isOn == true || TR4.isOn == true)
         {
             if (core20.isOn == true)
             {
