@@ -53,6 +53,8 @@ public partial class spawnParts : MonoBehaviour
                         // this loop.
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
                         { Inventory[i].SetActive(true); }
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
+                        { Inventory[i].SetActive(true); }
                         if (core2.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 2)
                         { Inventory[i].SetActive(true); }
                         if (core4.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 4)
@@ -174,6 +176,8 @@ public partial class spawnParts : MonoBehaviour
                     {
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
                         { Inventory[i].SetActive(true); }
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
+                        { Inventory[i].SetActive(true); }
                         if (core2.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 2)
                         { Inventory[i].SetActive(true); }
                         if (core4.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 4)
@@ -242,6 +246,8 @@ public partial class spawnParts : MonoBehaviour
             { ifCore18(); }
             if (core20.isOn)
             { ifCore20(); }
+            if (core3.isOn)
+            { ifCore3(); }
         }
         else if (LGA1356.isOn == false && kiekSocketu == 1 && kiekCoru == 0)
         {
@@ -282,6 +288,8 @@ public partial class spawnParts : MonoBehaviour
                     if (socket1 == "LGA2066")
                     {
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
+                        { Inventory[i].SetActive(true); }
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
                         { Inventory[i].SetActive(true); }
                         if (core2.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 2)
                         { Inventory[i].SetActive(true); }
@@ -351,6 +359,8 @@ public partial class spawnParts : MonoBehaviour
             { ifCore18(); }
             if (core20.isOn)
             { ifCore20(); }
+            if (core3.isOn)
+            { ifCore3(); }
         }
         else if (LGA2066.isOn == false && kiekSocketu == 1 && kiekCoru == 0)
         {
@@ -390,6 +400,8 @@ public partial class spawnParts : MonoBehaviour
                     if (socket1 == "TR4")
                     {
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
+                        { Inventory[i].SetActive(true); }
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
                         { Inventory[i].SetActive(true); }
                         if (core2.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 2)
                         { Inventory[i].SetActive(true); }
@@ -459,6 +471,8 @@ public partial class spawnParts : MonoBehaviour
             { ifCore18(); }
             if (core20.isOn)
             { ifCore20(); }
+            if (core3.isOn)
+            { ifCore3(); }
         }
         else if (TR4.isOn == false && kiekSocketu == 1 && kiekCoru == 0)
         {
@@ -498,6 +512,8 @@ public partial class spawnParts : MonoBehaviour
                     if (socket1 == "LGA1155")
                     {
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
+                        { Inventory[i].SetActive(true); }
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
                         { Inventory[i].SetActive(true); }
                         if (core2.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 2)
                         { Inventory[i].SetActive(true); }
@@ -567,6 +583,8 @@ public partial class spawnParts : MonoBehaviour
             { ifCore18(); }
             if (core20.isOn)
             { ifCore20(); }
+            if (core3.isOn)
+            { ifCore3(); }
         }
         else if (LGA1155.isOn == false && kiekSocketu == 1 && kiekCoru == 0)
         {
@@ -613,6 +631,8 @@ public partial class spawnParts : MonoBehaviour
                     if (socket1 == "LGA2011-v3" || socket1 == "LGA2011-v1" || socket1 == "LGA2011")
                     {
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
+                        { Inventory[i].SetActive(true); }
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
                         { Inventory[i].SetActive(true); }
                         if (core2.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 2)
                         { Inventory[i].SetActive(true); }
@@ -683,6 +703,8 @@ public partial class spawnParts : MonoBehaviour
             { ifCore18(); }
             if (core20.isOn)
             { ifCore20(); }
+            if (core3.isOn)
+            { ifCore3(); }
         }
         else if (LGA2011.isOn == false && kiekSocketu == 1 && kiekCoru == 0)
         {
@@ -722,6 +744,8 @@ public partial class spawnParts : MonoBehaviour
                     if (socket1 == "LGA1150")
                     {
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
+                        { Inventory[i].SetActive(true); }
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
                         { Inventory[i].SetActive(true); }
                         if (core2.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 2)
                         { Inventory[i].SetActive(true); }
@@ -791,6 +815,8 @@ public partial class spawnParts : MonoBehaviour
             { ifCore18(); }
             if (core20.isOn)
             { ifCore20(); }
+            if (core3.isOn)
+            { ifCore3(); }
         }
         else if (LGA1150.isOn == false && kiekSocketu == 1 && kiekCoru == 0)
         {
