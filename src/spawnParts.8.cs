@@ -59,6 +59,9 @@ public partial class spawnParts : MonoBehaviour {
                         if (core1.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 1)) {
                             this.Inventory[j].SetActive(true);  //aktyvuojami atitinkamo tipo procesoriai
                         }
+                        if (core3.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 3)) {
+                            this.Inventory[j].SetActive(true);
+                        }
                         if (core2.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 2)) {
                             this.Inventory[j].SetActive(true);
                         }
@@ -156,6 +159,9 @@ public partial class spawnParts : MonoBehaviour {
             if (core20.isOn) {
                 ifCore20();
             }
+            if (core3.isOn) {
+                ifCore3();
+            }
         }
         else if (!LGA1151.isOn && kiekSocketu == 1 && kiekCoru == 0) //jei nuspaus socketa ir kiekSocketu = 1, t.y. jis vienintelis tokiu atveju gryzta visi procesoriai, kadangi filtras isjungiamas
         { //tai egzistuoja visi procesoriai, nepaisant soketo tipo
@@ -215,6 +221,9 @@ public partial class spawnParts : MonoBehaviour {
                         if (procSoc == "LGA1366") { //jeigu prieskaitomas sio tipo soketas
                         if (core1.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 1)) {
                             this.Inventory[j].SetActive(true);  //aktyvuojami atitinkamo tipo procesoriai
+                        }
+                        if (core3.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 3)) {
+                            this.Inventory[j].SetActive(true);
                         }
                         if (core2.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 2)) {
                             this.Inventory[j].SetActive(true);
@@ -307,6 +316,9 @@ public partial class spawnParts : MonoBehaviour {
             if (core20.isOn) {
                 ifCore20();
             }
+            if (core3.isOn) {
+                ifCore3();
+            }
         }
         else if (!LGA1366.isOn && kiekSocketu == 1 && kiekCoru == 0) //jei nuspaus socketa ir kiekSocketu = 1, t.y. jis vienintelis tokiu atveju gryzta visi procesoriai, kadangi filtras isjungiamas
         { //tai egzistuoja visi procesoriai, nepaisant soketo tipo
@@ -361,6 +373,9 @@ public partial class spawnParts : MonoBehaviour {
                         if (procSoc == "LGA1156") { //jeigu prieskaitomas sio tipo soketas
                         if (core1.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 1)) {
                             this.Inventory[j].SetActive(true);  //aktyvuojami atitinkamo tipo procesoriai
+                        }
+                        if (core3.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 3)) {
+                            this.Inventory[j].SetActive(true);
                         }
                         if (core2.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 2)) {
                             this.Inventory[j].SetActive(true);
@@ -452,6 +467,9 @@ public partial class spawnParts : MonoBehaviour {
             if (core20.isOn) {
                 ifCore20();
             }
+            if (core3.isOn) {
+                ifCore3();
+            }
         }
         else if (!LGA1156.isOn && kiekSocketu == 1 && kiekCoru == 0) //jei nuspaus socketa ir kiekSocketu = 1, t.y. jis vienintelis tokiu atveju gryzta visi procesoriai, kadangi filtras isjungiamas
         { //tai egzistuoja visi procesoriai, nepaisant soketo tipo
@@ -503,6 +521,9 @@ public partial class spawnParts : MonoBehaviour {
                         if (procSoc == "LGA1567") { //jeigu prieskaitomas sio tipo soketas
                         if (core1.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 1)) {
                             this.Inventory[j].SetActive(true);  //aktyvuojami atitinkamo tipo procesoriai
+                        }
+                        if (core3.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 3)) {
+                            this.Inventory[j].SetActive(true);
                         }
                         if (core2.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 2)) {
                             this.Inventory[j].SetActive(true);
@@ -595,6 +616,9 @@ public partial class spawnParts : MonoBehaviour {
             if (core20.isOn) {
                 ifCore20();
             }
+            if (core3.isOn) {
+                ifCore3();
+            }
         }
         else if (!LGA1567.isOn && kiekSocketu == 1 && kiekCoru == 0) //jei nuspaus socketa ir kiekSocketu = 1, t.y. jis vienintelis tokiu atveju gryzta visi procesoriai, kadangi filtras isjungiamas
         { //tai egzistuoja visi procesoriai, nepaisant soketo tipo
@@ -648,6 +672,9 @@ public partial class spawnParts : MonoBehaviour {
                         if (procSoc == "754") { //jeigu prieskaitomas sio tipo soketas
                         if (core1.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 1)) {
                             this.Inventory[j].SetActive(true);  //aktyvuojami atitinkamo tipo procesoriai
+                        }
+                        if (core3.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 3)) {
+                            this.Inventory[j].SetActive(true);
                         }
                         if (core2.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 2)) {
                             this.Inventory[j].SetActive(true);
@@ -739,6 +766,9 @@ public partial class spawnParts : MonoBehaviour {
             if (core20.isOn) {
                 ifCore20();
             }
+            if (core3.isOn) {
+                ifCore3();
+            }
         }
         else if (!Socket754.isOn && kiekSocketu == 1 && kiekCoru == 0) //jei nuspaus socketa ir kiekSocketu = 1, t.y. jis vienintelis tokiu atveju gryzta visi procesoriai, kadangi filtras isjungiamas
         { //tai egzistuoja visi procesoriai, nepaisant soketo tipo
@@ -790,6 +820,9 @@ public partial class spawnParts : MonoBehaviour {
                         if (procSoc == "939") { //jeigu prieskaitomas sio tipo soketas
                         if (core1.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 1)) {
                             this.Inventory[j].SetActive(true);  //aktyvuojami atitinkamo tipo procesoriai
+                        }
+                        if (core3.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 3)) {
+                            this.Inventory[j].SetActive(true);
                         }
                         if (core2.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 2)) {
                             this.Inventory[j].SetActive(true);
@@ -880,6 +913,9 @@ public partial class spawnParts : MonoBehaviour {
             if (core20.isOn) {
                 ifCore20();
             }
+            if (core3.isOn) {
+                ifCore3();
+            }
         }
         else if (!Socket939.isOn && kiekSocketu == 1 && kiekCoru == 0) //jei nuspaus socketa ir kiekSocketu = 1, t.y. jis vienintelis tokiu atveju gryzta visi procesoriai, kadangi filtras isjungiamas
         { //tai egzistuoja visi procesoriai, nepaisant soketo tipo
@@ -933,6 +969,9 @@ public partial class spawnParts : MonoBehaviour {
                         if (procSoc == "AM2") { //jeigu prieskaitomas sio tipo soketas
                         if (core1.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 1)) {
                             this.Inventory[j].SetActive(true);  //aktyvuojami atitinkamo tipo procesoriai
+                        }
+                        if (core3.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 3)) {
+                            this.Inventory[j].SetActive(true);
                         }
                         if (core2.isOn && (this.Inventory[j].GetComponentInChildren<ProcessorInfo>().Cores == 2)) {
                             this.Inventory[j].SetActive(true);
@@ -1023,6 +1062,9 @@ public partial class spawnParts : MonoBehaviour {
             }
             if (core20.isOn) {
                 ifCore20();
+            }
+            if (core3.isOn) {
+                ifCore3();
             }
         }
         else if (!AM2.isOn && kiekSocketu == 1 && kiekCoru == 0) //jei nuspaus socketa ir kiekSocketu = 1, t.y. jis vienintelis tokiu atveju gryzta visi procesoriai, kadangi filtras isjungiamas
