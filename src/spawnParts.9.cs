@@ -59,6 +59,10 @@ public partial class spawnParts : MonoBehaviour
                         // Matching is by exact equality. An AM2+ item with Cores 6 shows when
                         // core6 is on and never under core4 or core8. An item with any other core
                         // count stays hidden here.
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
+                        {
+                            Inventory[i].SetActive(true);
+                        }
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
                         {
                             Inventory[i].SetActive(true);
@@ -200,6 +204,10 @@ public partial class spawnParts : MonoBehaviour
 
                 ifCore20();
             }
+            if (core3.isOn)
+            {
+                ifCore3();
+            }
 
 
 
@@ -259,6 +267,10 @@ public partial class spawnParts : MonoBehaviour
                     string s = Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket;
                     if (s == "AM3")
                     {
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
+                        {
+                            Inventory[i].SetActive(true);
+                        }
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
                         {
                             Inventory[i].SetActive(true);
@@ -390,6 +402,10 @@ public partial class spawnParts : MonoBehaviour
 
                 ifCore20();
             }
+            if (core3.isOn)
+            {
+                ifCore3();
+            }
 
 
 
@@ -446,6 +462,10 @@ public partial class spawnParts : MonoBehaviour
                     string s = Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket;
                     if (s == "AM3+")
                     {
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
+                        {
+                            Inventory[i].SetActive(true);
+                        }
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
                         {
                             Inventory[i].SetActive(true);
@@ -575,6 +595,10 @@ public partial class spawnParts : MonoBehaviour
 
                 ifCore20();
             }
+            if (core3.isOn)
+            {
+                ifCore3();
+            }
 
 
         }
@@ -628,6 +652,10 @@ public partial class spawnParts : MonoBehaviour
                     string s = Inventory[i].GetComponentInChildren<ProcessorInfo>().Socket;
                     if (s == "AM4")
                     {
+                        if (core3.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 3)
+                        {
+                            Inventory[i].SetActive(true);
+                        }
                         if (core1.isOn && Inventory[i].GetComponentInChildren<ProcessorInfo>().Cores == 1)
                         {
                             Inventory[i].SetActive(true);
@@ -752,6 +780,10 @@ public partial class spawnParts : MonoBehaviour
             {
 
                 ifCore20();
+            }
+            if (core3.isOn)
+            {
+                ifCore3();
             }
         }
         else if (!AM4.isOn && kiekSocketu == 1 && kiekCoru == 0)
