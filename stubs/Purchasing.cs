@@ -235,7 +235,7 @@ namespace UnityEngine.Purchasing
 
 namespace UnityEngine.Purchasing.Extension
 {
-    // Placeholder: the game only names this namespace in a `using` line (spawnParts.5.cs); a
+    // Placeholder: the game only names this namespace in a `using` line (spawnParts.Cores6To12.cs); a
     // namespace exists only if it holds a type, so this one holds this unused internal type.
     internal static class NamespacePlaceholder
     {
@@ -244,7 +244,7 @@ namespace UnityEngine.Purchasing.Extension
 
 namespace UnityEngine.SocialPlatforms.Impl
 {
-    // Placeholder: the game only names this namespace in a `using` line (spawnParts.5.cs); a
+    // Placeholder: the game only names this namespace in a `using` line (spawnParts.Cores6To12.cs); a
     // namespace exists only if it holds a type, so this one holds this unused internal type.
     internal static class NamespacePlaceholder
     {
