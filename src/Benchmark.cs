@@ -1918,7 +1918,7 @@ public class Benchmark : MonoBehaviour
                 PartInfoNametxt[4].text = "Socket: ";
                 PartInfoValuetxt[4].text = "" + cpu.Socket;
 
-                cpu.ClockSpeed += (float)((float)boostPercent / 1000.0f);
+                cpu.ClockSpeed += (float)boostPercent / 1000.0f;
                 break;
         }
 
@@ -2299,7 +2299,7 @@ public class Benchmark : MonoBehaviour
         if (BenchmarkInfo.RewardBitcoin[place] != 0)
         {
             RewardBitcoinText.text = BenchmarkInfo.RewardBitcoin[place] + " B";
-            AllItems.instance.Bitcoins += (int)BenchmarkInfo.RewardBitcoin[place];
+            AllItems.instance.Bitcoins += BenchmarkInfo.RewardBitcoin[place];
             AllItems.instance.SaveBitcoins();
         }
 
@@ -2691,11 +2691,11 @@ public class Benchmark : MonoBehaviour
 
             if (cpu.Hyperthreading)
             {
-                scoreCPU = (int)((float)scoreCPU * 1.22f);
+                scoreCPU = (int)(scoreCPU * 1.22f);
             }
             if (cpu.TurboBoost)
             {
-                scoreCPU = (int)((float)scoreCPU * 1.12f);
+                scoreCPU = (int)(scoreCPU * 1.12f);
             }
 
             switch (cpu.Socket)
@@ -2769,7 +2769,7 @@ public class Benchmark : MonoBehaviour
         // The final * 0.7 is applied even when no CPU was scored. For example, a 3.0 GHz, 4-core
         // CPU with Hyperthreading on LGA1151 gives 3000 * 3.6 = 10800, then 13176, then 16456,
         // then 11519.
-        return (int)((float)scoreCPU * 0.7f);
+        return (int)(scoreCPU * 0.7f);
     }
 
     int BenchmarkCPUSingleCore(int scoreCPU, ProcessorInfo cpu, bool yourScore)
@@ -2800,11 +2800,11 @@ public class Benchmark : MonoBehaviour
             {
                 // Hyperthreading lowers the single-core result by dividing by 1.6. Turbo Boost
                 // raises it by * 1.2.
-                scoreCPU = (int)((float)scoreCPU / 1.6f);
+                scoreCPU = (int)(scoreCPU / 1.6f);
             }
             if (cpu.TurboBoost)
             {
-                scoreCPU = (int)((float)scoreCPU * 1.2f);
+                scoreCPU = (int)(scoreCPU * 1.2f);
             }
 
             // The socket only decides whether an error is logged; it never changes the score.
@@ -2880,7 +2880,7 @@ public class Benchmark : MonoBehaviour
                 case "FPM":
                     break;
                 case "SDRAM":
-                    scoreRAM = (int)((float)scoreRAM * 0.5f);
+                    scoreRAM = (int)(scoreRAM * 0.5f);
                     break;
                 case "DDR":
                     scoreRAM = scoreRAM;
@@ -2889,10 +2889,10 @@ public class Benchmark : MonoBehaviour
                     scoreRAM *= 2;
                     break;
                 case "DDR3":
-                    scoreRAM = (int)((float)scoreRAM * 2.5f);
+                    scoreRAM = (int)(scoreRAM * 2.5f);
                     break;
                 case "DDR4":
-                    scoreRAM = (int)((float)scoreRAM * 2.9f);
+                    scoreRAM = (int)(scoreRAM * 2.9f);
                     break;
                 default:
                     break;
@@ -2903,28 +2903,28 @@ public class Benchmark : MonoBehaviour
             switch (ram.Capacity)
             {
                 case 512:
-                    scoreRAM = (int)((float)scoreRAM * 0.9f);
+                    scoreRAM = (int)(scoreRAM * 0.9f);
                     break;
                 case 1:
-                    scoreRAM = (int)((float)scoreRAM * 0.95f);
+                    scoreRAM = (int)(scoreRAM * 0.95f);
                     break;
                 case 2:
                     scoreRAM = scoreRAM;
                     break;
                 case 3:
-                    scoreRAM = (int)((float)scoreRAM * 1.06f);
+                    scoreRAM = (int)(scoreRAM * 1.06f);
                     break;
                 case 4:
-                    scoreRAM = (int)((float)scoreRAM * 1.15f);
+                    scoreRAM = (int)(scoreRAM * 1.15f);
                     break;
                 case 8:
-                    scoreRAM = (int)((float)scoreRAM * 1.26f);
+                    scoreRAM = (int)(scoreRAM * 1.26f);
                     break;
                 case 16:
-                    scoreRAM = (int)((float)scoreRAM * 1.46f);
+                    scoreRAM = (int)(scoreRAM * 1.46f);
                     break;
                 case 32:
-                    scoreRAM = (int)((float)scoreRAM * 1.56f);
+                    scoreRAM = (int)(scoreRAM * 1.56f);
                     break;
                 default:
                     Debug.LogError("Unknown RAM capacity!!!");

@@ -106,7 +106,7 @@ public class EbuyOld : MonoBehaviour
     public void Cart(Text name, Text cost)
     {
         cartObj = GameObject.Find("Cart").GetComponent<Button>();
-        drop = (GameObject)Instantiate(GameObject.Find("item"), cartObj.transform.GetChild(1));
+        drop = Instantiate(GameObject.Find("item"), cartObj.transform.GetChild(1));
         drop.tag = "itemas";
 
         // Makes every array one slot longer and copies the old contents across. All six arrays

@@ -266,15 +266,15 @@ public class OverclockManager : MonoBehaviour
                 {
                     // Growth is quadratic: (base + 0.17 * OC)^2 / base. A 150 W card at OC 300
                     // gives int math 150 + 51 = 201, so 201 * 201 / 150 = 269 W.
-                    power = (int)(((PartReference.power + (((OC - 200) * 17) / 100)) * (PartReference.power + (((OC - 200) * 17) / 100))) / PartReference.power);
+                    power = ((PartReference.power + (((OC - 200) * 17) / 100)) * (PartReference.power + (((OC - 200) * 17) / 100))) / PartReference.power;
                     // Precedence makes this base + delta * (base + delta) / base, not the square,
                     // so 70 degrees at OC 300 gives 70 + 60 * 130 / 70 = 181.
-                    temp = (int)(PartReference.temp + (((OC - 200) * 20) / 100) * (PartReference.temp + (((OC - 200) * 20) / 100)) / PartReference.temp);
+                    temp = PartReference.temp + (((OC - 200) * 20) / 100) * (PartReference.temp + (((OC - 200) * 20) / 100)) / PartReference.temp;
                 }
                 else
                 {
-                    power = (int)(((PartReference.power + ((OC * 17) / 100)) * (PartReference.power + ((OC * 17) / 100))) / PartReference.power);
-                    temp = (int)(PartReference.temp + ((OC * 20) / 100) * (PartReference.temp + ((OC * 20) / 100)) / PartReference.temp);
+                    power = ((PartReference.power + ((OC * 17) / 100)) * (PartReference.power + ((OC * 17) / 100))) / PartReference.power;
+                    temp = PartReference.temp + ((OC * 20) / 100) * (PartReference.temp + ((OC * 20) / 100)) / PartReference.temp;
                 }
                 // Slot 20 is the graphics cooler. Its cut is floored at 30 degrees, and parts
                 // already under 30 only lose 10%.
@@ -445,7 +445,7 @@ public class OverclockManager : MonoBehaviour
                     {
                         // Shown progress is limit over actual as a percentage: a maximum of 90 at
                         // 120 degrees gives 75.
-                        OverclockVisualisation((int)((part.maxTemp * 100) / temp));
+                        OverclockVisualisation((part.maxTemp * 100) / temp);
                         OverclockUnsuccssesful();
                     }
                 }

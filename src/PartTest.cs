@@ -405,7 +405,7 @@ public class PartTest : MonoBehaviour
         switch (gpu.Architecture)
         {
             case "TeraScale1":
-                shaderUnit = (int)(shaderUnit * 1);
+                shaderUnit = shaderUnit * 1;
                 break;
             case "Tesla":
                 shaderUnit = (int)(shaderUnit * 4.4);
@@ -472,7 +472,7 @@ public class PartTest : MonoBehaviour
         switch (gpu.VRAM)
         {
             case 512:
-                vramUnit = (int)(vramUnit * 1);
+                vramUnit = vramUnit * 1;
                 break;
             case 768:
                 vramUnit = (int)(vramUnit * 1.13);
@@ -511,7 +511,7 @@ public class PartTest : MonoBehaviour
                 vramUnit = (int)(vramUnit * 1.71);
                 break;
             case 32768:
-                vramUnit = (int)(vramUnit * 2);
+                vramUnit = vramUnit * 2;
                 break;
             default:
                 Debug.LogError("Unspecified GPU VRAM!!! " + gpu.VRAM);
@@ -522,7 +522,7 @@ public class PartTest : MonoBehaviour
         switch (gpu.MemoryType)
         {
             case "DDR3":
-                vramUnit = (int)(vramUnit * 1);
+                vramUnit = vramUnit * 1;
                 break;
             case "DDR2":
                 vramUnit = (int)(vramUnit * 1.1);
@@ -569,7 +569,7 @@ public class PartTest : MonoBehaviour
         switch (cpu.Cores)
         {
             case 1:
-                score = (int)(score * 1);
+                score = score * 1;
                 break;
             case 2:
                 score = (int)(score * 2.0f);
@@ -630,7 +630,7 @@ public class PartTest : MonoBehaviour
                 score = (int)(score * 0.95);
                 break;
             case "754":
-                score = (int)(score * 1);
+                score = score * 1;
                 break;
             case "939":
                 score = (int)(score * 1.03);

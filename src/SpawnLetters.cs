@@ -1562,7 +1562,7 @@ public class SpawnLetters : MonoBehaviour {
                 bench = (int)(bench * 0.95);
                 break;
             case "754":
-                bench = (int)(bench * 1);
+                bench = bench * 1;
                 break;
             case "939":
                 bench = (int)(bench * 1.03);

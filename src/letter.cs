@@ -70,7 +70,7 @@ public class letter : MonoBehaviour, IPointerDownHandler
         {
             SpawnLettersScript.MoreRequests2txt.transform.parent.gameObject.SetActive(true);
             // The value is in MHz; 3500 becomes 3.5 and is shown as "3.5 Ghz".
-            SpawnLettersScript.MoreRequests2txt.text = "Minimum CPU clock speed: " + (double)moreRequests2/1000.0 + " Ghz";
+            SpawnLettersScript.MoreRequests2txt.text = "Minimum CPU clock speed: " + moreRequests2 / 1000.0 + " Ghz";
         }
 
         if(moreRequests3 != 0)

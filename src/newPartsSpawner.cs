@@ -130,7 +130,7 @@ public class newPartsSpawner : MonoBehaviour
                             {
                                 // Spawned as a child of transformParent, after any old entries
                                 // that are still waiting for destruction this frame.
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 // The name is taken from the first Text found in the part prefab.
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = gpu[i].GetComponentInChildren<Text>().text;
                                 // The picture is the Image on the part prefab's root.
@@ -166,7 +166,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (gpu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = gpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = gpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -196,7 +196,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (gpu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = gpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = gpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -226,7 +226,7 @@ public class newPartsSpawner : MonoBehaviour
 
                             if (gpu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = gpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = gpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -267,7 +267,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (gpu[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = gpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = gpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -301,7 +301,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (gpu[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = gpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = gpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -366,7 +366,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (cpu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = cpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = cpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -393,7 +393,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (cpu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = cpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = cpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -419,7 +419,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (cpu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = cpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = cpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -447,7 +447,7 @@ public class newPartsSpawner : MonoBehaviour
 
                             if (cpu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = cpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = cpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -480,7 +480,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (cpu[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = cpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = cpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -511,7 +511,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (cpu[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = cpu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = cpu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -574,7 +574,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (ram[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = ram[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = ram[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -601,7 +601,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (ram[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = ram[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = ram[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -627,7 +627,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (ram[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = ram[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = ram[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -655,7 +655,7 @@ public class newPartsSpawner : MonoBehaviour
 
                             if (ram[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = ram[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = ram[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -688,7 +688,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (ram[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = ram[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = ram[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -719,7 +719,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (ram[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = ram[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = ram[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -780,7 +780,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (psu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = psu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = psu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -807,7 +807,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (psu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = psu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = psu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -833,7 +833,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (psu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = psu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = psu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -861,7 +861,7 @@ public class newPartsSpawner : MonoBehaviour
 
                             if (psu[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = psu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = psu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -894,7 +894,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (psu[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = psu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = psu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -925,7 +925,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (psu[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = psu[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = psu[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -985,7 +985,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (mobo[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = mobo[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = mobo[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1012,7 +1012,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (mobo[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = mobo[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = mobo[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1038,7 +1038,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (mobo[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = mobo[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = mobo[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1066,7 +1066,7 @@ public class newPartsSpawner : MonoBehaviour
 
                             if (mobo[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = mobo[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = mobo[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1099,7 +1099,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (mobo[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = mobo[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = mobo[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1130,7 +1130,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (mobo[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = mobo[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = mobo[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1190,7 +1190,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (data[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = data[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = data[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1217,7 +1217,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (data[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = data[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = data[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1243,7 +1243,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (data[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = data[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = data[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1271,7 +1271,7 @@ public class newPartsSpawner : MonoBehaviour
 
                             if (data[i].GetComponent<ReleaseDate>().day == diena)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = data[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = data[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1304,7 +1304,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (data[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = data[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = data[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
@@ -1335,7 +1335,7 @@ public class newPartsSpawner : MonoBehaviour
                         {
                             if (data[i].GetComponent<ReleaseDate>().day == dienos)
                             {
-                                dalys[i] = (GameObject)Instantiate(dalis, transformParent);
+                                dalys[i] = Instantiate(dalis, transformParent);
                                 dalys[i].transform.GetChild(1).GetComponent<Text>().text = data[i].GetComponentInChildren<Text>().text;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().sprite = data[i].GetComponent<Image>().sprite;
                                 dalys[i].transform.GetChild(2).GetComponent<Image>().preserveAspect = true;
