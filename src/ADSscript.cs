@@ -113,11 +113,7 @@ public class ADSscript : MonoBehaviour
 
         gpuPrefabs = prefabs.GetComponent<ItemPrefabs>().GPUPrefabs;
 
-        int maziausiMetai = metai;
-        for (int i = 1; i < gpuPrefabs.Length; i++)
-        {
-            maziausiMetai = Mathf.Min(maziausiMetai, gpuPrefabs[i].GetComponent<ReleaseDate>().year);
-        }
+        int maziausiMetai = MaziausiMetai(gpuPrefabs, metai);
 
         // Loops until some day yields a matching card; the search stops once it passes the
         // earliest release year in the list.
@@ -311,11 +307,7 @@ public class ADSscript : MonoBehaviour
 
         cpuPrefabs = prefabs.GetComponent<ItemPrefabs>().CPUPrefabs;
 
-        int maziausiMetai = metai;
-        for (int i = 1; i < cpuPrefabs.Length; i++)
-        {
-            maziausiMetai = Mathf.Min(maziausiMetai, cpuPrefabs[i].GetComponent<ReleaseDate>().year);
-        }
+        int maziausiMetai = MaziausiMetai(cpuPrefabs, metai);
 
         while (yra2 == false && metai >= maziausiMetai)
         {
@@ -458,5 +450,17 @@ public class ADSscript : MonoBehaviour
         gpuAD.transform.localPosition = new Vector2(2850, -404);
         gpuAD.GetComponentInChildren<Text>().text = string.Empty;
         cpuMove = false;
+    }
+
+    /// <summary>
+    /// The earliest release year among prefabs 1 and up, or metai if that is earlier.
+    /// </summary>
+    int MaziausiMetai(GameObject[] prefabs, int metai)
+    {
+        for (int i = 1; i < prefabs.Length; i++)
+        {
+            metai = Mathf.Min(metai, prefabs[i].GetComponent<ReleaseDate>().year);
+        }
+        return metai;
     }
 }
