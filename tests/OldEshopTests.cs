@@ -161,13 +161,13 @@ public class OldEshopTests : GameTest
         AllItems.instance.otherData.year = 2018;
         rows = List(s, 0);
         T(s, "LGA2066").isOn = true;
-        T(s, "core4").isOn = true; // ifCore4 left LGA2066 out of its socket tests: all 4-core parts showed
+        T(s, "core4").isOn = true; // the ticked LGA2066 still narrows the 4-core parts
         Shows<ProcessorInfo>(rows, p => p.Socket == "LGA2066" && p.Cores == 4);
         T(s, "core3").isOn = true;
-        T(s, "AM3").isOn = true; // ifAM3 had no 3-core check
+        T(s, "AM3").isOn = true; // AM3 shows its 3-core parts too
         Shows<ProcessorInfo>(rows, p => (p.Cores == 3 || p.Cores == 4) && (p.Socket == "LGA2066" || p.Socket == "AM3"));
         T(s, "LGA2066").isOn = false;
-        T(s, "AM3").isOn = false; // the rebuild from the cores left core3 out
+        T(s, "AM3").isOn = false; // the rebuild from the cores keeps core3
         Shows<ProcessorInfo>(rows, p => p.Cores == 3 || p.Cores == 4);
         NoErrors();
     }
