@@ -944,6 +944,11 @@ public class Benchmark : MonoBehaviour
                         break;
                 }
             }
+            else
+            {
+                // An empty slot clears the flag a PC chosen before may have set.
+                SlotFull[i] = false;
+            }
         }
     }
 
@@ -1057,7 +1062,7 @@ public class Benchmark : MonoBehaviour
                     }
                 }
             }
-            if (i == 7 || i == 8 || i == 9 || i == 10 || i == 11)
+            if (i == 1 || i == 7 || i == 8 || i == 9 || i == 10 || i == 11)
             {
                 if (PartInSlotNotNull(selectedPC, i))
                 {
@@ -2149,7 +2154,7 @@ public class Benchmark : MonoBehaviour
             }
             Opponents[i].ScoreGPU = BenchmarkGPU(Opponents[i].ScoreGPU, Opponents[i].GPU, false);
             Opponents[i].ScoreRAM = BenchmarkRAM(Opponents[i].ScoreRAM, Opponents[i].RAM, false);
-            Opponents[i].ScoreDATA = BenchmarkDATA(Opponents[i].ScoreDATA, Opponents[i].DATA, false);
+            Opponents[i].ScoreDATA = BenchmarkDATA(Opponents[i].ScoreDATA, Opponents[i].DATA, false, Opponents[i].Motherboard);
             for (int ii = 1; ii < Opponents[i].InsertedRAMCount; ii++)
             {
                 // Each extra stick is added on top of the running RAM total. BenchmarkRAM replaces
@@ -2547,7 +2552,7 @@ public class Benchmark : MonoBehaviour
         return scoreGPU;
     }
 
-    int BenchmarkDATA(int scoreDATA, DATAInfo data, bool yourScore)
+    int BenchmarkDATA(int scoreDATA, DATAInfo data, bool yourScore, MotherboardInfo board = null)
     {
         bool moduleWorking = false;
 
@@ -2578,9 +2583,9 @@ public class Benchmark : MonoBehaviour
             }
             else
             {
-                // Other drives are limited by the SATA speed of the Motherboard field: 200, 400 or
-                // 750. An unknown SATA string leaves the limit at 0.
-                switch (Motherboard.SATA)
+                // Other drives are limited by the SATA speed of their own board (a rival's, else the
+                // Motherboard field): 200, 400 or 750. An unknown SATA string leaves the limit at 0.
+                switch ((board ?? Motherboard).SATA)
                 {
                     case "SATA 1":
                         sata = 200;

@@ -113,7 +113,7 @@ public class BitcoinManager : MonoBehaviour {
 					works = 3;
 				}
 			}
-			if (i == 7 || i == 8 || i == 9 || i == 10 || i == 11) {
+			if (i == 1 || i == 7 || i == 8 || i == 9 || i == 10 || i == 11) {
 				if (AllItems.instance.PartInSlotNotNull (PCID, i) && ((RAM)AllItems.instance.ItemsInSlots [PCID] [i]).temp > ((RAM)AllItems.instance.ItemsInSlots [PCID] [i]).maxTemp) {
 					works = 3;
 				}

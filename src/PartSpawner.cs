@@ -69,11 +69,11 @@ public class PartSpawner : MonoBehaviour
         }
 
         selectedType = ProductType.value;
+        if (selectedType > 6)
+            selectedType++;
 
         if (change)
         {
-            if (selectedType > 6)
-                selectedType++;
             ShopItems = AllItems.instance.AvailableItems[selectedType];
             // At most 50 slots are shown. For example, 120 items show 50 now, and the later pages
             // show 50 and 20.

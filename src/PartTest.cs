@@ -375,13 +375,12 @@ public class PartTest : MonoBehaviour
         var releaseDateMonth = Part.GetComponent<ReleaseDate>().month;
         double price = Part.GetComponent<Price>().price;
         double priceDevaluationRate = 0.15;
-        // Integer division truncates toward zero, so anything under six months, including up to
-        // five months before release, gives 0 and leaves the price unchanged. Six or more months
-        // before release gives a negative step and raises the price.
+        // Integer division truncates toward zero, so anything under six months gives 0. A date
+        // before release, or no year entered yet, leaves the price unchanged.
         int deviation = (year * 12 + month - (releaseDateYear * 12 + releaseDateMonth)) / 6;
         if (deviation >= 4)
             price -= (price * (priceDevaluationRate * 4));
-        else
+        else if (deviation > 0)
             price -= (price * (priceDevaluationRate * deviation));
 
         // The result is rounded to 2 decimals through float, so large prices lose precision.

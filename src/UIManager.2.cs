@@ -79,7 +79,8 @@ public class UIManager : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        if (Input.GetKeyDown(KeyCode.Escape))
+        // With no PC open (selectedPC -1) Escape has nothing to go back from.
+        if (Input.GetKeyDown(KeyCode.Escape) && InventoryScript.selectedPC != -1)
         {
             // Escape first returns from a sub-group to the first slot group. Only when that group
             // is already showing does Escape close the PC panel.

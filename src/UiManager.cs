@@ -181,9 +181,9 @@ public class UiManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets which slots can take a part. The case can only go in once a motherboard is in. The
-    /// motherboard can only be swapped while no other part is inserted. Once a case is in,
-    /// everything is locked except the case slot.
+    /// Sets which slots can take a part. The motherboard can only go in once a case is in, and then
+    /// only the case and board slots are open. Once a board is in, the case is locked and the board
+    /// can only be swapped while no other part is inserted.
     /// </summary>
     public void RescanSlots()
     {
@@ -194,7 +194,7 @@ public class UiManager : MonoBehaviour
             Slot[i].SetActive(true);
         }
 
-        // A case is inserted, so the motherboard slot is locked.
+        // No case yet, so the motherboard slot is locked.
         if(Slot[12].transform.childCount != emptySlotChildCount)
         {
             Slot[12].GetComponent<SlotInfo>().interactable = true;

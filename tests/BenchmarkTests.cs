@@ -281,6 +281,12 @@ public class BenchmarkTests : GameTest
         Assert.False(bench.CONTINUE.interactable);
 
         game.ItemsInSlots[2][5].temp = 50;
+        int ramTemp = game.ItemsInSlots[2][1].temp;
+        game.ItemsInSlots[2][1].temp = game.ItemsInSlots[2][1].maxTemp + 1;
+        bench.PCChanged();
+        Assert.Equal("Your parts are overheating: RAM; ", bench.YouQualify.text);
+
+        game.ItemsInSlots[2][1].temp = ramTemp;
         game.otherData.buildBudget[2] = 451;
         bench.PCChanged();
         Assert.Equal("Your budget is too high", bench.YouQualify.text);
@@ -556,6 +562,36 @@ public class BenchmarkTests : GameTest
             Assert.Equal((family, bench.Score), (family, twin.Score));
             Assert.Empty(Host.Errors);
         }
+    }
+
+    [Fact]
+    public void BackFromTheBoostWindowToAnotherPCScoresOnlyItsParts()
+    {
+        TopPC(0, secondGpu: true);
+        TopPC(1);
+        bench = Open(104);
+        bench.ContinueFromWelcomeWindow();
+        bench.BackFromBoost();
+        bench.PCChooseDropdown.value = 1;
+        bench.PCChanged();
+        bench.ContinueFromWelcomeWindow();
+        bench.SkipBoost();
+        Assert.Equal(4600 + 4239 + 12119 + 142, bench.Score);
+        NoErrors();
+    }
+
+    [Fact]
+    public void ARivalsSSDIsCappedByItsOwnBoardsSATA()
+    {
+        TopPC(0);                                               // the player's X58: SATA 2
+        bench = Open(5);
+        Benchmark.Opponent rival = bench.Opponents[0];
+        rival.DATA = game.ItemPrefs.DATAPrefabs[20].GetComponent<DATAInfo>();          // an SSD at 525
+        rival.Motherboard = game.ItemPrefs.MOBOPrefabs[1].GetComponent<MotherboardInfo>(); // SATA 1: 200
+        bench.ContinueFromWelcomeWindow();
+        bench.SkipBoost();
+        Assert.Equal((int)(200 * 0.9), rival.ScoreDATA);
+        NoErrors();
     }
 
     [Fact]

@@ -307,6 +307,9 @@ public class BuildRoomTests : GameTest
         Assert.Equal(-1, r.inv.selectedPC);
         Assert.All(r.pcParents, p => Assert.False(p.activeSelf));
         Assert.Equal(Neutral, r.Button(gpu).GetComponent<Image>().color);
+        Host.KeysDown.Add(KeyCode.Escape);                      // no PC open: nothing to close
+        Host.RunFrame();
+        Assert.Equal(-1, r.inv.selectedPC);
         NoErrors();
     }
 

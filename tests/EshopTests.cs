@@ -208,6 +208,10 @@ public class EshopTests : GameTest
         shop.Type.value = 7;                                    // bridges (type 8)
         ShopItemFrame bridge = shop.Frame(Array.IndexOf(shop.Listed(), 3));
         Assert.Equal("2\nRVIDIA", bridge.Specs2.text);          // a 3-way bridge: 2 cards beside the first
+        int[] bridges = shop.Listed();
+        shop.Spawner.ItemTypeChanged();                         // the same entry chosen again
+        shop.Sorting.Filter();
+        Assert.Equal(bridges, shop.Listed());
         NoErrors();
     }
 

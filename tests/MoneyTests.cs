@@ -148,6 +148,12 @@ public class MoneyTests : GameTest
         btc.RecheckPC(0);
         Assert.False(btc.BitcoinIndicators[0].gameObject.activeSelf);
 
+        // Overheating RAM in the first RAM slot.
+        BuildPC(game, 0);
+        game.ItemsInSlots[0][1].temp = game.ItemsInSlots[0][1].maxTemp + 1;
+        btc.RecheckBitcoinMiningButton();
+        Assert.False(btc.MineBitcoinsButton.activeSelf);
+
         // Missing a part: no drive.
         BuildPC(game, 0);
         btc.StartMiningBitcoins();

@@ -667,9 +667,13 @@ public class OldBuildTests : GameTest
         Assert.Equal(dates.OrderBy(d => d), dates);
         table.OnSortPressed(); // a second sort keeps the order
         Assert.Equal(dates, Dates());
+        year.text = "2000"; // before every release: the base price
+        table.OnYearValueChanged(year);
         table.Generate(); // a new listing replaces the rows
         Host.FlushDestroyed();
         Assert.Equal(prefs.GPUPrefabs.Length - 1, table.content.transform.childCount);
+        Price g1 = prefs.GPUPrefabs[1].GetComponent<Price>();
+        Assert.Equal((Mathf.Round((float)g1.price * 100) / 100).ToString(), table.content.transform.GetChild(0).GetChild(3).GetComponent<Text>().text);
         NoErrors();
     }
 
